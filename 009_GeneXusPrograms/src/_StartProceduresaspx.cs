@@ -1,0 +1,472 @@
+#pragma warning disable 162
+
+using System;
+using GeneXus.Data;
+using GeneXus.Data.ADO;
+using GeneXus.Data.NTier;
+using GeneXus.Data.NTier.ADO;
+using GeneXus.Utils;
+using GeneXus.Procedure;
+using GeneXus.Web.Security;
+using GeneXus.Application;
+
+namespace GeneXus.Programs
+{
+	/// <summary>
+	/// Cursor definitions for obterultimaversao.
+	/// </summary>
+	public class obterultimaversao__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		private static CursorDef[] def;
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[]{
+			new ForEachCursor(def[0])
+			, new ForEachCursor(def[1])};
+		}
+
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP001Y2;
+				 prmP001Y2 = new Object[] {
+				new ParDef("AV15DataHoraAtual",GXType.DateTime,8,5) ,
+				new ParDef("AV12ServidorCodigo",GXType.UniqueIdentifier,36,0)
+				} ;
+				Object[] prmP001Y3;
+				 prmP001Y3 = new Object[] {
+				new ParDef("AV13VersaoId",GXType.Int64,18,0)
+				} ;
+				// P001Y2 lists the server's scheduled updates due at or before the given time,
+				// newest first, so the first row is the latest one due. P001Y3 reads one version
+				// by id.
+				def= new CursorDef[] {
+				new CursorDef("P001Y2", "SELECT T1.AtualizacaoProgramadaServidorId AS AtualizacaoProgramadaServidorId, T2.ServidorCodigo AS AtualizacaoProgramadaServidorCodigo, T1.AtualizacaoProgramadaAgendamento, T1.AtualizacaoProgramadaVersaoId, T1.AtualizacaoProgramadaId FROM (public.AtualizacaoProgramada T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoProgramadaServidorId) WHERE (T1.AtualizacaoProgramadaAgendamento <= :AV15DataHoraAtual) AND (T2.ServidorCodigo = :AV12ServidorCodigo) ORDER BY T1.AtualizacaoProgramadaAgendamento DESC ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Y2,1, GxCacheFrequency.OFF ,false,true )
+				,new CursorDef("P001Y3", "SELECT VersaoId, VersaoCodigo, VersaoDataHora FROM public.Versao WHERE VersaoId = :AV13VersaoId ORDER BY VersaoId ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Y3,1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		/// <summary>
+		/// Buffer order per cursor follows the SELECT column order, and the calling procedure's
+		/// buffer arrays must be laid out the same way.
+		/// </summary>
+		public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((Guid[]) buf[1])[0] = rslt.getGuid(2);
+					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
+					((long[]) buf[3])[0] = rslt.getLong(4);
+					((long[]) buf[4])[0] = rslt.getLong(5);
+					return;
+					case 1 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((string[]) buf[1])[0] = rslt.getVarchar(2);
+					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
+					return;
+			}
+		}
+
+		void IDataStoreHelper.setParameters( int cursor ,
+                                           IFieldSetter stmt ,
+                                           object[] parms )
+		{
+			base.setParameters(cursor, stmt, parms);
+		}
+
+	}
+
+}
+
+namespace GeneXus.Programs
+{
+	public class logatualizacao : GXProcedure
+	{
+		public logatualizacao( )
+		{
+			context = new GxContext( );
+			DataStoreUtil.LoadDataStores(context);
+			IsMain = true;
+			context.SetDefaultTheme("WorkWithPlusDS", true);
+		}
+
+		public logatualizacao( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+		}
+
+		public void execute( long aP0_ServidorAtualizacaoId ,
+		                     string aP1_MensagemLog )
+		{
+			this.AV11ServidorAtualizacaoId = aP0_ServidorAtualizacaoId;
+			this.AV8MensagemLog = aP1_MensagemLog;
+			initialize();
+			executePrivate();
+		}
+
+		public void executeSubmit( long aP0_ServidorAtualizacaoId ,
+		                           string aP1_MensagemLog )
+		{
+			logatualizacao objlogatualizacao;
+			objlogatualizacao = new logatualizacao();
+			objlogatualizacao.AV11ServidorAtualizacaoId = aP0_ServidorAtualizacaoId;
+			objlogatualizacao.AV8MensagemLog = aP1_MensagemLog;
+			objlogatualizacao.context.SetSubmitInitialConfig(context);
+			objlogatualizacao.initialize();
+			Submit( executePrivateCatch,objlogatualizacao);
+		}
+
+		void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((logatualizacao)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("Design", e);
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Each call opens the file, writes one line and closes it, so no handle stays open between
+		/// messages.
+		/// </summary>
+		void executePrivate( )
+		{
+			GXt_char1 = AV10ArquivoLog;
+			new obterdiretoriolog(context ).execute( out  GXt_char1) ;
+			// The directory is joined directly to the file name, so it must end with a path
+			// separator. Str pads the id to 18 characters and Trim removes the padding, so with id
+			// 42 and directory "C:\logs\" the path is "C:\logs\LogAtualizacao-42.txt".
+			AV10ArquivoLog = StringUtil.Format( "%1LogAtualizacao-%2.txt", GXt_char1, StringUtil.Trim( StringUtil.Str( (decimal)(AV11ServidorAtualizacaoId), 18, 0)), "", "", "", "", "", "", "");
+			AV9File.Source = AV10ArquivoLog;
+			AV9File.OpenWrite("");
+			// Each line is a timestamp (10-character date with '/', 8-character time with ':',
+			// joined by a space), then " - ", then the message.
+			AV9File.WriteLine( StringUtil.Format( "%1 - %2", context.localUtil.TToC( DateTimeUtil.Now( context), 10, 8, 0, 3, "/", ":", " "), AV8MensagemLog, "", "", "", "", "", "", ""));
+			AV9File.Close();
+			cleanup();
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV10ArquivoLog = "";
+			GXt_char1 = "";
+			AV9File = new GxFile(context.GetPhysicalPath());
+			this.context.Gx_err = 0;
+		}
+
+		private long AV11ServidorAtualizacaoId ;
+		private String GXt_char1 ;
+		private String AV8MensagemLog ;
+		private String AV10ArquivoLog ;
+		private GxFile AV9File ;
+	}
+
+}
+
+namespace GeneXus.Programs
+{
+	public class receberstatusatualizacao : GXProcedure
+	{
+		public receberstatusatualizacao( )
+		{
+			context = new GxContext( );
+			// Creates its own context and marks the run as main, so cleanup closes the connections
+			// this instance opened.
+			DataStoreUtil.LoadDataStores(context);
+			dsDefault = context.GetDataStore("Default");
+			IsMain = true;
+			context.SetDefaultTheme("WorkWithPlusDS", true);
+		}
+
+		/// <summary>
+		/// Shares the caller's context and leaves its connections open in cleanup, so the caller
+		/// keeps control of the transaction.
+		/// </summary>
+		public receberstatusatualizacao( IGxContext context )
+		{
+			this.context = context;
+			IsMain = false;
+			dsDefault = context.GetDataStore("Default");
+		}
+
+		/// <summary>
+		/// aP5_MensagemErro stays empty on success and holds the reason when the ownership check,
+		/// the load or the save fails.
+		/// </summary>
+		public void execute( Guid aP0_ServidorCodigo ,
+		                     long aP1_AtualizacaoId ,
+		                     short aP2_AtualizacaoSituacao ,
+		                     short aP3_AtualizacaoEtapa ,
+		                     string aP4_AtualizacaoMensagemErro ,
+		                     out string aP5_MensagemErro )
+		{
+			this.AV9ServidorCodigo = aP0_ServidorCodigo;
+			this.AV8AtualizacaoId = aP1_AtualizacaoId;
+			this.AV13AtualizacaoSituacao = aP2_AtualizacaoSituacao;
+			this.AV12AtualizacaoEtapa = aP3_AtualizacaoEtapa;
+			this.AV11AtualizacaoMensagemErro = aP4_AtualizacaoMensagemErro;
+			this.AV10MensagemErro = "" ;
+			initialize();
+			executePrivate();
+			aP5_MensagemErro=this.AV10MensagemErro;
+		}
+
+		public string executeUdp( Guid aP0_ServidorCodigo ,
+		                          long aP1_AtualizacaoId ,
+		                          short aP2_AtualizacaoSituacao ,
+		                          short aP3_AtualizacaoEtapa ,
+		                          string aP4_AtualizacaoMensagemErro )
+		{
+			execute(aP0_ServidorCodigo, aP1_AtualizacaoId, aP2_AtualizacaoSituacao, aP3_AtualizacaoEtapa, aP4_AtualizacaoMensagemErro, out aP5_MensagemErro);
+			return AV10MensagemErro ;
+		}
+
+		public void executeSubmit( Guid aP0_ServidorCodigo ,
+		                           long aP1_AtualizacaoId ,
+		                           short aP2_AtualizacaoSituacao ,
+		                           short aP3_AtualizacaoEtapa ,
+		                           string aP4_AtualizacaoMensagemErro ,
+		                           out string aP5_MensagemErro )
+		{
+			receberstatusatualizacao objreceberstatusatualizacao;
+			objreceberstatusatualizacao = new receberstatusatualizacao();
+			objreceberstatusatualizacao.AV9ServidorCodigo = aP0_ServidorCodigo;
+			objreceberstatusatualizacao.AV8AtualizacaoId = aP1_AtualizacaoId;
+			objreceberstatusatualizacao.AV13AtualizacaoSituacao = aP2_AtualizacaoSituacao;
+			objreceberstatusatualizacao.AV12AtualizacaoEtapa = aP3_AtualizacaoEtapa;
+			objreceberstatusatualizacao.AV11AtualizacaoMensagemErro = aP4_AtualizacaoMensagemErro;
+			objreceberstatusatualizacao.AV10MensagemErro = "" ;
+			objreceberstatusatualizacao.context.SetSubmitInitialConfig(context);
+			objreceberstatusatualizacao.initialize();
+			Submit( executePrivateCatch,objreceberstatusatualizacao);
+			aP5_MensagemErro=this.AV10MensagemErro;
+		}
+
+		/// <summary>
+		/// Failures from a submitted run are written to the event log and then rethrown.
+		/// </summary>
+		void executePrivateCatch( object stateInfo )
+		{
+			try
+			{
+				((receberstatusatualizacao)stateInfo).executePrivate();
+			}
+			catch ( Exception e )
+			{
+				GXUtil.SaveToEventLog("Design", e);
+				throw;
+			}
+		}
+
+		/// <summary>
+		/// Cursor 0 (SQL named P001X2, buffers P001X5) returns a row only when the update id is
+		/// linked to a server with the given code. Only the existence of a row matters, so the loop
+		/// stops after the first one.
+		/// </summary>
+		void executePrivate( )
+		{
+			AV17GXLvl1 = 0;
+			/* Using cursor P001X2 */
+			pr_default.execute(0, new Object[] {AV8AtualizacaoId, AV9ServidorCodigo});
+			while ( (pr_default.getStatus(0) != 101) )
+			{
+				A22AtualizacaoServidorId = P001X5_A22AtualizacaoServidorId[0];
+				A47AtualizacaoServidorCodigo = P001X5_A47AtualizacaoServidorCodigo[0];
+				A15AtualizacaoId = P001X5_A15AtualizacaoId[0];
+				A47AtualizacaoServidorCodigo = P001X5_A47AtualizacaoServidorCodigo[0];
+				AV17GXLvl1 = 1;
+				break;
+			}
+			pr_default.close(0);
+			// No matching row means the update is not owned by the reporting server, so nothing is
+			// loaded or saved.
+			if ( AV17GXLvl1 == 0 )
+			{
+				AV10MensagemErro = StringUtil.Format( "Esta atualização não pertence ao servidor informado: %1 - %2", StringUtil.LTrimStr( (decimal)(AV8AtualizacaoId), 18, 0), StringUtil.Trim( AV9ServidorCodigo.ToString()), "", "", "", "", "", "", "");
+				this.cleanup();
+			}
+			else
+			{
+				AV16Atualizacao.Load(AV8AtualizacaoId);
+				if ( AV16Atualizacao.Fail() )
+				{
+					// Item(1) reads the first entry of the business component's message
+					// collection.
+					AV10MensagemErro = StringUtil.Format( "Erro ao localizar atualização: %1", ((SdtMessages_Message)AV16Atualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+					this.cleanup();
+				}
+				else
+				{
+					AV16Atualizacao.gxTpr_Atualizacaosituacao = AV13AtualizacaoSituacao;
+					AV16Atualizacao.gxTpr_Atualizacaoetapa = AV12AtualizacaoEtapa;
+					AV16Atualizacao.gxTpr_Atualizacaomensagemerro = AV11AtualizacaoMensagemErro;
+					// The end time is stamped only when the reported status is 2. Other statuses
+					// leave any earlier end time unchanged.
+					if ( AV13AtualizacaoSituacao == 2 )
+					{
+						AV16Atualizacao.gxTpr_Atualizacaodatahorafim = DateTimeUtil.Now( context);
+					}
+					AV16Atualizacao.Save();
+					if ( AV16Atualizacao.Fail() )
+					{
+						AV10MensagemErro = StringUtil.Format( "Erro ao atualizar atualização: %1", ((SdtMessages_Message)AV16Atualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+						this.cleanup();
+					}
+					else
+					{
+						// The commit is reached only after a successful Save. The failure paths
+						// return a message and never commit.
+						context.CommitDataStores( "receberstatusatualizacao",pr_default);
+						this.cleanup();
+					}
+				}
+			}
+		}
+
+		public override void cleanup( )
+		{
+			CloseOpenCursors();
+			if ( IsMain )
+			{
+				context.CloseConnections();
+			}
+			ExitApp();
+		}
+
+		protected void CloseOpenCursors( )
+		{
+		}
+
+		public override void initialize( )
+		{
+			AV10MensagemErro = "" ;
+			scmdbuf = "";
+			// Each buffer has one slot because the data store writes the current row into index 0.
+			P001X5_A22AtualizacaoServidorId = new long[1] ;
+			P001X5_A47AtualizacaoServidorCodigo = new Guid[] {Guid.Empty} ;
+			P001X5_A15AtualizacaoId = new long[1] ;
+			A47AtualizacaoServidorCodigo = Guid.Empty;
+			AV16Atualizacao = new SdtAtualizacao(context);
+			// The buffer order here must match the column order that getResults writes for cursor
+			// 0.
+			pr_default = new DataStoreProvider(context, new GeneXus.Programs.receberstatusatualizacao__default(),
+				new Object[][] {
+					new Object[] {
+					P001X5_A22AtualizacaoServidorId, P001X5_A47AtualizacaoServidorCodigo, P001X5_A15AtualizacaoId
+					}
+				}
+			);
+			this.context.Gx_err = 0;
+		}
+
+		private short AV13AtualizacaoSituacao ;
+		private short AV12AtualizacaoEtapa ;
+		private short AV17GXLvl1 ;
+		private long AV8AtualizacaoId ;
+		private long A22AtualizacaoServidorId ;
+		private long A15AtualizacaoId ;
+		private String scmdbuf ;
+		private String AV10MensagemErro ;
+		private String AV11AtualizacaoMensagemErro ;
+		private Guid AV9ServidorCodigo ;
+		private Guid A47AtualizacaoServidorCodigo ;
+		private IGxDataStore dsDefault ;
+		private IDataStoreProvider pr_default ;
+		private long[] P001X5_A22AtualizacaoServidorId ;
+		private Guid[] P001X5_A47AtualizacaoServidorCodigo ;
+		private long[] P001X5_A15AtualizacaoId ;
+		private String aP5_MensagemErro ;
+		private SdtAtualizacao AV16Atualizacao ;
+	}
+
+}
+
+namespace GeneXus.Programs {
+   /// <summary>
+   /// Cursor definitions for receberstatusatualizacao.
+   /// </summary>
+   public class receberstatusatualizacao__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      /// <summary>
+      /// Built on first use and shared by every instance, since the SQL and parameters do not vary.
+      /// </summary>
+      private static CursorDef[] def ;
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[]{ 
+         new ForEachCursor(def[0])
+       };
+    }
+
+    private void cursorDefinitions( )
+    {
+       if ( def == null )
+       {
+          Object[] prmP001X5;
+          // Parameter order must match the order of the :placeholders and the values passed to
+          // pr_default.execute(0, ...).
+          prmP001X5 = new Object[] {
+          new ParDef("AV8AtualizacaoId",GXType.Int64,18,0) ,
+          new ParDef("AV9ServidorCodigo",GXType.UniqueIdentifier,36,0)
+          } ;
+          def= new CursorDef[] {
+              new CursorDef("P001X2", "SELECT T1.AtualizacaoServidorId AS AtualizacaoServidorId, T2.ServidorCodigo AS AtualizacaoServidorCodigo, T1.AtualizacaoId FROM (public.Atualizacao T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoServidorId) WHERE (T1.AtualizacaoId = :AV8AtualizacaoId) AND (T2.ServidorCodigo = :AV9ServidorCodigo) ORDER BY T1.AtualizacaoId ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001X5,1, GxCacheFrequency.OFF ,false,true )
+          };
+       }
+    }
+
+    /// <summary>
+    /// Writes each column into slot 0 of its buffer. The buffer index matches the SELECT column
+    /// position minus one.
+    /// </summary>
+    public void getResults( int cursor ,
+                            IFieldGetter rslt ,
+                            Object[] buf )
+    {
+       switch ( cursor )
+       {
+             case 0 :
+                ((long[]) buf[0])[0] = rslt.getLong(1);
+                ((Guid[]) buf[1])[0] = rslt.getGuid(2);
+                ((long[]) buf[2])[0] = rslt.getLong(3);
+                return;
+     }
+  }
+
+    void IDataStoreHelper.setParameters( int cursor ,
+                                         IFieldSetter stmt ,
+                                         object[] parms )
+    {
+       base.setParameters(cursor, stmt, parms);
+    }
+
+}
+
+}
