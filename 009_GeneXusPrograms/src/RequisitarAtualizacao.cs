@@ -458,4 +458,104 @@ namespace GeneXus.Programs {
 		private SdtAtualizacao AV17Atualizacao ;
 	}
 
+
+	/// <summary>
+	/// Cursors of requisitaratualizacao, in the order it registers their buffers.
+	/// </summary>
+	public class requisitaratualizacao__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			,new ForEachCursor(def[1])
+			,new ForEachCursor(def[2])
+			,new ForEachCursor(def[3])
+			,new ForEachCursor(def[4])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				Object[] prmP001Z2;
+				prmP001Z2 = new Object[] {
+				new ParDef("AV19ServidorCodigo",GXType.UniqueIdentifier,36,0)
+				};
+				Object[] prmP001Z3;
+				prmP001Z3 = new Object[] {
+				new ParDef("AV18VersaoId",GXType.Int64,18,0)
+				};
+				Object[] prmP001Z4;
+				prmP001Z4 = new Object[] {
+				new ParDef("AV19ServidorCodigo",GXType.UniqueIdentifier,36,0)
+				};
+				Object[] prmP001Z5;
+				prmP001Z5 = new Object[] {
+				new ParDef("AV9ParametroVersaoDataHora",GXType.DateTime,10,5)
+				};
+				Object[] prmP001Z6;
+				prmP001Z6 = new Object[] {
+				new ParDef("AV19ServidorCodigo",GXType.UniqueIdentifier,36,0)
+				};
+				// P001Z2: the server's newest scheduled update. P001Z3: that version, when active.
+				// P001Z4: the server's last successful update. P001Z5: the scripts of the active
+				// versions newer than the given date, in version order. P001Z6: the server by code.
+				def = new CursorDef[] {
+				    new CursorDef("P001Z2", "SELECT T1.AtualizacaoProgramadaServidorId AS AtualizacaoProgramadaServidorId, T2.ServidorCodigo AS AtualizacaoProgramadaServidorCodigo, T1.AtualizacaoProgramadaAgendamento, T3.VersaoCodigo AS AtualizacaoProgramadaVersaoCodigo, T1.AtualizacaoProgramadaVersaoId AS AtualizacaoProgramadaVersaoId, T1.AtualizacaoProgramadaId FROM ((public.AtualizacaoProgramada T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoProgramadaServidorId) INNER JOIN public.Versao T3 ON T3.VersaoId = T1.AtualizacaoProgramadaVersaoId) WHERE T2.ServidorCodigo = :AV19ServidorCodigo ORDER BY T1.AtualizacaoProgramadaAgendamento DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Z2,1, GxCacheFrequency.OFF ,false,true )
+				   ,new CursorDef("P001Z3", "SELECT VersaoInativa, VersaoId, VersaoCodigo, VersaoDataHora, VersaoUrlArquivoDeploy FROM public.Versao WHERE (VersaoId = :AV18VersaoId) AND (Not VersaoInativa) ORDER BY VersaoId ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Z3,1, GxCacheFrequency.OFF ,false,true )
+				   ,new CursorDef("P001Z4", "SELECT T1.AtualizacaoServidorId AS AtualizacaoServidorId, T1.AtualizacaoSituacao, T2.ServidorCodigo AS AtualizacaoServidorCodigo, T3.VersaoCodigo AS AtualizacaoVersaoCodigo, T1.AtualizacaoVersaoId AS AtualizacaoVersaoId, T1.AtualizacaoId FROM ((public.Atualizacao T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoServidorId) INNER JOIN public.Versao T3 ON T3.VersaoId = T1.AtualizacaoVersaoId) WHERE (T2.ServidorCodigo = :AV19ServidorCodigo) AND (T1.AtualizacaoSituacao = 2) ORDER BY T1.AtualizacaoId DESC ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Z4,1, GxCacheFrequency.OFF ,false,true )
+				   ,new CursorDef("P001Z5", "SELECT T1.VersaoId, T2.VersaoInativa, T2.VersaoDataHora, T1.VersaoScriptComando, T1.VersaoScriptId FROM (public.VersaoScript T1 INNER JOIN public.Versao T2 ON T2.VersaoId = T1.VersaoId) WHERE (T2.VersaoDataHora > :AV9ParametroVersaoDataHora) AND (Not T2.VersaoInativa) ORDER BY T2.VersaoDataHora, T1.VersaoId, T1.VersaoScriptId ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Z5,100, GxCacheFrequency.OFF ,false,false )
+				   ,new CursorDef("P001Z6", "SELECT ServidorCodigo, ServidorId FROM public.Servidor WHERE ServidorCodigo = :AV19ServidorCodigo ORDER BY ServidorCodigo ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Z6,1, GxCacheFrequency.OFF ,false,true )
+				};
+			}
+		}
+
+		public void getResults( int cursor ,
+		                        IFieldGetter rslt ,
+		                        Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((Guid[]) buf[1])[0] = rslt.getGuid(2);
+					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
+					((string[]) buf[3])[0] = rslt.getVarchar(4);
+					((long[]) buf[4])[0] = rslt.getLong(5);
+					((long[]) buf[5])[0] = rslt.getLong(6);
+					return;
+					case 1 :
+					((bool[]) buf[0])[0] = rslt.getBool(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					((string[]) buf[2])[0] = rslt.getVarchar(3);
+					((DateTime[]) buf[3])[0] = rslt.getGXDateTime(4);
+					((string[]) buf[4])[0] = rslt.getVarchar(5);
+					return;
+					case 2 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((short[]) buf[1])[0] = rslt.getShort(2);
+					((Guid[]) buf[2])[0] = rslt.getGuid(3);
+					((string[]) buf[3])[0] = rslt.getVarchar(4);
+					((long[]) buf[4])[0] = rslt.getLong(5);
+					((long[]) buf[5])[0] = rslt.getLong(6);
+					return;
+					case 3 :
+					((long[]) buf[0])[0] = rslt.getLong(1);
+					((bool[]) buf[1])[0] = rslt.getBool(2);
+					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
+					((string[]) buf[3])[0] = rslt.getVarchar(4);
+					((long[]) buf[4])[0] = rslt.getLong(5);
+					return;
+					case 4 :
+					((Guid[]) buf[0])[0] = rslt.getGuid(1);
+					((long[]) buf[1])[0] = rslt.getLong(2);
+					return;
+			}
+		}
+	}
+
 }

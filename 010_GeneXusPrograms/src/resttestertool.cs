@@ -119,7 +119,7 @@ namespace GeneXus.Programs {
 			AV8httpclient.AddHeader("Content-Type", "application/json");
 			AV8httpclient.Secure = 0;
 			AV9result = AV8httpclient.ToString();
-			if ( StringUtil.StringSearch( AV9result, "SUCCESS", 1) >= 0 )
+			if ( StringUtil.StringSearch( AV9result, "SUCCESS", 1) > 0 )
 			{
 				AV10httpresponse.AddString(AV9result);
 			}

@@ -1,0 +1,179 @@
+// Stand-in for the runtime library the application is written against (see README):
+// procedures, the context, settings, paths and logging. Written from the callers in this repository.
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.IO;
+using System.Threading;
+using GeneXus.Utils;
+
+namespace GX
+{
+   public static class GXRuntime
+   {
+      public static int ExitCode;
+   }
+}
+
+namespace GeneXus.Configuration
+{
+   public static class Config
+   {
+      /* Arguments of the form -key=value or /key:value set settings for this run; the rest stay. */
+      public static void ParseArgs(ref string[] args)
+      {
+         List<string> rest = new List<string>();
+         foreach (string a in args)
+         {
+            int i = a.IndexOfAny(new[] { '=', ':' });
+            if (a.Length > 1 && (a[0] == '-' || a[0] == '/') && i > 1)
+               GxConfig.Overrides[a.Substring(1, i - 1)] = a.Substring(i + 1);
+            else
+               rest.Add(a);
+         }
+         args = rest.ToArray();
+      }
+   }
+}
+
+namespace GeneXus.Utils
+{
+   /* The application's settings: appSettings and connectionStrings of its config file (web.config). */
+   public static class GxConfig
+   {
+      internal static Dictionary<string, string> Overrides = new Dictionary<string, string>();
+      public static string Get(string key, string dflt = "")
+      {
+         string v;
+         if (Overrides.TryGetValue(key, out v)) return v;
+         v = ConfigurationManager.AppSettings[key];
+         return string.IsNullOrEmpty(v) ? dflt : v;
+      }
+      public static string ConnectionString(string name)
+      {
+         ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings[name];
+         return cs == null ? Get("Connection" + name) : cs.ConnectionString;
+      }
+   }
+
+   /* Maps the Windows paths the code names onto this machine: backslashes become separators and
+      a drive "X:" becomes the folder X under the DriveRoot setting. */
+   public static class GxPath
+   {
+      public static string Map(string path)
+      {
+         if (string.IsNullOrEmpty(path)) return path;
+         string p = path;
+         if (p.Length >= 2 && p[1] == ':' && char.IsLetter(p[0]))
+            p = Path.Combine(GxConfig.Get("DriveRoot", "/var/lib/genexus-programs/drives"), p.Substring(0, 1).ToUpperInvariant()) + "/" + p.Substring(2);
+         p = p.Replace('\\', '/');
+         while (p.Contains("//")) p = p.Replace("//", "/");
+         return p;
+      }
+   }
+
+   public static class GXUtil
+   {
+      static readonly object sync = new object();
+      public static void SaveToEventLog(string source, Exception e) { WriteLog(source + ": " + e); }
+      public static void WriteLog(string msg)
+      {
+         try
+         {
+            string file = GxPath.Map(GxConfig.Get("EventLog", "C:\\sistemas\\log\\events.log"));
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            lock (sync) File.AppendAllText(file, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + " " + msg + Environment.NewLine);
+         }
+         catch (Exception) { Console.Error.WriteLine(msg); }
+      }
+   }
+}
+
+namespace GeneXus.Application
+{
+   public interface IGxSession
+   {
+      string Get(string key);
+      void Set(string key, string value);
+      void Remove(string key);
+   }
+
+   public partial interface IGxContext
+   {
+      int Gx_err { get; set; }
+      LocalUtil localUtil { get; }
+      void SetDefaultTheme(string theme, bool b);
+      void SetSubmitInitialConfig(IGxContext ctx);
+      string GetPhysicalPath();
+      IGxSession GetSession();
+      void StatusMessage(string msg);
+      int GetSoapErr();
+      string GetSoapErrMsg();
+      void SetSoapErr(int err, string msg);
+      GxLocation GetLocation(string name);
+   }
+
+   public partial class GxContext : IGxContext
+   {
+      public int Gx_err { get; set; }
+      LocalUtil _localUtil = new LocalUtil();
+      public LocalUtil localUtil { get { return _localUtil; } }
+      public string Theme;
+      public void SetDefaultTheme(string theme, bool b) { Theme = theme; }
+      public void SetSubmitInitialConfig(IGxContext ctx)
+      {
+         /* The submitted work runs after the request: it keeps the caller's settings, not the request. */
+         GxContext c = ctx as GxContext;
+         if (c != null) { Theme = c.Theme; physicalPath = c.GetPhysicalPath(); }
+         HttpContext = null;
+      }
+      string physicalPath;
+      /* The application's folder: the site's root when hosted, else the parent of the bin folder. */
+      public string GetPhysicalPath()
+      {
+         if (physicalPath != null) return physicalPath;
+         string p = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath;
+         if (string.IsNullOrEmpty(p))
+         {
+            p = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+            if (Path.GetFileName(p) == "bin") p = Path.GetDirectoryName(p);
+         }
+         if (!p.EndsWith("/") && !p.EndsWith("\\")) p += "/";
+         return physicalPath = p;
+      }
+      public void StatusMessage(string msg) { if (!string.IsNullOrEmpty(msg)) Console.WriteLine(msg); }
+      int soapErr; string soapErrMsg = "";
+      public int GetSoapErr() { return soapErr; }
+      public string GetSoapErrMsg() { return soapErrMsg; }
+      public void SetSoapErr(int err, string msg) { soapErr = err; soapErrMsg = msg ?? ""; }
+      Dictionary<string, GxLocation> locations = new Dictionary<string, GxLocation>();
+      public GxLocation GetLocation(string name)
+      {
+         GxLocation l;
+         if (!locations.TryGetValue(name, out l)) locations[name] = l = new GxLocation();
+         return l;
+      }
+   }
+}
+
+namespace GeneXus.Procedure
+{
+   using GeneXus.Application;
+   public class GXProcedure
+   {
+      public IGxContext context;
+      public bool IsMain;
+      public virtual void initialize() { }
+      public virtual void cleanup() { }
+      public void ExitApp() { }
+      /* Runs the work in the background; a failure is logged, never thrown to the caller. */
+      public void Submit(Action<object> work, object state)
+      {
+         ThreadPool.QueueUserWorkItem(s =>
+         {
+            try { work(s); }
+            catch (Exception e) { GXUtil.SaveToEventLog("Submit", e); }
+         }, state);
+      }
+   }
+}
