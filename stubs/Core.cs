@@ -132,7 +132,7 @@ namespace GeneXus.Application
       public string GetPhysicalPath()
       {
          if (physicalPath != null) return physicalPath;
-         string p = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath;
+         string p = AppDomain.CurrentDomain.GetData(".appPath") as string;
          if (string.IsNullOrEmpty(p))
          {
             p = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');

@@ -530,7 +530,7 @@ namespace GeneXus.Programs {
 			else
 			{
 				AV8Diretorio = AV11ParametroPathSistema ;
-				if ( StringUtil.StrCmp(StringUtil.Substring( AV8Diretorio, StringUtil.Len( AV8Diretorio)-1, 1), "\\")!=0 )
+				if ( StringUtil.StrCmp(StringUtil.Substring( AV8Diretorio, StringUtil.Len( AV8Diretorio), 1), "\\")!=0 )
 				{
 					AV8Diretorio += "\\";
 				}
