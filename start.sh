@@ -30,6 +30,7 @@ http {
     root $ROOT/site;
     location ~ ^/(bin|web\.config) { return 404; }
     location / { try_files \$uri @mono; }
+    location ~* \.asmx\$ { try_files /nonexistent @mono; }
     location @mono {
       fastcgi_pass 127.0.0.1:$FCGI_PORT;
       include /etc/nginx/fastcgi_params;

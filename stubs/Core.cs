@@ -42,15 +42,35 @@ namespace GeneXus.Utils
    public static class GxConfig
    {
       internal static Dictionary<string, string> Overrides = new Dictionary<string, string>();
+      static Dictionary<string, string> settings, connections;
+      /* Read once from the config file itself: System.Web may later replace the configuration system. */
+      static void Load()
+      {
+         if (settings != null) return;
+         Dictionary<string, string> s = new Dictionary<string, string>(), c = new Dictionary<string, string>();
+         string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
+         if (File.Exists(file))
+         {
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.Load(file);
+            foreach (System.Xml.XmlElement e in doc.SelectNodes("/configuration/appSettings/add")) s[e.GetAttribute("key")] = e.GetAttribute("value");
+            foreach (System.Xml.XmlElement e in doc.SelectNodes("/configuration/connectionStrings/add")) c[e.GetAttribute("name")] = e.GetAttribute("connectionString");
+         }
+         connections = c; settings = s;
+      }
       public static string Get(string key, string dflt = "")
       {
          string v;
          if (Overrides.TryGetValue(key, out v)) return v;
-         v = ConfigurationManager.AppSettings[key];
+         Load();
+         if (!settings.TryGetValue(key, out v)) v = ConfigurationManager.AppSettings[key];
          return string.IsNullOrEmpty(v) ? dflt : v;
       }
       public static string ConnectionString(string name)
       {
+         Load();
+         string v;
+         if (connections.TryGetValue(name, out v)) return v;
          ConnectionStringSettings cs = ConfigurationManager.ConnectionStrings[name];
          return cs == null ? Get("Connection" + name) : cs.ConnectionString;
       }
