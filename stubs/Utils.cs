@@ -247,6 +247,7 @@ namespace GeneXus.Utils
       }
       public string ToXml(bool a, bool b, string name, string ns)
       {
+         if (string.IsNullOrEmpty(name)) name = GetType().Name.StartsWith("Sdt") ? GetType().Name.Substring(3) : GetType().Name;
          StringBuilder sb = new StringBuilder("<" + (string.IsNullOrEmpty(name) ? "Collection" : name) + ">");
          foreach (T t in items) sb.Append("<item>").Append(System.Security.SecurityElement.Escape(Convert.ToString(t, CultureInfo.InvariantCulture))).Append("</item>");
          return sb.Append("</" + (string.IsNullOrEmpty(name) ? "Collection" : name) + ">").ToString();
@@ -283,6 +284,7 @@ namespace GeneXus.Utils
       }
       public string ToXml(bool a, bool b, string name, string ns)
       {
+         if (string.IsNullOrEmpty(name)) name = GetType().Name.StartsWith("Sdt") ? GetType().Name.Substring(3) : GetType().Name;
          StringBuilder sb = new StringBuilder("<" + name + (string.IsNullOrEmpty(ns) ? "" : " xmlns=\"" + ns + "\"") + ">");
          foreach (KeyValuePair<string, object> kv in ToDictionary())
             sb.Append("<" + kv.Key + ">" + System.Security.SecurityElement.Escape(JSON.Plain(kv.Value)) + "</" + kv.Key + ">");

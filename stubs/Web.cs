@@ -195,7 +195,7 @@ namespace GeneXus.Http.Client
          catch (WebException e)
          {
             HttpWebResponse resp = e.Response as HttpWebResponse;
-            if (resp != null) { using (resp) Read(resp); ErrCode = 1; ErrDescription = (int)resp.StatusCode + " " + resp.StatusDescription; }
+            if (resp != null) { ErrCode = 1; ErrDescription = (int)resp.StatusCode + " " + resp.StatusDescription; using (resp) Read(resp); }
             else { ErrCode = 1; ErrDescription = e.Message; }
          }
          catch (Exception e) { ErrCode = 1; ErrDescription = e.Message; }
