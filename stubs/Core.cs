@@ -72,7 +72,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public static class GXUtil
+   public static partial class GXUtil
    {
       static readonly object sync = new object();
       public static void SaveToEventLog(string source, Exception e) { WriteLog(source + ": " + e); }
@@ -132,7 +132,9 @@ namespace GeneXus.Application
       public string GetPhysicalPath()
       {
          if (physicalPath != null) return physicalPath;
-         string p = System.Web.Hosting.HostingEnvironment.ApplicationPhysicalPath;
+         // The web host's application folder, read without touching System.Web's hosting (which would
+         // switch a process that is not hosted, such as the tests, to an empty web configuration).
+         string p = AppDomain.CurrentDomain.GetData(".appPath") as string;
          if (string.IsNullOrEmpty(p))
          {
             p = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');

@@ -224,7 +224,7 @@ namespace GeneXus.Procedure
    {
       public bool IsReusable { get { return false; } }
       protected List<string> webParms;
-      int parIndex;
+      protected int parIndex;
       public virtual void webExecute() { }
       public void ProcessRequest(HttpContext httpContext)
       {
@@ -256,10 +256,14 @@ namespace GeneXus.Procedure
          if (r != null && r.QueryString[name] != null) { parIndex = 1; return r.QueryString[name]; }
          parIndex = 0; return GetNextPar();
       }
+      /* The named parameter's value, else the next positional one, else the posted field of that name. */
       public string GetPar(string name)
       {
          HttpRequest r = context.HttpContext == null ? null : context.HttpContext.Request;
-         return r == null ? "" : (r.QueryString[name] ?? r.Form[name] ?? "");
+         if (r == null) return "";
+         if (r.QueryString[name] != null) return r.QueryString[name];
+         if (parIndex < WebParms.Count) return GetNextPar();
+         return r.Form[name] ?? "";
       }
       public bool isJsOutputEnabled() { return true; }
       public string Encrypt64(string value, string key) { return GeneXus.Encryption.Crypto.Encrypt64(value, key); }
