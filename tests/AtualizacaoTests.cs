@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Web;
+using Xunit;
+
+namespace GeneXusPrograms.Tests
+{
+   [Collection("Database")]
+   public class AtualizacaoTests
+   {
+      CookieContainer cookies = new CookieContainer();
+
+      /* The form's fields as the page drew them: inputs by value, selects by their selected option. */
+      static Dictionary<string, string> Fields(string html)
+      {
+         Dictionary<string, string> f = new Dictionary<string, string>();
+         foreach (Match m in Regex.Matches(html, "<input [^>]*name=\"([^\"]+)\" value=\"([^\"]*)\""))
+            f[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+         foreach (Match m in Regex.Matches(html, "<select [^>]*name=\"([^\"]+)\"[^>]*>.*?<option value=\"([^\"]*)\" selected"))
+            f[m.Groups[1].Value] = m.Groups[2].Value;
+         return f;
+      }
+
+      string Open(string query) { HttpStatusCode s; return Site.Get("atualizacao.aspx?" + query, out s, cookies: cookies); }
+
+      /* Posts the page's form back with the given changes and event, as the browser does. */
+      string Post(string query, string page, string evt, params string[] changes)
+      {
+         Dictionary<string, string> f = Fields(page);
+         for (int i = 0; i < changes.Length; i += 2) f[changes[i]] = changes[i + 1];
+         f["_EventName"] = evt;
+         string body = string.Join("&", f.Select(kv => kv.Key + "=" + HttpUtility.UrlEncode(kv.Value)));
+         HttpStatusCode s;
+         string html = Site.Get("atualizacao.aspx?" + query, out s, "POST", body, cookies, "application/x-www-form-urlencoded");
+         Assert.Equal(HttpStatusCode.OK, s);
+         return html;
+      }
+
+      [Fact]
+      public void InsertsUpdatesAndDeletesARecord()
+      {
+         string codigo = "at-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+         long versao = Db.NewVersao(codigo, new DateTime(2026, 1, 2, 10, 30, 0));
+         long servidor = Db.NewServidor(Guid.NewGuid(), "Servidor " + codigo);
+
+         string page = Open("INS,0");
+         Assert.Equal("1", Fields(page)["ATUALIZACAOSITUACAO"]);
+         Assert.Equal("1", Fields(page)["ATUALIZACAOETAPA"]);
+         page = Post("INS,0", page, "ENTER", "ATUALIZACAOVERSAOID", versao.ToString(), "ATUALIZACAOSERVIDORID", servidor.ToString());
+         long id = Convert.ToInt64(Db.Scalar("SELECT AtualizacaoId FROM Atualizacao WHERE AtualizacaoVersaoId = @p0 AND AtualizacaoServidorId = @p1", versao, servidor));
+         Assert.Equal(codigo, Fields(page)["ATUALIZACAOVERSAOCODIGO"]);
+         Assert.Equal("Servidor " + codigo, Fields(page)["ATUALIZACAOSERVIDORNOME"]);
+
+         page = Open("UPD," + id);
+         Post("UPD," + id, page, "ENTER", "ATUALIZACAOSITUACAO", "3", "ATUALIZACAOETAPA", "9", "ATUALIZACAOMENSAGEMERRO", "falhou");
+         Assert.Equal("3/9/falhou", Db.Scalar("SELECT AtualizacaoSituacao || '/' || AtualizacaoEtapa || '/' || AtualizacaoMensagemErro FROM Atualizacao WHERE AtualizacaoId = @p0", id));
+
+         page = Open("DLT," + id);
+         Post("DLT," + id, page, "ENTER");
+         Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM Atualizacao WHERE AtualizacaoId = @p0", id)));
+      }
+
+      [Fact]
+      public void RejectsAVersionThatDoesNotExist()
+      {
+         long servidor = Db.NewServidor(Guid.NewGuid(), "Servidor fk");
+         long versao = Convert.ToInt64(Db.Scalar("SELECT coalesce(max(VersaoId), 0) + 1000 FROM Versao"));
+         string page = Post("INS,0", Open("INS,0"), "ENTER", "ATUALIZACAOVERSAOID", versao.ToString(), "ATUALIZACAOSERVIDORID", servidor.ToString());
+         Assert.Contains("Não existe &#39;Versão&#39;.", HttpUtility.HtmlDecode(page).Replace("'", "&#39;"));
+         Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT count(*) FROM Atualizacao WHERE AtualizacaoServidorId = @p0", servidor)));
+         HttpStatusCode s;
+         string json = Site.Get("atualizacao.aspx?dyncall,Valid_Atualizacaoversaoid", out s, "POST", "ATUALIZACAOVERSAOID=" + versao, null, "application/x-www-form-urlencoded");
+         Assert.Contains("Não existe 'Versão'.", json);
+      }
+   }
+}
