@@ -259,7 +259,10 @@ namespace GeneXus.Procedure
       public string GetPar(string name)
       {
          HttpRequest r = context.HttpContext == null ? null : context.HttpContext.Request;
-         return r == null ? "" : (r.QueryString[name] ?? r.Form[name] ?? "");
+         if (r == null) return "";
+         if (r.QueryString[name] != null) return r.QueryString[name];
+         if (parIndex < WebParms.Count) return GetNextPar();
+         return r.Form[name] ?? "";
       }
       public bool isJsOutputEnabled() { return true; }
       public string Encrypt64(string value, string key) { return GeneXus.Encryption.Crypto.Encrypt64(value, key); }
