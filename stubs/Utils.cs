@@ -239,6 +239,7 @@ namespace GeneXus.Utils
       public string GetString(int i) { return Convert.ToString(Item(i), CultureInfo.InvariantCulture); }
       public string ToJSonString(bool b) { return JSON.Serialize(items.Cast<object>().ToList()); }
       public string ToJSonString() { return ToJSonString(false); }
+      public void FromJSonString(string s, object messages) { FromJSonString(s); }
       public void FromJSonString(string s)
       {
          items.Clear();
@@ -275,6 +276,7 @@ namespace GeneXus.Utils
       public virtual void FromDictionary(Dictionary<string, object> d) { }
       public string ToJSonString(bool a, bool b) { return JSON.Serialize(ToDictionary()); }
       public string ToJSonString() { return ToJSonString(false, true); }
+      public bool FromJSonString(string s, object messages) { return FromJSonString(s); }
       public bool FromJSonString(string s)
       {
          if (string.IsNullOrWhiteSpace(s)) return false;
@@ -286,16 +288,35 @@ namespace GeneXus.Utils
       {
          if (string.IsNullOrEmpty(name)) name = GetType().Name.StartsWith("Sdt") ? GetType().Name.Substring(3) : GetType().Name;
          StringBuilder sb = new StringBuilder("<" + name + (string.IsNullOrEmpty(ns) ? "" : " xmlns=\"" + ns + "\"") + ">");
-         foreach (KeyValuePair<string, object> kv in ToDictionary())
-            sb.Append("<" + kv.Key + ">" + System.Security.SecurityElement.Escape(JSON.Plain(kv.Value)) + "</" + kv.Key + ">");
+         foreach (KeyValuePair<string, object> kv in ToDictionary()) XmlValue(sb, kv.Key, kv.Value);
          return sb.Append("</" + name + ">").ToString();
+      }
+      /* A structured value as its fields, a list as <item> elements, anything else as text. */
+      static void XmlValue(StringBuilder sb, string key, object v)
+      {
+         sb.Append("<" + key + ">");
+         if (v is GxUserType) v = ((GxUserType)v).ToDictionary();
+         if (v is IDictionary) foreach (DictionaryEntry e in (IDictionary)v) XmlValue(sb, e.Key.ToString(), e.Value);
+         else if (v is IEnumerable && !(v is string)) foreach (object o in (IEnumerable)v) XmlValue(sb, "item", o);
+         else sb.Append(System.Security.SecurityElement.Escape(JSON.Plain(v)));
+         sb.Append("</" + key + ">");
+      }
+      /* The reverse of XmlValue, in the shapes JSON.Parse gives: text, a list of <item>s or a name/value map. */
+      static object XmlObject(XmlElement e)
+      {
+         List<XmlElement> children = e.ChildNodes.OfType<XmlElement>().ToList();
+         if (children.Count == 0) return e.InnerText;
+         if (children.All(c => c.LocalName == "item")) return children.Select(XmlObject).ToList();
+         Dictionary<string, object> d = new Dictionary<string, object>();
+         foreach (XmlElement c in children) d[c.LocalName] = XmlObject(c);
+         return d;
       }
       public void FromXml(string xml, object a, string name, string ns)
       {
          if (string.IsNullOrWhiteSpace(xml)) return;
          XmlDocument doc = new XmlDocument(); doc.LoadXml(xml);
          Dictionary<string, object> d = new Dictionary<string, object>();
-         foreach (XmlNode n in doc.DocumentElement.ChildNodes) if (n is XmlElement) d[n.LocalName] = n.InnerText;
+         foreach (XmlNode n in doc.DocumentElement.ChildNodes) if (n is XmlElement) d[n.LocalName] = XmlObject((XmlElement)n);
          FromDictionary(d);
       }
    }
