@@ -92,7 +92,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public static class GXUtil
+   public static partial class GXUtil
    {
       static readonly object sync = new object();
       public static void SaveToEventLog(string source, Exception e) { WriteLog(source + ": " + e); }

@@ -12,7 +12,7 @@ using GeneXus.Application;
 
 namespace GeneXus.Utils
 {
-   public static class StringUtil
+   public static partial class StringUtil
    {
       public static string Concat(string a, string b, string sep) { return (a ?? "") + sep + (b ?? ""); }
       public static bool Contains(string s, string sub) { return (s ?? "").Contains(sub ?? ""); }
@@ -123,7 +123,7 @@ namespace GeneXus.Utils
    }
 
    /* Dates and times in the application's format, dd/MM/yyyy HH:mm[:ss]; the empty date is the minimum date. */
-   public class LocalUtil
+   public partial class LocalUtil
    {
       public string DateFormat = "DMY";
       public string TimeFormat = "24";
