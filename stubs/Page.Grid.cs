@@ -19,20 +19,6 @@ using GeneXus.Application;
 using GeneXus.Utils;
 using GeneXus.WebControls;
 
-namespace GeneXus.Utils
-{
-   public static partial class StringUtil
-   {
-      /* The number with the given decimals, right-aligned in a field of the given length ("" separators: none). */
-      public static string NToC(decimal v, int len, int dec, string thousands, string decSep)
-      {
-         string s = Math.Round(v, dec, MidpointRounding.AwayFromZero).ToString((string.IsNullOrEmpty(thousands) ? "0" : "#,0") + (dec > 0 ? "." + new string('0', dec) : ""), CultureInfo.InvariantCulture);
-         s = s.Replace(",", "\u0001").Replace(".", string.IsNullOrEmpty(decSep) ? "." : decSep).Replace("\u0001", thousands ?? "");
-         return s.PadLeft(len);
-      }
-   }
-}
-
 namespace GeneXus.Application
 {
    public partial class GxHttpAjaxContext
