@@ -320,10 +320,10 @@ namespace GeneXus.Programs {
                // Z60AtualizacaoProgramadaId is the id read back from the hidden
                // "Z60AtualizacaoProgramadaId" field, so the comparison is between the posted key
                // and the key the form carried in its hidden state.
-               if ( ( A60AtualizacaoProgramadaId != Z60AtualizacaoProgramadaId ) || ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) )
+               if ( ( A60AtualizacaoProgramadaId == Z60AtualizacaoProgramadaId ) || ( StringUtil.StrCmp(Gx_mode, "INS") == 0 ) )
                {
-                  // Only a changed record id or insert mode triggers the hash check; an update or
-                  // delete posted for the same id the form was loaded with skips it. A mismatch
+                  // A post for the record the form was loaded with, or in insert mode, is checked
+                  // against the hash, so its mode cannot be changed (display to delete). A mismatch
                   // logs the hashed values as JSON, answers 403 with a minimal HTML body, sets
                   // AnyError and returns at once, so standaloneNotModal never runs for that
                   // request.
