@@ -149,7 +149,7 @@ namespace GeneXus.Utils
 
 namespace GeneXus.WebControls
 {
-   public class GXWebForm
+   public partial class GXWebForm
    {
       public string Caption = "";
       public string Internalname = "";
@@ -242,7 +242,7 @@ namespace GeneXus.Http
    /* Base of the pages. The page code reads the post (cgiGet), assigns what changed (AssignAttri,
       AssignProp), keeps hidden fields (GxWebStd.gx_hidden_field), collects messages (GX_msglist) and
       draws itself between RenderHtmlOpenForm and SendCloseFormHiddens. */
-   public class GXDataArea : GXHttpHandler
+   public partial class GXDataArea : GXHttpHandler
    {
       public msglist GX_msglist { get { return context.GX_msglist; } }
       public virtual bool SupportAjaxEvent() { return false; }

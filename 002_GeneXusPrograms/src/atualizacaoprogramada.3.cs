@@ -13,6 +13,9 @@ using GeneXus.Programs;
 using jwtauth;
 using GeneXus.Http;
 using System.ServiceModel;
+using GeneXus.Utils;
+using GeneXus.WebControls;
+using GeneXus.Data.NTier;
 namespace GeneXus.Programs {
    public partial class atualizacaoprogramada : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {

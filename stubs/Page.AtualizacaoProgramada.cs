@@ -1,0 +1,104 @@
+// Stand-in for the runtime library's page part (see README): the members the AtualizacaoProgramada
+// page calls besides those of Page.cs — its start-up flags, the form's head settings, the hidden
+// structured values it reads back, and the answer of a lookup called over plain HTTP.
+// Written from the callers in this repository.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using GeneXus.Application;
+using GeneXus.Utils;
+
+namespace GeneXus.Application
+{
+   public partial interface IGxContext
+   {
+      int wbGlbDoneStart { get; set; }
+      int nUserReturn { get; set; }
+      bool ExposeMetadata();
+      bool IsLocalStorageSupported();
+      void PushCurrentUrl();
+   }
+
+   public partial class GxContext
+   {
+      /* 0 while a page's Start event runs, 1 after it. */
+      public int wbGlbDoneStart { get; set; }
+      /* 1 when the page's work ends by returning to its caller. */
+      public int nUserReturn { get; set; }
+      /* The pages do not name their generator in their head. */
+      public bool ExposeMetadata() { return false; }
+      /* The pages are plain posts: the browser's history is where a page returns to, nothing is kept on the server. */
+      public bool IsLocalStorageSupported() { return true; }
+      public void PushCurrentUrl() { }
+   }
+}
+
+namespace GeneXus.WebControls
+{
+   /* The form's head settings; the meta items are kept by name. */
+   public partial class GXWebForm
+   {
+      public string Headerrawhtml = "";
+      public string Background = "";
+      public int Textcolor;
+      public int Backcolor;
+      public GXMeta Meta = new GXMeta();
+   }
+
+   public class GXMeta
+   {
+      Dictionary<string, string> items = new Dictionary<string, string>();
+      public IDictionary<string, string> Items { get { return items; } }
+      public void addItem(string name, string content, int type) { items[name] = content ?? ""; }
+   }
+}
+
+namespace GeneXus.Http
+{
+   public partial class GXDataArea
+   {
+      protected bool isStatic;
+
+      /* The pages send no script, so there is no script output to switch off or on. */
+      public void disableJsOutput() { }
+      public void enableJsOutput() { }
+      /* An event post (gxajaxEvt) is answered with the whole page, as any post. */
+      public void setAjaxEventMode() { }
+
+      /* Reads a structured value or a collection of them back from the JSON of a hidden field; an
+         empty field leaves the target as it is. */
+      public void ajax_req_read_hidden_sdt(string json, object target)
+      {
+         if (string.IsNullOrWhiteSpace(json)) return;
+         GxUserType sdt = target as GxUserType;
+         if (sdt != null) { sdt.FromJSonString(json); return; }
+         Type t = target.GetType();
+         while (t != null && !(t.IsGenericType && t.GetGenericTypeDefinition() == typeof(GXBaseCollection<>))) t = t.BaseType;
+         if (t == null) return;
+         Type item = t.GetGenericArguments()[0];
+         IList list = JSON.Parse(json) as IList;
+         if (list == null) return;
+         t.GetMethod("Clear").Invoke(target, null);
+         foreach (object o in list)
+         {
+            GxUserType i = (GxUserType)Activator.CreateInstance(item, new object[] { context });
+            Dictionary<string, object> d = o as Dictionary<string, object>;
+            if (d != null) i.FromDictionary(d);
+            t.GetMethod("Add", new[] { item }).Invoke(target, new object[] { i });
+         }
+      }
+
+      /* The answer of a lookup called over plain HTTP (gxajaxExecAct_gxLoad_N), in the form of
+         dyncall's: JSON of the values the page assigned and of its messages. */
+      public void SendAjaxValues()
+      {
+         HttpResponse resp = context.HttpContext.Response;
+         resp.ContentType = "application/json; charset=utf-8";
+         resp.Write(JSON.Serialize(new Dictionary<string, object> {
+            { "values", context.httpAjaxContext.Values },
+            { "messages", GX_msglist.Items.Select(i => (object)new Dictionary<string, object> { { "text", i.Text }, { "type", i.Type }, { "att", i.Att } }).ToList() } }));
+      }
+   }
+}
