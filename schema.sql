@@ -62,3 +62,9 @@ CREATE TABLE IF NOT EXISTS public.ServidorAtualizacao (
    ServidorAtualizacaoSituacao smallint NOT NULL DEFAULT 1,
    ServidorAtualizacaoEtapa smallint NOT NULL DEFAULT 1,
    ServidorAtualizacaoMensagemErro varchar(255) NOT NULL DEFAULT '');
+-- Filters of the "work with" grids saved under a name: the grid state (XML) per user key and name.
+CREATE TABLE IF NOT EXISTS public.SavedFilter (
+   SavedFilterUserKey varchar(100) NOT NULL,
+   SavedFilterName varchar(100) NOT NULL,
+   SavedFilterXml text NOT NULL DEFAULT '',
+   PRIMARY KEY (SavedFilterUserKey, SavedFilterName));

@@ -36,6 +36,7 @@ namespace GeneXus.Application
       void DoAjaxRefresh();
       void DoAjaxLoad(int gridId, GXWebRow row);
       void PopUp(string url, object[] args);
+      void setWebReturnParms(object[] parms);
    }
 
    public partial class GxContext
@@ -43,8 +44,16 @@ namespace GeneXus.Application
       /* Every post redraws the whole page (and its grids), so there is nothing more to ask for. */
       public void DoAjaxRefresh() { }
       public void DoAjaxLoad(int gridId, GXWebRow row) { }
-      /* Without client script the popup is opened in place: the page redirects to it (see WillRedirect). */
-      public void PopUp(string url, object[] args) { wjLoc = url; }
+      /* Without client script the popup is opened in place: the page redirects to it (see WillRedirect),
+         and the address of the page that opened it is kept in the session for the popup's return. */
+      public void PopUp(string url, object[] args)
+      {
+         wjLoc = url;
+         if (HttpContext != null) GetSession().Set("gxPopUpCaller", HttpContext.Request.RawUrl);
+      }
+      /* A page's return: back to the page that opened it with PopUp (a redirect); a page that was not
+         opened so stays where it is. */
+      public void setWebReturnParms(object[] parms) { wjLoc = GetSession().Get("gxPopUpCaller"); }
    }
 }
 

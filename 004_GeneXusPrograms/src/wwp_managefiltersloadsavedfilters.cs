@@ -1,5 +1,6 @@
 using System;
 using GeneXus.Application;
+using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Procedure;
 using GeneXus.Utils;
@@ -7,8 +8,8 @@ namespace GeneXus.Programs.wwpbaseobjects {
    /// <summary>
    /// The options of a grid's filters menu: clean the filters, save them under a name, one option per
    /// filter saved for the user key (its name is the key the menu posts) and manage the saved
-   /// filters. The saved filters are kept in the session: under the user key the JSON list of their
-   /// names, under the user key, "|" and the name the grid state of each.
+   /// filters. The saved filters are kept in table SavedFilter, by user key and name (see
+   /// savefilteras), and listed by name.
    /// </summary>
    public class wwp_managefiltersloadsavedfilters : GXProcedure
    {
@@ -16,6 +17,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
       {
          context = new GxContext( );
          DataStoreUtil.LoadDataStores( context);
+         dsDefault = context.GetDataStore("Default");
          IsMain = true;
          context.SetDefaultTheme("WorkWithPlusDS", true);
       }
@@ -24,6 +26,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
       {
          this.context = context;
          IsMain = false;
+         dsDefault = context.GetDataStore("Default");
       }
 
       public void execute( string aP0_UserKey ,
@@ -43,13 +46,15 @@ namespace GeneXus.Programs.wwpbaseobjects {
       {
          S111 ("<#Clean#>", "Limpar filtros");
          S111 ("<#Save#>", "Salvar filtro como...");
-         AV11SavedFilterNames.FromJSonString(AV10Session.Get(AV8UserKey), null);
-         AV12i = 1;
-         while ( AV12i <= AV11SavedFilterNames.Count )
+         /* Using cursor P00222 */
+         pr_default.execute(0, new Object[] {AV8UserKey});
+         while ( (pr_default.getStatus(0) != 101) )
          {
-            S111 (((string)AV11SavedFilterNames.Item(AV12i)), ((string)AV11SavedFilterNames.Item(AV12i)));
-            AV12i = (int)(AV12i+1);
+            A72SavedFilterName = P00222_A72SavedFilterName[0];
+            S111 (A72SavedFilterName, A72SavedFilterName);
+            pr_default.readNext(0);
          }
+         pr_default.close(0);
          S111 ("<#Manage#>", "Gerenciar filtros");
          cleanup();
       }
@@ -65,6 +70,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       public override void cleanup( )
       {
+         CloseOpenCursors();
          if ( IsMain )
          {
             context.CloseConnections();
@@ -72,18 +78,69 @@ namespace GeneXus.Programs.wwpbaseobjects {
          ExitApp();
       }
 
+      protected void CloseOpenCursors( )
+      {
+      }
+
       public override void initialize( )
       {
-         AV10Session = context.GetSession();
-         AV11SavedFilterNames = new GxSimpleCollection<string>();
+         A72SavedFilterName = "";
+         P00222_A72SavedFilterName = new string[] {""} ;
+         pr_default = new DataStoreProvider(context, new wwp_managefiltersloadsavedfilters__default(),
+            new Object[][] {
+                new Object[] {
+               P00222_A72SavedFilterName
+               }
+            }
+         );
          context.Gx_err = 0;
       }
 
-      private int AV12i ;
       private string AV8UserKey ;
-      private IGxSession AV10Session ;
-      private GxSimpleCollection<string> AV11SavedFilterNames ;
+      private string A72SavedFilterName ;
+      private IGxDataStore dsDefault ;
+      private IDataStoreProvider pr_default ;
+      private string[] P00222_A72SavedFilterName ;
       private GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item> AV9ManageFiltersData ;
       private SdtDVB_SDTDropDownOptionsData_Item AV13Item ;
+   }
+
+   public class wwp_managefiltersloadsavedfilters__default : DataStoreHelperBase, IDataStoreHelper
+   {
+      public ICursor[] getCursors( )
+      {
+         cursorDefinitions();
+         return new Cursor[] {
+          new ForEachCursor(def[0])
+       };
+      }
+
+      private static CursorDef[] def;
+      private void cursorDefinitions( )
+      {
+         if ( def == null )
+         {
+            Object[] prmP00222;
+            prmP00222 = new Object[] {
+            new ParDef("AV8UserKey",GXType.VarChar,100,0)
+            };
+            def= new CursorDef[] {
+                new CursorDef("P00222", "SELECT SavedFilterName FROM public.SavedFilter WHERE SavedFilterUserKey = :AV8UserKey ORDER BY SavedFilterName ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP00222,100, GxCacheFrequency.OFF ,false,false )
+            };
+         }
+      }
+
+      public void getResults( int cursor ,
+                              IFieldGetter rslt ,
+                              Object[] buf )
+      {
+         switch ( cursor )
+         {
+               case 0 :
+                  ((string[]) buf[0])[0] = rslt.getVarchar(1);
+                  return;
+         }
+      }
+
    }
 }
