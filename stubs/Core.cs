@@ -92,7 +92,7 @@ namespace GeneXus.Utils
       }
    }
 
-   public static class GXUtil
+   public static partial class GXUtil
    {
       static readonly object sync = new object();
       public static void SaveToEventLog(string source, Exception e) { WriteLog(source + ": " + e); }
@@ -152,6 +152,8 @@ namespace GeneXus.Application
       public string GetPhysicalPath()
       {
          if (physicalPath != null) return physicalPath;
+         // The web host's application folder, read without touching System.Web's hosting (which would
+         // switch a process that is not hosted, such as the tests, to an empty web configuration).
          string p = AppDomain.CurrentDomain.GetData(".appPath") as string;
          if (string.IsNullOrEmpty(p))
          {
