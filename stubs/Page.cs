@@ -37,7 +37,7 @@ namespace GeneXus.Application
 
    /* What a response carries besides its HTML: the hidden fields of the form, and for a handler
       called over HTTP (ajax call mode) the values and control properties the handler assigned. */
-   public class GxHttpAjaxContext
+   public partial class GxHttpAjaxContext
    {
       public bool isAjaxCallMode;
       public Dictionary<string, string> Hiddens = new Dictionary<string, string>();
@@ -179,13 +179,14 @@ namespace GeneXus.WebControls
 
    /* A user control's renderer stand-in: a panel is a titled block around the content the page draws
       between Render and RenderEnd. */
-   public class GXUserControl
+   public partial class GXUserControl
    {
       Dictionary<string, string> props = new Dictionary<string, string>();
       public void SetProperty(string name, object value) { props[name] = Convert.ToString(value, CultureInfo.InvariantCulture); }
       string Prop(string name) { string v; return props.TryGetValue(name, out v) ? v : ""; }
       public void Render(IGxContext context, string type, string internalName, string containerName)
       {
+         if (RenderStandIn(context, type, internalName)) return;
          context.WriteHtmlText("<fieldset id=\"" + GxWebStd.H(internalName) + "\" class=\"" + GxWebStd.H(type + " " + Prop("Cls")) + "\">");
          if (Prop("Title").Length > 0) context.WriteHtmlText("<legend>" + GxWebStd.H(Prop("Title")) + "</legend>");
       }

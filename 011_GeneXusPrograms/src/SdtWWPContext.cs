@@ -4,16 +4,11 @@ using GeneXus.Application;
 using GeneXus.Utils;
 namespace GeneXus.Programs.wwpbaseobjects {
    /// <summary>
-   /// The context of the "work with" pages, loaded by loadwwpcontext. The pages only keep it; none
-   /// of its fields is read by them.
+   /// The context structure the pages create at start (new SdtWWPContext(context)); no member of it
+   /// is read yet, so it holds no fields.
    /// </summary>
-   [Serializable]
    public class SdtWWPContext : GxUserType
    {
-      public SdtWWPContext( )
-      {
-      }
-
       public SdtWWPContext( IGxContext context )
       {
       }
@@ -22,5 +17,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
       {
          return new Dictionary<string, object>();
       }
+
    }
+
 }
