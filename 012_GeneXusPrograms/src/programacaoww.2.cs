@@ -14,25 +14,14 @@ namespace GeneXus.Programs {
       {
          /* Start Routine */
          returnInSub = false;
-         subGrid_Rows = 10;
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
-         Grid_empowerer_Gridinternalname = subGrid_Internalname;
-         ucGrid_empowerer.SendProperty(context, "", false, Grid_empowerer_Internalname, "GridInternalName", Grid_empowerer_Gridinternalname);
-         Ddo_gridcolumnsselector_Gridinternalname = subGrid_Internalname;
-         ucDdo_gridcolumnsselector.SendProperty(context, "", false, Ddo_gridcolumnsselector_Internalname, "GridInternalName", Ddo_gridcolumnsselector_Gridinternalname);
-         if ( StringUtil.StrCmp(AV7HTTPRequest.Method, "GET") == 0 )
-         {
-            /* Execute user subroutine: 'LOADSAVEDFILTERS' */
-            S112 ();
-            if (returnInSub) return;
-         }
-         Form.Caption = " Programação";
+         Form.Caption = "Programações";
          AssignProp("", false, "FORM", "Caption", Form.Caption, true);
+         /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+         S112 ();
+         if (returnInSub) return;
          /* Execute user subroutine: 'LOADGRIDSTATE' */
          S122 ();
          if (returnInSub) return;
-         Ddo_grid_Caption = "Data|Data e hora da requisição|Tipo do sistema|Servidor";
-         ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "Caption", Ddo_grid_Caption);
       }
 
       protected void E160B2( )
@@ -130,6 +119,15 @@ namespace GeneXus.Programs {
             AV37PageToGo = (int)(Math.Round(NumberUtil.Val( Gridpaginationbar_Selectedpage, "."), 18, MidpointRounding.ToEven));
             subgrid_gotopage( AV37PageToGo) ;
          }
+      }
+
+      protected void E180B2( )
+      {
+         /* Gridpaginationbar_Changerowsperpage Routine */
+         returnInSub = false;
+         subGrid_Rows = Gridpaginationbar_Rowsperpageselectedvalue;
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+         subgrid_firstpage( ) ;
       }
 
       protected void E130B2( )

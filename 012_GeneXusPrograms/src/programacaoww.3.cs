@@ -45,100 +45,55 @@ namespace GeneXus.Programs {
          cmbProgramacaoTipoSistema = new GXCombobox();
       }
 
+      /// <summary>
+      /// A request for the page of the server given as first parameter (programacaoww.aspx?7; the form
+      /// posts back to the same URL): Start, then on a post the posted values and the event, then the
+      /// refresh and the drawing.
+      /// </summary>
       public override void webExecute( )
       {
          createObjects();
          initialize();
-         PA0B2( ) ;
-         if ( ( GxWebError == 0 ) && ! isAjaxCallMode( ) )
-         {
-            START0B2( ) ;
-            WS0B2( ) ;
-            if ( context.WillRedirect( ) )
-            {
-               context.Redirect( context.wjLoc );
-            }
-            else if ( GxWebError == 0 )
-            {
-               RenderHtml( ) ;
-            }
-         }
-         this.cleanup();
-      }
-
-      /// <summary>
-      /// The server whose requests are listed is the first parameter (programacaoww.aspx?7); the
-      /// form posts back to the same URL, so every request carries it.
-      /// </summary>
-      protected void PA0B2( )
-      {
          initialize_properties( ) ;
-         gxfirstwebparm = GetFirstPar( "ProgramacaoServidorId");
-         gxfirstwebparm_bkp = gxfirstwebparm;
-         gxfirstwebparm = DecryptAjaxCall( gxfirstwebparm);
-         if ( StringUtil.StrCmp(gxfirstwebparm, "dyncall") == 0 )
-         {
-            setAjaxCallMode();
-            if ( ! IsValidAjaxCall( true) )
-            {
-               GxWebError = 1;
-               return  ;
-            }
-            dyncall( GetNextPar( )) ;
-            return  ;
-         }
-         else
-         {
-            if ( ! IsValidAjaxCall( false) )
-            {
-               GxWebError = 1;
-               return  ;
-            }
-            gxfirstwebparm = gxfirstwebparm_bkp;
-         }
-         if ( ! entryPointCalled && ! ( isAjaxCallMode( ) || isFullAjaxMode( ) ) )
+         gxfirstwebparm = GetNextPar( );
+         if ( ! entryPointCalled )
          {
             AV44ProgramacaoServidorId = (long)(Math.Round(NumberUtil.Val( gxfirstwebparm, "."), 18, MidpointRounding.ToEven));
             AssignAttri("", false, "AV44ProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV44ProgramacaoServidorId), 18, 0));
          }
-         if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
-         {
-            gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( Crypto.GetEncryptionKey( ), Crypto.GetServerKey( )), "", DateTime.MinValue, "", context.GetHttpSecure( ));
-         }
-         GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
          init_web_controls( ) ;
-         context.wjLoc = "";
-         context.wbHandled = 0;
+         START0B2( ) ;
+         EVT0B2( ) ;
+         if ( context.WillRedirect( ) )
+         {
+            context.Redirect( context.wjLoc);
+            context.wjLoc = "";
+         }
+         else
+         {
+            RF0B2( ) ;
+            RenderHtml0B2( ) ;
+         }
+         cleanup();
       }
 
       /// <summary>
-      /// Runs the Start event, then on a post reads back the filters, order, paging and the
-      /// properties of the user controls the form carries.
+      /// Start runs on every request and restores the grid kept in the session (LOADGRIDSTATE). On a
+      /// post the search field and the properties the controls post follow; a changed search goes
+      /// back to the first page.
       /// </summary>
       protected void START0B2( )
       {
-         /* Execute user event: Start */
+         /* Execute Start event if defined. */
          E150B2 ();
          if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
          {
             /* Read variables values. */
             AV13FilterFullText = cgiGet( edtavFilterfulltext_Internalname);
-            AV21ManageFiltersExecutionStep = (short)(Math.Round(context.localUtil.CToN( cgiGet( "vMANAGEFILTERSEXECUTIONSTEP"), ",", "."), 18, MidpointRounding.ToEven));
-            AV10OrderedBy = (short)(Math.Round(context.localUtil.CToN( cgiGet( "vORDEREDBY"), ",", "."), 18, MidpointRounding.ToEven));
-            AV11OrderedDsc = StringUtil.StrToBool( cgiGet( "vORDEREDDSC"));
-            AV22TFProgramacaoData = context.localUtil.CToD( cgiGet( "vTFPROGRAMACAODATA"), 2);
-            AV23TFProgramacaoData_To = context.localUtil.CToD( cgiGet( "vTFPROGRAMACAODATA_TO"), 2);
-            AV27TFProgramacaoRequisicaoDataHora = context.localUtil.CToT( cgiGet( "vTFPROGRAMACAOREQUISICAODATAHORA"), 2);
-            AV28TFProgramacaoRequisicaoDataHora_To = context.localUtil.CToT( cgiGet( "vTFPROGRAMACAOREQUISICAODATAHORA_TO"), 2);
-            AV32TFProgramacaoTipoSistema_SelsJson = cgiGet( "vTFPROGRAMACAOTIPOSISTEMA_SELSJSON");
-            AV33TFProgramacaoTipoSistema_Sels.FromJSonString(StringUtil.StringReplace( AV32TFProgramacaoTipoSistema_SelsJson, "\"", ""), null);
-            AV34TFProgramacaoServidorId = (long)(Math.Round(context.localUtil.CToN( cgiGet( "vTFPROGRAMACAOSERVIDORID"), ",", "."), 18, MidpointRounding.ToEven));
-            AV35TFProgramacaoServidorId_To = (long)(Math.Round(context.localUtil.CToN( cgiGet( "vTFPROGRAMACAOSERVIDORID_TO"), ",", "."), 18, MidpointRounding.ToEven));
-            GRID_nFirstRecordOnPage = (long)(Math.Round(context.localUtil.CToN( cgiGet( "GRID_nFirstRecordOnPage"), ",", "."), 18, MidpointRounding.ToEven));
-            GRID_nEOF = (short)(Math.Round(context.localUtil.CToN( cgiGet( "GRID_nEOF"), ",", "."), 18, MidpointRounding.ToEven));
-            subGrid_Rows = (int)(Math.Round(context.localUtil.CToN( cgiGet( "GRID_Rows"), ",", "."), 18, MidpointRounding.ToEven));
-            GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
+            AssignAttri("", false, "AV13FilterFullText", AV13FilterFullText);
+            /* Read hidden variables. */
             Gridpaginationbar_Selectedpage = cgiGet( "GRIDPAGINATIONBAR_Selectedpage");
+            Gridpaginationbar_Rowsperpageselectedvalue = (int)(Math.Round(NumberUtil.Val( cgiGet( "GRIDPAGINATIONBAR_Rowsperpageselectedvalue"), "."), 18, MidpointRounding.ToEven));
             Ddo_grid_Activeeventkey = cgiGet( "DDO_GRID_Activeeventkey");
             Ddo_grid_Selectedvalue_get = cgiGet( "DDO_GRID_Selectedvalue_get");
             Ddo_grid_Selectedcolumn = cgiGet( "DDO_GRID_Selectedcolumn");
@@ -155,51 +110,70 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Runs the posted event (the name the form's buttons post as _EventName), then the Refresh
-      /// event and the grid's load.
+      /// Runs the handler of the posted event (_EventName).
       /// </summary>
-      protected void WS0B2( )
+      protected void EVT0B2( )
       {
-         if ( StringUtil.StrCmp(context.GetRequestMethod( ), "POST") == 0 )
+         sEvt = cgiGet( "_EventName");
+         if ( StringUtil.StrCmp(sEvt, "GRIDPAGINATIONBAR.CHANGEPAGE") == 0 )
          {
-            sEvt = cgiGet( "_EventName");
-            if ( StringUtil.StrCmp(sEvt, "GRIDPAGINATIONBAR.CHANGEPAGE") == 0 )
-            {
-               context.wbHandled = 1;
-               /* Execute user event: Gridpaginationbar.Changepage */
-               E120B2 ();
-            }
-            else if ( StringUtil.StrCmp(sEvt, "DDO_GRID.ONOPTIONCLICKED") == 0 )
-            {
-               context.wbHandled = 1;
-               /* Execute user event: Ddo_grid.Onoptionclicked */
-               E130B2 ();
-            }
-            else if ( StringUtil.StrCmp(sEvt, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED") == 0 )
-            {
-               context.wbHandled = 1;
-               /* Execute user event: Ddo_gridcolumnsselector.Oncolumnschanged */
-               E140B2 ();
-            }
-            else if ( StringUtil.StrCmp(sEvt, "DDO_MANAGEFILTERS.ONOPTIONCLICKED") == 0 )
-            {
-               context.wbHandled = 1;
-               /* Execute user event: Ddo_managefilters.Onoptionclicked */
-               E110B2 ();
-            }
+            context.wbHandled = 1;
+            /* Execute user event: Gridpaginationbar.Changepage */
+            E120B2 ();
          }
+         else if ( StringUtil.StrCmp(sEvt, "GRIDPAGINATIONBAR.CHANGEROWSPERPAGE") == 0 )
+         {
+            context.wbHandled = 1;
+            /* Execute user event: Gridpaginationbar.Changerowsperpage */
+            E180B2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "DDO_GRID.ONOPTIONCLICKED") == 0 )
+         {
+            context.wbHandled = 1;
+            /* Execute user event: Ddo_grid.Onoptionclicked */
+            E130B2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "DDO_GRIDCOLUMNSSELECTOR.ONCOLUMNSCHANGED") == 0 )
+         {
+            context.wbHandled = 1;
+            /* Execute user event: Ddo_gridcolumnsselector.Oncolumnschanged */
+            E140B2 ();
+         }
+         else if ( StringUtil.StrCmp(sEvt, "DDO_MANAGEFILTERS.ONOPTIONCLICKED") == 0 )
+         {
+            context.wbHandled = 1;
+            /* Execute user event: Ddo_managefilters.Onoptionclicked */
+            E110B2 ();
+         }
+      }
+
+      public void Refresh( )
+      {
          RF0B2( ) ;
       }
 
+      /// <summary>
+      /// The Refresh event, then one page of the server's rows: each row read goes through Grid.Load
+      /// (E170B2), which sends it. A first row past the last one (after the filters narrowed the rows)
+      /// moves to the last page.
+      /// </summary>
       protected void RF0B2( )
       {
-         GRID_nCurrentRecord = 0;
+         GridContainer.ClearRows();
+         wbStart = 36;
+         nGXsfl_36_idx = 1;
+         sGXsfl_36_idx = "0001";
+         bGXsfl_36_Refreshing = true;
+         if ( ( GRID_nFirstRecordOnPage > 0 ) && ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordcount( ) ) )
+         {
+            GRID_nFirstRecordOnPage = (long)(subGrid_Rows*(subGrid_fnc_Pagecount( )-1));
+         }
          /* Execute user event: Refresh */
          E160B2 ();
-         wbStart = 36;
-         bGXsfl_36_Refreshing = true;
+         GRID_nCurrentRecord = 0;
+         lV47Programacaowwds_2_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV47Programacaowwds_2_filterfulltext), "%", "");
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
-         GXPagingTo2 = (int)(subGrid_fnc_Recordsperpage( ));
+         GXPagingTo2 = ((subGrid_Rows==0) ? -1 : (int)(subGrid_Rows+1));
          pr_default.dynParam(0, new Object[]{ new Object[]{
                                               A53ProgramacaoTipoSistema ,
                                               AV52Programacaowwds_7_tfprogramacaotiposistema_sels ,
@@ -221,11 +195,9 @@ namespace GeneXus.Programs {
                                               2, 8, 8, 8, 8, 3, 4, 4, 4, 8, 8, 2, 1, 4
                                               }
          });
-         lV47Programacaowwds_2_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV47Programacaowwds_2_filterfulltext), "%", "");
          /* Using cursor H000B2 */
          pr_default.execute(0, new Object[] {AV46Programacaowwds_1_programacaoservidorid, lV47Programacaowwds_2_filterfulltext, lV47Programacaowwds_2_filterfulltext, lV47Programacaowwds_2_filterfulltext, AV48Programacaowwds_3_tfprogramacaodata, AV49Programacaowwds_4_tfprogramacaodata_to, AV50Programacaowwds_5_tfprogramacaorequisicaodatahora, AV51Programacaowwds_6_tfprogramacaorequisicaodatahora_to, AV53Programacaowwds_8_tfprogramacaoservidorid, AV54Programacaowwds_9_tfprogramacaoservidorid_to, GXPagingFrom2, GXPagingTo2, GXPagingTo2});
-         nGXsfl_36_idx = 1;
-         while ( ( (pr_default.getStatus(0) != 101) ) && ( ( ( subGrid_Rows == 0 ) || ( GRID_nCurrentRecord < subGrid_fnc_Recordsperpage( ) ) ) ) )
+         while ( (pr_default.getStatus(0) != 101) && ( ( subGrid_Rows == 0 ) || ( GRID_nCurrentRecord < subGrid_Rows ) ) )
          {
             A25ProgramacaoServidorId = H000B2_A25ProgramacaoServidorId[0];
             A53ProgramacaoTipoSistema = H000B2_A53ProgramacaoTipoSistema[0];
@@ -234,11 +206,11 @@ namespace GeneXus.Programs {
             A24ProgramacaoId = H000B2_A24ProgramacaoId[0];
             /* Execute user event: Grid.Load */
             E170B2 ();
-            nGXsfl_36_idx = (int)(nGXsfl_36_idx+1);
             pr_default.readNext(0);
          }
+         GRID_nEOF = (short)(((pr_default.getStatus(0) == 101) ? 1 : 0));
          pr_default.close(0);
-         GRID_nEOF = (short)(((GRID_nFirstRecordOnPage+GRID_nCurrentRecord>=subGrid_fnc_Recordcount( )) ? 1 : 0));
+         wbEnd = 36;
          bGXsfl_36_Refreshing = false;
       }
 
@@ -300,31 +272,21 @@ namespace GeneXus.Programs {
 
       protected int subGrid_fnc_Currentpage( )
       {
-         if ( subGrid_Rows > 0 )
-         {
-            return (int)(NumberUtil.Int( (decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
-         }
-         else
-         {
-            return (int)(1) ;
-         }
+         return (int)(((subGrid_Rows>0) ? NumberUtil.Int( (decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1 : 1)) ;
       }
 
       protected int subGrid_fnc_Pagecount( )
       {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
-         if ( ( subGrid_Rows > 0 ) && ( GRID_nRecordCount > subGrid_fnc_Recordsperpage( ) ) )
+         if ( subGrid_Rows <= 0 )
          {
-            if ( ( GRID_nRecordCount % subGrid_fnc_Recordsperpage( ) ) == 0 )
-            {
-               return (int)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))) ;
-            }
-            else
-            {
-               return (int)(NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
-            }
+            return 1 ;
          }
-         return (int)(1) ;
+         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         {
+            return (int)(Math.Max( 1, NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( )))))) ;
+         }
+         return (int)(NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
       }
 
       protected short subgrid_firstpage( )
@@ -337,12 +299,12 @@ namespace GeneXus.Programs {
       protected short subgrid_nextpage( )
       {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
-         if ( ( subGrid_Rows > 0 ) && ( GRID_nRecordCount > GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ) ) )
+         if ( ( subGrid_Rows > 0 ) && ( GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ) < GRID_nRecordCount ) )
          {
             GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
          }
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         return (short)(((GRID_nEOF==0) ? 0 : 2)) ;
+         return 0 ;
       }
 
       protected short subgrid_previouspage( )
@@ -353,85 +315,150 @@ namespace GeneXus.Programs {
          }
          else
          {
-            return 2 ;
+            GRID_nFirstRecordOnPage = 0;
          }
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
       }
 
-      protected int subgrid_gotopage( int nPageNo )
+      /// <summary>
+      /// Page nPageNo (1-based) of the rows; 0 or less is the first page, a page past the last one
+      /// shows the last page (RF0B2).
+      /// </summary>
+      protected short subgrid_gotopage( int nPageNo )
       {
-         if ( nPageNo > 0 )
+         if ( ( nPageNo > 0 ) && ( subGrid_Rows > 0 ) )
          {
             GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
-            GRID_nRecordCount = subGrid_fnc_Recordcount( );
-            if ( ( subGrid_Rows > 0 ) && ( GRID_nFirstRecordOnPage >= GRID_nRecordCount ) )
-            {
-               GRID_nFirstRecordOnPage = (long)((GRID_nRecordCount==0) ? 0 : (GRID_nRecordCount-1)/subGrid_fnc_Recordsperpage( )*subGrid_fnc_Recordsperpage( ));
-            }
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
-         return (int)(0) ;
+         return 0 ;
+      }
+
+      /// <summary>
+      /// Sends the current row: date, request time (empty while not requested), the label of the
+      /// system type and the server.
+      /// </summary>
+      protected void sendrow_362( )
+      {
+         sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_36_idx), 4, 0), 4, "0");
+         GridRow = new GXWebRow();
+         GridRow.Class = subGrid_Linesclass;
+         GridRow.AddColumnProperties("edit", edtProgramacaoData_Visible, edtProgramacaoData_Internalname+"_"+sGXsfl_36_idx, context.localUtil.Format(A50ProgramacaoData, "99/99/9999"), "WWColumn");
+         GridRow.AddColumnProperties("edit", edtProgramacaoRequisicaoDataHora_Visible, edtProgramacaoRequisicaoDataHora_Internalname+"_"+sGXsfl_36_idx, context.localUtil.TToC( A51ProgramacaoRequisicaoDataHora, 10, 5, 0, 3, "/", ":", " "), "WWColumn");
+         GridRow.AddColumnProperties("edit", cmbProgramacaoTipoSistema.Visible, cmbProgramacaoTipoSistema_Internalname+"_"+sGXsfl_36_idx, gxdomaintiposistema.getDescription(context,A53ProgramacaoTipoSistema), "WWColumn");
+         GridRow.AddColumnProperties("edit", edtProgramacaoServidorId_Visible, edtProgramacaoServidorId_Internalname+"_"+sGXsfl_36_idx, StringUtil.LTrimStr( (decimal)(A25ProgramacaoServidorId), 18, 0), "WWColumn");
+         GridContainer.AddRow(GridRow);
+         nGXsfl_36_idx = (int)(nGXsfl_36_idx+1);
+      }
+
+      /// <summary>
+      /// The page: the search, the filters menu, the columns selector, the applied filters, the
+      /// columns' dropdown options, the grid and the pagination bar, in one form.
+      /// </summary>
+      protected void RenderHtml0B2( )
+      {
+         RenderHtmlOpenForm( Form) ;
+         GxWebStd.gx_div_start( context, divTablemain_Internalname, "TableMain");
+         GxWebStd.gx_single_line_edit( context, edtavFilterfulltext_Internalname, "Pesquisar", AV13FilterFullText, 100, 1);
+         GxWebStd.gx_button_ctrl( context, bttBtnsearch_Internalname, "Pesquisar", "REFRESH", 1);
+         ucDdo_managefilters.SetProperty("Caption", Ddo_managefilters_Caption);
+         ucDdo_managefilters.SetProperty("DropDownOptionsData", AV19ManageFiltersData);
+         ucDdo_managefilters.Render(context, "DDOManageFilters", Ddo_managefilters_Internalname, "DDO_MANAGEFILTERSContainer");
+         ucDdo_gridcolumnsselector.SetProperty("Caption", Ddo_gridcolumnsselector_Caption);
+         ucDdo_gridcolumnsselector.SetProperty("DropDownOptionsData", AV16ColumnsSelector);
+         ucDdo_gridcolumnsselector.Render(context, "DDOColumnsSelector", Ddo_gridcolumnsselector_Internalname, "DDO_GRIDCOLUMNSSELECTORContainer");
+         context.WriteHtmlText( "<div id=\""+edtavGridappliedfilters_Internalname+"\" class=\"AppliedFilters\">"+System.Web.HttpUtility.HtmlEncode( (String.IsNullOrEmpty(StringUtil.RTrim( AV40GridAppliedFilters)) ? "" : "Filtros aplicados: "+AV40GridAppliedFilters))+"</div>");
+         /* The dropdowns show the filters the grid was just loaded with (the grid state Refresh saved). */
+         S172 ();
+         ucDdo_grid.SetProperty("Caption", Ddo_grid_Caption);
+         ucDdo_grid.SetProperty("ColumnIds", Ddo_grid_Columnids);
+         ucDdo_grid.SetProperty("ColumnsSortValues", Ddo_grid_Columnssortvalues);
+         ucDdo_grid.SetProperty("IncludeFilter", Ddo_grid_Includefilter);
+         ucDdo_grid.SetProperty("FilterType", Ddo_grid_Filtertype);
+         ucDdo_grid.SetProperty("FilterIsRange", Ddo_grid_Filterisrange);
+         ucDdo_grid.SetProperty("IncludeDataList", Ddo_grid_Includedatalist);
+         ucDdo_grid.SetProperty("DataListType", Ddo_grid_Datalisttype);
+         ucDdo_grid.SetProperty("AllowMultipleSelection", Ddo_grid_Allowmultipleselection);
+         ucDdo_grid.SetProperty("DataListFixedValues", Ddo_grid_Datalistfixedvalues);
+         ucDdo_grid.Render(context, "DDOGrid", Ddo_grid_Internalname, "DDO_GRIDContainer");
+         GridContainer.ClearColumns();
+         S182 ("Data", edtProgramacaoData_Visible);
+         S182 ("Data e hora da requisição", edtProgramacaoRequisicaoDataHora_Visible);
+         S182 ("Tipo do sistema", cmbProgramacaoTipoSistema.Visible);
+         S182 ("Servidor", edtProgramacaoServidorId_Visible);
+         GridContainer.Render(context);
+         ucGridpaginationbar.SetProperty("CurrentPage", AV38GridCurrentPage);
+         ucGridpaginationbar.SetProperty("PageCount", AV39GridPageCount);
+         ucGridpaginationbar.SetProperty("RowsPerPageOptions", Gridpaginationbar_Rowsperpageoptions);
+         ucGridpaginationbar.SetProperty("RowsPerPageSelectedValue", subGrid_Rows);
+         ucGridpaginationbar.Render(context, "PaginationBar", Gridpaginationbar_Internalname, "GRIDPAGINATIONBARContainer");
+         GxWebStd.gx_div_end( context);
+         GxWebStd.gx_hidden_field( context, "GXH_vFILTERFULLTEXT", AV13FilterFullText);
+         GxWebStd.gx_hidden_field( context, "vPGMNAME", StringUtil.RTrim( AV45Pgmname));
+         SendCloseFormHiddens( ) ;
+      }
+
+      protected void S182( string aP0_Title ,
+                           int aP1_Visible )
+      {
+         GridColumn = new GXWebColumn();
+         GridColumn.Title = aP0_Title;
+         GridColumn.Visible = aP1_Visible;
+         GridContainer.AddColumnProperties(GridColumn);
       }
 
       protected void init_default_properties( )
       {
+         divTablemain_Internalname = "TABLEMAIN";
          edtavFilterfulltext_Internalname = "vFILTERFULLTEXT";
          bttBtnsearch_Internalname = "BTNSEARCH";
          Ddo_managefilters_Internalname = "DDO_MANAGEFILTERS";
          Ddo_gridcolumnsselector_Internalname = "DDO_GRIDCOLUMNSSELECTOR";
+         edtavGridappliedfilters_Internalname = "vGRIDAPPLIEDFILTERS";
+         Ddo_grid_Internalname = "DDO_GRID";
          edtProgramacaoData_Internalname = "PROGRAMACAODATA";
          edtProgramacaoRequisicaoDataHora_Internalname = "PROGRAMACAOREQUISICAODATAHORA";
          cmbProgramacaoTipoSistema_Internalname = "PROGRAMACAOTIPOSISTEMA";
          edtProgramacaoServidorId_Internalname = "PROGRAMACAOSERVIDORID";
-         edtProgramacaoId_Internalname = "PROGRAMACAOID";
          Gridpaginationbar_Internalname = "GRIDPAGINATIONBAR";
-         Ddo_grid_Internalname = "DDO_GRID";
-         Grid_empowerer_Internalname = "GRID_EMPOWERER";
-         subGrid_Internalname = "GRID";
+         GridContainer.Internalname = "GRID";
          Form.Internalname = "FORM";
       }
 
       public override void initialize_properties( )
       {
          init_default_properties( ) ;
-         Form.Caption = " Programação";
+         Form.Caption = "Programações";
          subGrid_Rows = 10;
          edtProgramacaoData_Visible = 1;
          edtProgramacaoRequisicaoDataHora_Visible = 1;
          edtProgramacaoServidorId_Visible = 1;
-         Ddo_grid_Columnids = "0:ProgramacaoData|1:ProgramacaoRequisicaoDataHora|2:ProgramacaoTipoSistema|3:ProgramacaoServidorId";
-         Ddo_grid_Includesortasc = "T";
-         Ddo_grid_Includefilter = "T";
-         Ddo_grid_Filtertype = "Date|Date|||Numeric";
-         Ddo_grid_Filterisrange = "T";
+         Ddo_grid_Caption = "Data|Data e hora da requisição|Tipo do sistema|Servidor";
+         Ddo_grid_Columnids = "ProgramacaoData|ProgramacaoRequisicaoDataHora|ProgramacaoTipoSistema|ProgramacaoServidorId";
+         Ddo_grid_Columnssortvalues = "1|2|3|4";
+         Ddo_grid_Includefilter = "T|T||T";
+         Ddo_grid_Filtertype = "Date|Date||Numeric";
+         Ddo_grid_Filterisrange = "T|T||T";
          Ddo_grid_Includedatalist = "||T|";
          Ddo_grid_Datalisttype = "||FixedValues|";
          Ddo_grid_Allowmultipleselection = "||T|";
-         Ddo_grid_Datalistfixedvalues = "||1:sistema,2:atualizador de versão|";
-         Ddo_grid_Sortedstatus = "";
-         Gridpaginationbar_Caption = "Página <CURRENT_PAGE> de <TOTAL_PAGES>";
-         Gridpaginationbar_Previous = "Anterior";
-         Gridpaginationbar_Next = "Próxima";
+         Ddo_grid_Datalistfixedvalues = "||1:"+gxdomaintiposistema.getDescription(context,1)+",2:"+gxdomaintiposistema.getDescription(context,2)+"|";
+         Gridpaginationbar_Rowsperpageoptions = "5|10|20|50";
          Ddo_managefilters_Caption = "Filtros";
-         Ddo_gridcolumnsselector_Caption = "Editar colunas";
-         context.GX_msglist.DisplayMode = 1;
+         Ddo_gridcolumnsselector_Caption = "Colunas";
       }
 
       protected void init_web_controls( )
       {
          cmbProgramacaoTipoSistema.Name = "PROGRAMACAOTIPOSISTEMA";
          cmbProgramacaoTipoSistema.WebTags = "";
-         cmbProgramacaoTipoSistema.addItem("1", "sistema", 0);
-         cmbProgramacaoTipoSistema.addItem("2", "atualizador de versão", 0);
-         if ( cmbProgramacaoTipoSistema.ItemCount > 0 )
-         {
-            A53ProgramacaoTipoSistema = (short)(Math.Round(NumberUtil.Val( cmbProgramacaoTipoSistema.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A53ProgramacaoTipoSistema), 1, 0))), "."), 18, MidpointRounding.ToEven));
-         }
+         cmbProgramacaoTipoSistema.addItem("1", gxdomaintiposistema.getDescription(context,1), 0);
+         cmbProgramacaoTipoSistema.addItem("2", gxdomaintiposistema.getDescription(context,2), 0);
       }
 
       public override void cleanup( )
@@ -450,14 +477,14 @@ namespace GeneXus.Programs {
          pr_default.close(1);
       }
 
-      private short GxWebError ;
-      private short gxcookieaux ;
       private short GRID_nEOF ;
       private short AV10OrderedBy ;
       private short AV21ManageFiltersExecutionStep ;
       private short A53ProgramacaoTipoSistema ;
-      private short wbStart ;
       private int subGrid_Rows ;
+      private int Gridpaginationbar_Rowsperpageselectedvalue ;
+      private int wbStart ;
+      private int wbEnd ;
       private int nGXsfl_36_idx ;
       private int GXPagingFrom2 ;
       private int GXPagingTo2 ;
@@ -485,9 +512,7 @@ namespace GeneXus.Programs {
       private bool bGXsfl_36_Refreshing ;
       private bool returnInSub ;
       private string Gridpaginationbar_Selectedpage ;
-      private string Gridpaginationbar_Caption ;
-      private string Gridpaginationbar_Previous ;
-      private string Gridpaginationbar_Next ;
+      private string Gridpaginationbar_Rowsperpageoptions ;
       private string Gridpaginationbar_Internalname ;
       private string Ddo_grid_Activeeventkey ;
       private string Ddo_grid_Selectedvalue_get ;
@@ -500,7 +525,7 @@ namespace GeneXus.Programs {
       private string Ddo_grid_Selectedvalue_set ;
       private string Ddo_grid_Sortedstatus ;
       private string Ddo_grid_Columnids ;
-      private string Ddo_grid_Includesortasc ;
+      private string Ddo_grid_Columnssortvalues ;
       private string Ddo_grid_Includefilter ;
       private string Ddo_grid_Filtertype ;
       private string Ddo_grid_Filterisrange ;
@@ -517,9 +542,8 @@ namespace GeneXus.Programs {
       private string Ddo_managefilters_Caption ;
       private string Ddo_managefilters_Internalname ;
       private string Grid_empowerer_Gridinternalname ;
-      private string Grid_empowerer_Internalname ;
-      private string subGrid_Internalname ;
       private string subGrid_Linesclass ;
+      private string sGXsfl_36_idx ;
       private string gxfirstwebparm ;
       private string gxfirstwebparm_bkp ;
       private string GXKey ;
@@ -537,12 +561,13 @@ namespace GeneXus.Programs {
       private string bttBtninsert_Jsonclick ;
       private string bttBtneditcolumns_Jsonclick ;
       private string bttBtnsearch_Internalname ;
+      private string divTablemain_Internalname ;
       private string edtavFilterfulltext_Internalname ;
+      private string edtavGridappliedfilters_Internalname ;
       private string edtProgramacaoData_Internalname ;
       private string edtProgramacaoRequisicaoDataHora_Internalname ;
       private string cmbProgramacaoTipoSistema_Internalname ;
       private string edtProgramacaoServidorId_Internalname ;
-      private string edtProgramacaoId_Internalname ;
       private string sEvt ;
       private string EvtGridId ;
       private string EvtRowId ;
