@@ -331,7 +331,10 @@ namespace GeneXus.Http
    }
 
    /* Calls the operation whose WebInvoke method and template fit the request; the body is a JSON
-      object of the in parameters (wrapped), the answer a JSON object of the out parameters. */
+      object of the in parameters (wrapped), the answer a JSON object of the out parameters. A
+      procedure marked [ServiceContract] without WebInvoke operations answers a POST to its root
+      through its execute method; its parameters are named without their "aPn_" prefix, and it runs
+      in the request (its session included). */
    public class RestHandler : IHttpHandler, IRequiresSessionState
    {
       Type type; string template;
@@ -346,6 +349,9 @@ namespace GeneXus.Http
             return w != null && string.Equals(w.Method ?? "POST", ctx.Request.HttpMethod, StringComparison.OrdinalIgnoreCase)
                && (w.UriTemplate ?? "/").TrimEnd('/') == template.TrimEnd('/');
          });
+         bool proc = m == null && typeof(GXProcedure).IsAssignableFrom(type) && type.GetCustomAttribute<ServiceContractAttribute>() != null
+            && ctx.Request.HttpMethod == "POST" && template.TrimEnd('/') == "";
+         if (proc) m = type.GetMethods().FirstOrDefault(x => x.Name == "execute");
          if (m == null) { ctx.Response.StatusCode = 404; ctx.Response.Write("{\"error\":\"no operation\"}"); return; }
          string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
          Dictionary<string, object> input = (string.IsNullOrWhiteSpace(body) ? null : JSON.Parse(body) as Dictionary<string, object>) ?? new Dictionary<string, object>();
@@ -355,18 +361,20 @@ namespace GeneXus.Http
          {
             Type pt = ps[i].ParameterType.IsByRef ? ps[i].ParameterType.GetElementType() : ps[i].ParameterType;
             object v;
-            if (!ps[i].IsOut && input.TryGetValue(ps[i].Name, out v) && v != null)
+            if (!ps[i].IsOut && input.TryGetValue(Name(ps[i], proc), out v) && v != null)
                args[i] = pt == typeof(string) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : Convert.ChangeType(v, pt, System.Globalization.CultureInfo.InvariantCulture);
             else args[i] = pt.IsValueType ? Activator.CreateInstance(pt) : (pt == typeof(string) ? "" : null);
          }
          object svc = Activator.CreateInstance(type);
          GxRestService rs = svc as GxRestService;
          if (rs != null) rs.context.HttpContext = ctx;
+         if (proc) ((GXProcedure)svc).context.HttpContext = ctx;
          m.Invoke(svc, args);
          if (rs != null && rs.StatusCode != 200) { ctx.Response.StatusCode = rs.StatusCode; ctx.Response.Write(JSON.Serialize(new Dictionary<string, object> { { "error", rs.ErrorText } })); return; }
          Dictionary<string, object> output = new Dictionary<string, object>();
-         for (int i = 0; i < ps.Length; i++) if (ps[i].ParameterType.IsByRef) output[ps[i].Name] = args[i];
+         for (int i = 0; i < ps.Length; i++) if (ps[i].ParameterType.IsByRef) output[Name(ps[i], proc)] = args[i];
          ctx.Response.Write(JSON.Serialize(output));
       }
+      static string Name(ParameterInfo p, bool proc) { return proc ? System.Text.RegularExpressions.Regex.Replace(p.Name, "^aP[0-9]+_", "") : p.Name; }
    }
 }

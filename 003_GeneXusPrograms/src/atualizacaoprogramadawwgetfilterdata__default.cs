@@ -13,7 +13,6 @@ using GeneXus.Programs;
 using GeneXus.Programs.wwpbaseobjects.SDDataAreaV2;
 using GeneXus.Programs.wwpbaseobjects.GridState;
 using System.CodeDom;
-using GeneXus.Programs.GeneXus.Artech.Architecture.Common;
 using GeneXus.Programs.genexus.security;
 namespace GeneXus.Programs {
 	/// <summary>
