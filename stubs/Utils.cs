@@ -248,7 +248,6 @@ namespace GeneXus.Utils
       }
       public string ToXml(bool a, bool b, string name, string ns)
       {
-         if (string.IsNullOrEmpty(name)) name = GetType().Name.StartsWith("Sdt") ? GetType().Name.Substring(3) : GetType().Name;
          StringBuilder sb = new StringBuilder("<" + (string.IsNullOrEmpty(name) ? "Collection" : name) + ">");
          foreach (T t in items) sb.Append("<item>").Append(System.Security.SecurityElement.Escape(Convert.ToString(t, CultureInfo.InvariantCulture))).Append("</item>");
          return sb.Append("</" + (string.IsNullOrEmpty(name) ? "Collection" : name) + ">").ToString();

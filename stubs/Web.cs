@@ -303,7 +303,7 @@ namespace GeneXus.Http
          if (app == null)
             app = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(a => a.GetType("GeneXus.Programs.logatualizacao") != null)
                ?? Assembly.Load(GxConfig.Get("ApplicationAssembly", "GeneXusPrograms"));
-         return app.GetTypes().FirstOrDefault(t => t.FullName.Equals("GeneXus.Programs." + name, StringComparison.OrdinalIgnoreCase));
+         return app.GetType("GeneXus.Programs." + name, false, true);
       }
       public IHttpHandler GetHandler(HttpContext ctx, string verb, string url, string path)
       {
