@@ -132,7 +132,7 @@ namespace GeneXus.Data.NTier
       public string getVarchar(int i) { object o = V(i); return o == null ? "" : Convert.ToString(o); }
       public string getString(int i, int len) { return getVarchar(i).PadRight(len); }
       public string getLongVarchar(int i) { return getVarchar(i); }
-      public DateTime getGXDateTime(int i) { object o = V(i); return o == null ? DateTime.MinValue : Convert.ToDateTime(o); }
+      public DateTime getGXDateTime(int i) { object o = V(i); if (o == null) return DateTime.MinValue; DateTime d = Convert.ToDateTime(o); return d.AddTicks(-(d.Ticks % TimeSpan.TicksPerSecond)); }
       public DateTime getGXDate(int i) { return getGXDateTime(i).Date; }
       public Guid getGuid(int i) { object o = V(i); return o == null ? Guid.Empty : o is Guid ? (Guid)o : new Guid(o.ToString()); }
       public bool getBool(int i) { object o = V(i); return o != null && Convert.ToBoolean(o); }
