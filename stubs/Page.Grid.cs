@@ -144,6 +144,7 @@ namespace GeneXus.WebControls
             case "DDOColumnsSelector": Write(context, ColumnsSelector(internalName)); return true;
             case "DDOManageFilters": Write(context, ManageFilters(internalName)); return true;
             case "PaginationBar": Write(context, PaginationBar(internalName)); return true;
+            case "Combo": Combo(context, internalName); return true;
          }
          return false;
       }

@@ -1,6 +1,7 @@
 // Stand-in for the runtime library's page part (see README): the members the transaction pages
 // (Atualizacao, AtualizacaoProgramada) call besides those of Page.cs — their start-up flags, the form's head settings, the hidden
-// structured values it reads back, and the answer of a lookup called over plain HTTP.
+// structured values it reads back, the answer of a lookup called over plain HTTP, and the combo
+// control's renderer stand-in.
 // Written from the callers in this repository.
 using System;
 using System.Collections;
@@ -47,6 +48,24 @@ namespace GeneXus.WebControls
       public GXMeta Meta = new GXMeta();
    }
 
+   public partial class GXUserControl
+   {
+      /* A combo of the field it is named after (COMBO_X posts its choice as X): a <select> of its items
+         (DropDownOptionsData, a JSON list of {Id, Title}) under its Caption, with SelectedValue_set
+         chosen, or an empty first option while nothing is. One that is not Enabled is shown disabled
+         and posts its value in a hidden field. */
+      void Combo(IGxContext context, string name)
+      {
+         GXCombobox c = new GXCombobox { Name = name.StartsWith("COMBO_") ? name.Substring(6) : name, CurrentValue = P("SelectedValue_set") };
+         if (c.CurrentValue.Trim().Length == 0) c.addItem("", "", 0);
+         foreach (Dictionary<string, object> o in ((JSON.Parse(P("DropDownOptionsData")) as IList) ?? new List<object>()).OfType<Dictionary<string, object>>())
+            c.addItem(JSON.Plain(o.ContainsKey("Id") ? o["Id"] : ""), JSON.Plain(o.ContainsKey("Title") ? o["Title"] : ""), 0);
+         bool enabled = StringUtil.StrToBool(P("Enabled"));
+         GxWebStd.gx_combobox_ctrl(context, c, P("Caption"), enabled ? 1 : 0);
+         if (!enabled) GxWebStd.gx_hidden_field(context, c.Name, c.CurrentValue);
+      }
+   }
+
    public class GXMeta
    {
       Dictionary<string, string> items = new Dictionary<string, string>();
@@ -76,18 +95,7 @@ namespace GeneXus.Http
          if (sdt != null) { sdt.FromJSonString(json); return; }
          Type t = target.GetType();
          while (t != null && !(t.IsGenericType && t.GetGenericTypeDefinition() == typeof(GXBaseCollection<>))) t = t.BaseType;
-         if (t == null) return;
-         Type item = t.GetGenericArguments()[0];
-         IList list = JSON.Parse(json) as IList;
-         if (list == null) return;
-         t.GetMethod("Clear").Invoke(target, null);
-         foreach (object o in list)
-         {
-            GxUserType i = (GxUserType)Activator.CreateInstance(item, new object[] { context });
-            Dictionary<string, object> d = o as Dictionary<string, object>;
-            if (d != null) i.FromDictionary(d);
-            t.GetMethod("Add", new[] { item }).Invoke(target, new object[] { i });
-         }
+         if (t != null) t.GetMethod("FromJSonString", new[] { typeof(string) }).Invoke(target, new object[] { json });
       }
 
       /* The answer of a lookup called over plain HTTP (gxajaxExecAct_gxLoad_N), in the form of

@@ -266,6 +266,18 @@ namespace GeneXus.Utils
       public GXBaseCollection(IGxContext context, string name, string module) { Name = name; Module = module; }
       public string ToJSonString(bool b) { return JSON.Serialize(items.Select(i => (object)i.ToDictionary()).ToList()); }
       public string ToJSonString() { return ToJSonString(false); }
+      /* The items of a JSON list of objects, in place of the present ones. */
+      public void FromJSonString(string s, object messages) { FromJSonString(s); }
+      public void FromJSonString(string s)
+      {
+         items.Clear();
+         IList list = string.IsNullOrWhiteSpace(s) ? null : JSON.Parse(s) as IList;
+         foreach (Dictionary<string, object> d in (list ?? new List<object>()).OfType<Dictionary<string, object>>())
+         {
+            T i = (T)Activator.CreateInstance(typeof(T));
+            i.FromDictionary(d); items.Add(i);
+         }
+      }
    }
 
    /* Base of the structured types: their fields as a name/value map for JSON and XML. */

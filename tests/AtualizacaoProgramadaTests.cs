@@ -38,6 +38,8 @@ namespace GeneXusPrograms.Tests
          Dictionary<string, string> form = new Dictionary<string, string>();
          foreach (Match m in Regex.Matches(page, "<input type=\"(?:text|hidden)\"[^>]*? name=\"([^\"]*)\" value=\"([^\"]*)\""))
             form[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+         foreach (Match m in Regex.Matches(page, "<select [^>]*name=\"([^\"]+)\"[^>]*>.*?<option value=\"([^\"]*)\" selected"))
+            form[m.Groups[1].Value] = m.Groups[2].Value;
          foreach (KeyValuePair<string, string> c in changes) form[c.Key] = c.Value;
          string body = string.Join("&", form.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
          return HttpUtility.HtmlDecode(Site.Get(path, out status, "POST", body, cookies, "application/x-www-form-urlencoded"));
@@ -66,6 +68,35 @@ namespace GeneXusPrograms.Tests
 
          Submit("DLT," + id, new Dictionary<string, string> { { "_EventName", "ENTER" } }, out status);
          Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM AtualizacaoProgramada WHERE AtualizacaoProgramadaId = @p0", id)));
+      }
+
+      [Fact]
+      public void ClientServerAndVersionAreChosenInTheirCombos()
+      {
+         HttpStatusCode status;
+         string page = Site.Get("atualizacaoprogramada.aspx?INS,0", out status, cookies: cookies);
+         Assert.Contains("<option value=\"" + cliente + "\">Cliente do teste AP</option>", page);
+         Assert.Contains("<option value=\"" + servidor + "\">Servidor do teste AP</option>", page);
+         Assert.Contains("<option value=\"" + versao + "\">AP.", page);
+         Submit("INS,0", Fields(cliente, "25/12/2030 10:30"), out status);
+         long id = Convert.ToInt64(Db.Scalar("SELECT AtualizacaoProgramadaId FROM AtualizacaoProgramada WHERE AtualizacaoProgramadaClienteId = @p0", cliente));
+         page = Site.Get("atualizacaoprogramada.aspx?UPD," + id, out status, cookies: cookies);
+         foreach (long chosen in new[] { cliente, servidor, versao }) Assert.Contains("<option value=\"" + chosen + "\" selected>", page);
+      }
+
+      /* A schedule written with fractions of a second (as psql's now() does) is still the same record to the page. */
+      [Fact]
+      public void AScheduleWithFractionsOfASecondIsUpdatedAndDeleted()
+      {
+         long other = Db.NewVersao("AP2." + Guid.NewGuid().ToString("N").Substring(0, 8), new DateTime(2030, 1, 2));
+         long id = Convert.ToInt64(Db.Scalar("INSERT INTO AtualizacaoProgramada(AtualizacaoProgramadaClienteId, AtualizacaoProgramadaServidorId, AtualizacaoProgramadaVersaoId, AtualizacaoProgramadaAgendamento) VALUES(@p0, @p1, @p2, now() + interval '1 day') RETURNING AtualizacaoProgramadaId", cliente, servidor, versao));
+         HttpStatusCode status;
+         Submit("UPD," + id, new Dictionary<string, string> { { "ATUALIZACAOPROGRAMADAVERSAOID", other.ToString() }, { "_EventName", "ENTER" } }, out status);
+         Assert.Equal(other, Convert.ToInt64(Db.Scalar("SELECT AtualizacaoProgramadaVersaoId FROM AtualizacaoProgramada WHERE AtualizacaoProgramadaId = @p0", id)));
+         Db.Exec("UPDATE AtualizacaoProgramada SET AtualizacaoProgramadaAgendamento = now() + interval '1 day' WHERE AtualizacaoProgramadaId = @p0", id);
+         Submit("DLT," + id, new Dictionary<string, string> { { "_EventName", "ENTER" } }, out status);
+         Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM AtualizacaoProgramada WHERE AtualizacaoProgramadaId = @p0", id)));
+         Db.Exec("DELETE FROM Versao WHERE VersaoId = @p0", other);
       }
 
       [Fact]

@@ -64,6 +64,22 @@ namespace GeneXusPrograms.Tests
       }
 
       [Fact]
+      public void ChoosesTheVersionAndTheServerInTheirCombos()
+      {
+         string codigo = "cb-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+         long versao = Db.NewVersao(codigo, new DateTime(2026, 1, 2, 10, 30, 0));
+         long servidor = Db.NewServidor(Guid.NewGuid(), "Servidor " + codigo);
+         string page = Open("INS,0");
+         Assert.Contains("<option value=\"" + versao + "\">" + codigo + "</option>", page);
+         Assert.Contains("<option value=\"" + servidor + "\">Servidor " + codigo + "</option>", page);
+         Post("INS,0", page, "ENTER", "ATUALIZACAOVERSAOID", versao.ToString(), "ATUALIZACAOSERVIDORID", servidor.ToString());
+         long id = Convert.ToInt64(Db.Scalar("SELECT AtualizacaoId FROM Atualizacao WHERE AtualizacaoVersaoId = @p0 AND AtualizacaoServidorId = @p1", versao, servidor));
+         Dictionary<string, string> f = Fields(Open("UPD," + id));
+         Assert.Equal(versao.ToString(), f["ATUALIZACAOVERSAOID"]);
+         Assert.Equal(servidor.ToString(), f["ATUALIZACAOSERVIDORID"]);
+      }
+
+      [Fact]
       public void RejectsAVersionThatDoesNotExist()
       {
          long servidor = Db.NewServidor(Guid.NewGuid(), "Servidor fk");

@@ -242,11 +242,20 @@ namespace GeneXus.Programs {
          cmbAtualizacaoEtapa.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A11AtualizacaoEtapa), 1, 0));
          GxWebStd.gx_combobox_ctrl( context, cmbAtualizacaoEtapa, "Etapa", cmbAtualizacaoEtapa.Enabled);
          GxWebStd.gx_single_line_edit( context, edtAtualizacaoMensagemErro_Internalname, "Mensagem de erro", A12AtualizacaoMensagemErro, 255, edtAtualizacaoMensagemErro_Enabled);
-         // The version and the server are entered by id; their code, date and name are shown read-only.
-         GxWebStd.gx_single_line_edit( context, edtAtualizacaoVersaoId_Internalname, "Versão", StringUtil.LTrimStr( (decimal)(A21AtualizacaoVersaoId), 18, 0), 18, edtAtualizacaoVersaoId_Enabled);
+         // The version and the server are chosen in their combos, which post the chosen id as the
+         // attribute; their code, date and name are shown read-only.
+         ucCombo_atualizacaoversaoid.SetProperty("Caption", "Versão");
+         ucCombo_atualizacaoversaoid.SetProperty("Enabled", (edtAtualizacaoVersaoId_Enabled!=0));
+         ucCombo_atualizacaoversaoid.SetProperty("SelectedValue_set", ((0==A21AtualizacaoVersaoId) ? "" : StringUtil.LTrimStr( (decimal)(A21AtualizacaoVersaoId), 18, 0)));
+         ucCombo_atualizacaoversaoid.SetProperty("DropDownOptionsData", AV9AtualizacaoVersaoId_Data);
+         ucCombo_atualizacaoversaoid.Render(context, "Combo", Combo_atualizacaoversaoid_Internalname, "COMBO_ATUALIZACAOVERSAOIDContainer");
          GxWebStd.gx_single_line_edit( context, "ATUALIZACAOVERSAOCODIGO", "Código da versão", A37AtualizacaoVersaoCodigo, 20, 0);
          GxWebStd.gx_single_line_edit( context, edtAtualizacaoVersaoDataHora_Internalname, "Data e hora da versão", context.localUtil.TToC( A9AtualizacaoVersaoDataHora, 10, 5, 0, 3, "/", ":", " "), 16, edtAtualizacaoVersaoDataHora_Enabled);
-         GxWebStd.gx_single_line_edit( context, edtAtualizacaoServidorId_Internalname, "Servidor", StringUtil.LTrimStr( (decimal)(A22AtualizacaoServidorId), 18, 0), 18, edtAtualizacaoServidorId_Enabled);
+         ucCombo_atualizacaoservidorid.SetProperty("Caption", "Servidor");
+         ucCombo_atualizacaoservidorid.SetProperty("Enabled", (edtAtualizacaoServidorId_Enabled!=0));
+         ucCombo_atualizacaoservidorid.SetProperty("SelectedValue_set", ((0==A22AtualizacaoServidorId) ? "" : StringUtil.LTrimStr( (decimal)(A22AtualizacaoServidorId), 18, 0)));
+         ucCombo_atualizacaoservidorid.SetProperty("DropDownOptionsData", AV16AtualizacaoServidorId_Data);
+         ucCombo_atualizacaoservidorid.Render(context, "Combo", Combo_atualizacaoservidorid_Internalname, "COMBO_ATUALIZACAOSERVIDORIDContainer");
          GxWebStd.gx_single_line_edit( context, "ATUALIZACAOSERVIDORNOME", "Nome do servidor", A48AtualizacaoServidorNome, 90, 0);
          GxWebStd.gx_single_line_edit( context, edtAtualizacaoServidorCodigo_Internalname, "Código do servidor", ((Guid.Empty==A47AtualizacaoServidorCodigo) ? "" : A47AtualizacaoServidorCodigo.ToString()), 36, edtAtualizacaoServidorCodigo_Enabled);
          GxWebStd.gx_div_end( context);
@@ -307,6 +316,8 @@ namespace GeneXus.Programs {
          edtavComboatualizacaoservidorid_Internalname = "vCOMBOATUALIZACAOSERVIDORID";
          divTableattributes_Internalname = "TABLEATTRIBUTES";
          Dvpanel_tableattributes_Internalname = "DVPANEL_TABLEATTRIBUTES";
+         Combo_atualizacaoversaoid_Internalname = "COMBO_ATUALIZACAOVERSAOID";
+         Combo_atualizacaoservidorid_Internalname = "COMBO_ATUALIZACAOSERVIDORID";
          bttBtntrn_enter_Internalname = "BTNTRN_ENTER";
          bttBtntrn_delete_Internalname = "BTNTRN_DELETE";
          divTablemain_Internalname = "TABLEMAIN";
@@ -474,6 +485,8 @@ namespace GeneXus.Programs {
       private string Dvpanel_tableattributes_Height ;
       private string Dvpanel_tableattributes_Iconposition ;
       private string Dvpanel_tableattributes_Internalname ;
+      private string Combo_atualizacaoversaoid_Internalname ;
+      private string Combo_atualizacaoservidorid_Internalname ;
       private string Dvpanel_tableattributes_Objectcall ;
       private string Dvpanel_tableattributes_Title ;
       private string Dvpanel_tableattributes_Width ;

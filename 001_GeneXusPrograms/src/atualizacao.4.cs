@@ -12,12 +12,39 @@ namespace GeneXus.Programs {
       {
          /* Start Routine */
          returnInSub = false;
-         // The version and the server are entered through their id fields; the combo variables
-         // stay hidden.
+         // The version and the server are chosen in their combos; the combo variables stay hidden.
          edtavComboatualizacaoversaoid_Visible = 0;
          AssignProp("", false, edtavComboatualizacaoversaoid_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavComboatualizacaoversaoid_Visible), 5, 0), true);
          edtavComboatualizacaoservidorid_Visible = 0;
          AssignProp("", false, edtavComboatualizacaoservidorid_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavComboatualizacaoservidorid_Visible), 5, 0), true);
+         /* Execute user subroutine: 'LOADCOMBOATUALIZACAOVERSAOID' */
+         S112 ();
+         /* Execute user subroutine: 'LOADCOMBOATUALIZACAOSERVIDORID' */
+         S122 ();
+      }
+
+      protected void S112( )
+      {
+         /* 'LOADCOMBOATUALIZACAOVERSAOID' Routine */
+         returnInSub = false;
+         new atualizacaoloaddvcombo(context ).execute(  "AtualizacaoVersaoId",  Gx_mode,  false,  AV7AtualizacaoId, out  AV11ComboSelectedValue, out  AV12ComboSelectedText, out  GXt_char2) ;
+         AV13Combo_DataJson = GXt_char2;
+         AV9AtualizacaoVersaoId_Data.FromJSonString(AV13Combo_DataJson, null);
+         Combo_atualizacaoversaoid_Selectedvalue_set = AV11ComboSelectedValue;
+         Combo_atualizacaoversaoid_Selectedtext_set = AV12ComboSelectedText;
+         AV14ComboAtualizacaoVersaoId = (long)(Math.Round(NumberUtil.Val( AV11ComboSelectedValue, "."), 18, MidpointRounding.ToEven));
+      }
+
+      protected void S122( )
+      {
+         /* 'LOADCOMBOATUALIZACAOSERVIDORID' Routine */
+         returnInSub = false;
+         new atualizacaoloaddvcombo(context ).execute(  "AtualizacaoServidorId",  Gx_mode,  false,  AV7AtualizacaoId, out  AV11ComboSelectedValue, out  AV12ComboSelectedText, out  GXt_char2) ;
+         AV13Combo_DataJson = GXt_char2;
+         AV16AtualizacaoServidorId_Data.FromJSonString(AV13Combo_DataJson, null);
+         Combo_atualizacaoservidorid_Selectedvalue_set = AV11ComboSelectedValue;
+         Combo_atualizacaoservidorid_Selectedtext_set = AV12ComboSelectedText;
+         AV17ComboAtualizacaoServidorId = (long)(Math.Round(NumberUtil.Val( AV11ComboSelectedValue, "."), 18, MidpointRounding.ToEven));
       }
 
       protected void E12042( )

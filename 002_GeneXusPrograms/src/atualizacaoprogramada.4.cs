@@ -62,15 +62,56 @@ namespace GeneXus.Programs {
       {
          /* Start Routine */
          returnInSub = false;
-         // The combos would list their items through AtualizacaoProgramadaLoadDVCombo, which this
-         // application does not have: client, server and version are entered in their id fields,
-         // so the combos' variables stay off the page.
+         // Client, server and version are chosen in their combos, loaded through
+         // AtualizacaoProgramadaLoadDVCombo; the combos' variables stay off the page.
          edtavComboatualizacaoprogramadaclienteid_Visible = 0;
          AssignProp("", false, edtavComboatualizacaoprogramadaclienteid_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavComboatualizacaoprogramadaclienteid_Visible), 5, 0), true);
          edtavComboatualizacaoprogramadaservidorid_Visible = 0;
          AssignProp("", false, edtavComboatualizacaoprogramadaservidorid_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavComboatualizacaoprogramadaservidorid_Visible), 5, 0), true);
          edtavComboatualizacaoprogramadaversaoid_Visible = 0;
          AssignProp("", false, edtavComboatualizacaoprogramadaversaoid_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtavComboatualizacaoprogramadaversaoid_Visible), 5, 0), true);
+         /* Execute user subroutine: 'LOADCOMBOATUALIZACAOPROGRAMADACLIENTEID' */
+         S112 ();
+         /* Execute user subroutine: 'LOADCOMBOATUALIZACAOPROGRAMADASERVIDORID' */
+         S122 ();
+         /* Execute user subroutine: 'LOADCOMBOATUALIZACAOPROGRAMADAVERSAOID' */
+         S132 ();
+      }
+
+      protected void S112( )
+      {
+         /* 'LOADCOMBOATUALIZACAOPROGRAMADACLIENTEID' Routine */
+         returnInSub = false;
+         new atualizacaoprogramadaloaddvcombo(context ).execute(  "AtualizacaoProgramadaClienteId",  Gx_mode,  false,  AV7AtualizacaoProgramadaId, out  AV11ComboSelectedValue, out  AV12ComboSelectedText, out  GXt_char2) ;
+         AV13Combo_DataJson = GXt_char2;
+         AV9AtualizacaoProgramadaClienteId_Data.FromJSonString(AV13Combo_DataJson, null);
+         Combo_atualizacaoprogramadaclienteid_Selectedvalue_set = AV11ComboSelectedValue;
+         Combo_atualizacaoprogramadaclienteid_Selectedtext_set = AV12ComboSelectedText;
+         AV14ComboAtualizacaoProgramadaClienteId = (long)(Math.Round(NumberUtil.Val( AV11ComboSelectedValue, "."), 18, MidpointRounding.ToEven));
+      }
+
+      protected void S122( )
+      {
+         /* 'LOADCOMBOATUALIZACAOPROGRAMADASERVIDORID' Routine */
+         returnInSub = false;
+         new atualizacaoprogramadaloaddvcombo(context ).execute(  "AtualizacaoProgramadaServidorId",  Gx_mode,  false,  AV7AtualizacaoProgramadaId, out  AV11ComboSelectedValue, out  AV12ComboSelectedText, out  GXt_char2) ;
+         AV13Combo_DataJson = GXt_char2;
+         AV16AtualizacaoProgramadaServidorId_Data.FromJSonString(AV13Combo_DataJson, null);
+         Combo_atualizacaoprogramadaservidorid_Selectedvalue_set = AV11ComboSelectedValue;
+         Combo_atualizacaoprogramadaservidorid_Selectedtext_set = AV12ComboSelectedText;
+         AV17ComboAtualizacaoProgramadaServidorId = (long)(Math.Round(NumberUtil.Val( AV11ComboSelectedValue, "."), 18, MidpointRounding.ToEven));
+      }
+
+      protected void S132( )
+      {
+         /* 'LOADCOMBOATUALIZACAOPROGRAMADAVERSAOID' Routine */
+         returnInSub = false;
+         new atualizacaoprogramadaloaddvcombo(context ).execute(  "AtualizacaoProgramadaVersaoId",  Gx_mode,  false,  AV7AtualizacaoProgramadaId, out  AV11ComboSelectedValue, out  AV12ComboSelectedText, out  GXt_char2) ;
+         AV13Combo_DataJson = GXt_char2;
+         AV19AtualizacaoProgramadaVersaoId_Data.FromJSonString(AV13Combo_DataJson, null);
+         Combo_atualizacaoprogramadaversaoid_Selectedvalue_set = AV11ComboSelectedValue;
+         Combo_atualizacaoprogramadaversaoid_Selectedtext_set = AV12ComboSelectedText;
+         AV20ComboAtualizacaoProgramadaVersaoId = (long)(Math.Round(NumberUtil.Val( AV11ComboSelectedValue, "."), 18, MidpointRounding.ToEven));
       }
 
       /// <summary>
@@ -459,13 +500,26 @@ namespace GeneXus.Programs {
          ucDvpanel_tableattributes.SetProperty("Cls", Dvpanel_tableattributes_Cls);
          ucDvpanel_tableattributes.Render(context, "dvpanel", Dvpanel_tableattributes_Internalname, "DVPANEL_TABLEATTRIBUTESContainer");
          GxWebStd.gx_single_line_edit( context, edtAtualizacaoProgramadaId_Internalname, "Id", StringUtil.LTrim( StringUtil.NToC( (decimal)(A60AtualizacaoProgramadaId), 18, 0, ".", "")), 18, edtAtualizacaoProgramadaId_Enabled);
-         // Each id field has its looked-up description beside it, read-only; the description
-         // posts back under the name standaloneStartupServer reads.
-         GxWebStd.gx_single_line_edit( context, edtAtualizacaoProgramadaClienteId_Internalname, "Cliente", StringUtil.LTrim( StringUtil.NToC( (decimal)(A66AtualizacaoProgramadaClienteId), 18, 0, ".", "")), 18, edtAtualizacaoProgramadaClienteId_Enabled);
+         // Client, server and version are chosen in their combos, which post the chosen id as the
+         // attribute; each has its looked-up description beside it, read-only, posted back under
+         // the name standaloneStartupServer reads.
+         ucCombo_atualizacaoprogramadaclienteid.SetProperty("Caption", "Cliente");
+         ucCombo_atualizacaoprogramadaclienteid.SetProperty("Enabled", (edtAtualizacaoProgramadaClienteId_Enabled!=0));
+         ucCombo_atualizacaoprogramadaclienteid.SetProperty("SelectedValue_set", ((0==A66AtualizacaoProgramadaClienteId) ? "" : StringUtil.LTrim( StringUtil.NToC( (decimal)(A66AtualizacaoProgramadaClienteId), 18, 0, ".", ""))));
+         ucCombo_atualizacaoprogramadaclienteid.SetProperty("DropDownOptionsData", AV9AtualizacaoProgramadaClienteId_Data);
+         ucCombo_atualizacaoprogramadaclienteid.Render(context, "Combo", Combo_atualizacaoprogramadaclienteid_Internalname, "COMBO_ATUALIZACAOPROGRAMADACLIENTEIDContainer");
          GxWebStd.gx_single_line_edit( context, "ATUALIZACAOPROGRAMADACLIENTENOME", "Nome do cliente", A67AtualizacaoProgramadaClienteNome, 90, 0);
-         GxWebStd.gx_single_line_edit( context, edtAtualizacaoProgramadaServidorId_Internalname, "Servidor", StringUtil.LTrim( StringUtil.NToC( (decimal)(A62AtualizacaoProgramadaServidorId), 18, 0, ".", "")), 18, edtAtualizacaoProgramadaServidorId_Enabled);
+         ucCombo_atualizacaoprogramadaservidorid.SetProperty("Caption", "Servidor");
+         ucCombo_atualizacaoprogramadaservidorid.SetProperty("Enabled", (edtAtualizacaoProgramadaServidorId_Enabled!=0));
+         ucCombo_atualizacaoprogramadaservidorid.SetProperty("SelectedValue_set", ((0==A62AtualizacaoProgramadaServidorId) ? "" : StringUtil.LTrim( StringUtil.NToC( (decimal)(A62AtualizacaoProgramadaServidorId), 18, 0, ".", ""))));
+         ucCombo_atualizacaoprogramadaservidorid.SetProperty("DropDownOptionsData", AV16AtualizacaoProgramadaServidorId_Data);
+         ucCombo_atualizacaoprogramadaservidorid.Render(context, "Combo", Combo_atualizacaoprogramadaservidorid_Internalname, "COMBO_ATUALIZACAOPROGRAMADASERVIDORIDContainer");
          GxWebStd.gx_single_line_edit( context, "ATUALIZACAOPROGRAMADASERVIDORNOME", "Nome do servidor", A68AtualizacaoProgramadaServidorNome, 90, 0);
-         GxWebStd.gx_single_line_edit( context, edtAtualizacaoProgramadaVersaoId_Internalname, "Versão", StringUtil.LTrim( StringUtil.NToC( (decimal)(A63AtualizacaoProgramadaVersaoId), 18, 0, ".", "")), 18, edtAtualizacaoProgramadaVersaoId_Enabled);
+         ucCombo_atualizacaoprogramadaversaoid.SetProperty("Caption", "Versão");
+         ucCombo_atualizacaoprogramadaversaoid.SetProperty("Enabled", (edtAtualizacaoProgramadaVersaoId_Enabled!=0));
+         ucCombo_atualizacaoprogramadaversaoid.SetProperty("SelectedValue_set", ((0==A63AtualizacaoProgramadaVersaoId) ? "" : StringUtil.LTrim( StringUtil.NToC( (decimal)(A63AtualizacaoProgramadaVersaoId), 18, 0, ".", ""))));
+         ucCombo_atualizacaoprogramadaversaoid.SetProperty("DropDownOptionsData", AV19AtualizacaoProgramadaVersaoId_Data);
+         ucCombo_atualizacaoprogramadaversaoid.Render(context, "Combo", Combo_atualizacaoprogramadaversaoid_Internalname, "COMBO_ATUALIZACAOPROGRAMADAVERSAOIDContainer");
          GxWebStd.gx_single_line_edit( context, "ATUALIZACAOPROGRAMADAVERSAOCODIGO", "Código da versão", A69AtualizacaoProgramadaVersaoCodigo, 20, 0);
          GxWebStd.gx_single_line_edit( context, edtAtualizacaoProgramadaAgendamento_Internalname, "Agendamento", context.localUtil.TToC( A65AtualizacaoProgramadaAgendamento, 8, 5, 0, 3, "/", ":", " "), 16, edtAtualizacaoProgramadaAgendamento_Enabled);
          ucDvpanel_tableattributes.RenderEnd(context);
