@@ -270,14 +270,18 @@ namespace GeneXus.WebControls
       string ManageFilters(string name)
       {
          StringBuilder sb = new StringBuilder("<div id=\"" + H(name) + "\" class=\"UcBlock DDOManageFilters\"><details><summary>" + H(P("Caption").Length > 0 ? P("Caption") : "Filtros") + "</summary><div>");
+         foreach (KeyValuePair<string, string> o in Options())
+            sb.Append(Button(name + ".ONOPTIONCLICKED", o.Value, new[] { Kv(name + "_ActiveEventKey", Js(o.Key)) }) + " ");
+         return sb.Append("</div></details></div>").ToString();
+      }
+
+      /* The options of DropDownOptionsData, a JSON list of {Id, Title}: each Id with its Title. */
+      IEnumerable<KeyValuePair<string, string>> Options()
+      {
          IList items = null;
          try { items = JSON.Parse(P("DropDownOptionsData")) as IList; } catch (Exception) { }
-         foreach (Dictionary<string, object> o in (items ?? new List<object>()).OfType<Dictionary<string, object>>())
-         {
-            string id = JSON.Plain(o.ContainsKey("Id") ? o["Id"] : ""), title = JSON.Plain(o.ContainsKey("Title") ? o["Title"] : "");
-            sb.Append(Button(name + ".ONOPTIONCLICKED", title, new[] { Kv(name + "_ActiveEventKey", Js(id)) }) + " ");
-         }
-         return sb.Append("</div></details></div>").ToString();
+         return (items ?? new List<object>()).OfType<Dictionary<string, object>>().Select(o =>
+            new KeyValuePair<string, string>(JSON.Plain(o.ContainsKey("Id") ? o["Id"] : ""), JSON.Plain(o.ContainsKey("Title") ? o["Title"] : "")));
       }
 
       /* Previous, the page numbers and next (CurrentPage, PageCount), posting <name>.CHANGEPAGE with

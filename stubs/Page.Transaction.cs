@@ -58,8 +58,7 @@ namespace GeneXus.WebControls
       {
          GXCombobox c = new GXCombobox { Name = name.StartsWith("COMBO_") ? name.Substring(6) : name, CurrentValue = P("SelectedValue_set") };
          if (c.CurrentValue.Trim().Length == 0) c.addItem("", "", 0);
-         foreach (Dictionary<string, object> o in ((JSON.Parse(P("DropDownOptionsData")) as IList) ?? new List<object>()).OfType<Dictionary<string, object>>())
-            c.addItem(JSON.Plain(o.ContainsKey("Id") ? o["Id"] : ""), JSON.Plain(o.ContainsKey("Title") ? o["Title"] : ""), 0);
+         foreach (KeyValuePair<string, string> o in Options()) c.addItem(o.Key, o.Value, 0);
          bool enabled = StringUtil.StrToBool(P("Enabled"));
          GxWebStd.gx_combobox_ctrl(context, c, P("Caption"), enabled ? 1 : 0);
          if (!enabled) GxWebStd.gx_hidden_field(context, c.Name, c.CurrentValue);

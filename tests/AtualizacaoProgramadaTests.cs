@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
 
@@ -35,11 +34,7 @@ namespace GeneXusPrograms.Tests
          string path = "atualizacaoprogramada.aspx?" + query;
          string page = Site.Get(path, out status, cookies: cookies);
          Assert.Equal(HttpStatusCode.OK, status);
-         Dictionary<string, string> form = new Dictionary<string, string>();
-         foreach (Match m in Regex.Matches(page, "<input type=\"(?:text|hidden)\"[^>]*? name=\"([^\"]*)\" value=\"([^\"]*)\""))
-            form[HttpUtility.HtmlDecode(m.Groups[1].Value)] = HttpUtility.HtmlDecode(m.Groups[2].Value);
-         foreach (Match m in Regex.Matches(page, "<select [^>]*name=\"([^\"]+)\"[^>]*>.*?<option value=\"([^\"]*)\" selected"))
-            form[m.Groups[1].Value] = m.Groups[2].Value;
+         Dictionary<string, string> form = Site.Fields(page);
          foreach (KeyValuePair<string, string> c in changes) form[c.Key] = c.Value;
          string body = string.Join("&", form.Select(f => HttpUtility.UrlEncode(f.Key) + "=" + HttpUtility.UrlEncode(f.Value)));
          return HttpUtility.HtmlDecode(Site.Get(path, out status, "POST", body, cookies, "application/x-www-form-urlencoded"));

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using System.Web;
 using Xunit;
 
@@ -13,23 +12,12 @@ namespace GeneXusPrograms.Tests
    {
       CookieContainer cookies = new CookieContainer();
 
-      /* The form's fields as the page drew them: inputs by value, selects by their selected option. */
-      static Dictionary<string, string> Fields(string html)
-      {
-         Dictionary<string, string> f = new Dictionary<string, string>();
-         foreach (Match m in Regex.Matches(html, "<input [^>]*name=\"([^\"]+)\" value=\"([^\"]*)\""))
-            f[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
-         foreach (Match m in Regex.Matches(html, "<select [^>]*name=\"([^\"]+)\"[^>]*>.*?<option value=\"([^\"]*)\" selected"))
-            f[m.Groups[1].Value] = m.Groups[2].Value;
-         return f;
-      }
-
       string Open(string query) { HttpStatusCode s; return Site.Get("atualizacao.aspx?" + query, out s, cookies: cookies); }
 
       /* Posts the page's form back with the given changes and event, as the browser does. */
       string Post(string query, string page, string evt, params string[] changes)
       {
-         Dictionary<string, string> f = Fields(page);
+         Dictionary<string, string> f = Site.Fields(page);
          for (int i = 0; i < changes.Length; i += 2) f[changes[i]] = changes[i + 1];
          f["_EventName"] = evt;
          string body = string.Join("&", f.Select(kv => kv.Key + "=" + HttpUtility.UrlEncode(kv.Value)));
@@ -47,12 +35,12 @@ namespace GeneXusPrograms.Tests
          long servidor = Db.NewServidor(Guid.NewGuid(), "Servidor " + codigo);
 
          string page = Open("INS,0");
-         Assert.Equal("1", Fields(page)["ATUALIZACAOSITUACAO"]);
-         Assert.Equal("1", Fields(page)["ATUALIZACAOETAPA"]);
+         Assert.Equal("1", Site.Fields(page)["ATUALIZACAOSITUACAO"]);
+         Assert.Equal("1", Site.Fields(page)["ATUALIZACAOETAPA"]);
          page = Post("INS,0", page, "ENTER", "ATUALIZACAOVERSAOID", versao.ToString(), "ATUALIZACAOSERVIDORID", servidor.ToString());
          long id = Convert.ToInt64(Db.Scalar("SELECT AtualizacaoId FROM Atualizacao WHERE AtualizacaoVersaoId = @p0 AND AtualizacaoServidorId = @p1", versao, servidor));
-         Assert.Equal(codigo, Fields(page)["ATUALIZACAOVERSAOCODIGO"]);
-         Assert.Equal("Servidor " + codigo, Fields(page)["ATUALIZACAOSERVIDORNOME"]);
+         Assert.Equal(codigo, Site.Fields(page)["ATUALIZACAOVERSAOCODIGO"]);
+         Assert.Equal("Servidor " + codigo, Site.Fields(page)["ATUALIZACAOSERVIDORNOME"]);
 
          page = Open("UPD," + id);
          Post("UPD," + id, page, "ENTER", "ATUALIZACAOSITUACAO", "3", "ATUALIZACAOETAPA", "9", "ATUALIZACAOMENSAGEMERRO", "falhou");
@@ -74,7 +62,7 @@ namespace GeneXusPrograms.Tests
          Assert.Contains("<option value=\"" + servidor + "\">Servidor " + codigo + "</option>", page);
          Post("INS,0", page, "ENTER", "ATUALIZACAOVERSAOID", versao.ToString(), "ATUALIZACAOSERVIDORID", servidor.ToString());
          long id = Convert.ToInt64(Db.Scalar("SELECT AtualizacaoId FROM Atualizacao WHERE AtualizacaoVersaoId = @p0 AND AtualizacaoServidorId = @p1", versao, servidor));
-         Dictionary<string, string> f = Fields(Open("UPD," + id));
+         Dictionary<string, string> f = Site.Fields(Open("UPD," + id));
          Assert.Equal(versao.ToString(), f["ATUALIZACAOVERSAOID"]);
          Assert.Equal(servidor.ToString(), f["ATUALIZACAOSERVIDORID"]);
       }

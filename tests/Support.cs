@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Text.RegularExpressions;
+using System.Web;
 using GeneXus.Application;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
@@ -67,5 +70,15 @@ namespace GeneXusPrograms.Tests
          }
       }
       public static string Get(string path) { HttpStatusCode s; return Get(path, out s); }
+      /* The form's fields as the page drew them: inputs by value, selects by their selected option. */
+      public static Dictionary<string, string> Fields(string html)
+      {
+         Dictionary<string, string> f = new Dictionary<string, string>();
+         foreach (Match m in Regex.Matches(html, "<input [^>]*name=\"([^\"]+)\" value=\"([^\"]*)\""))
+            f[m.Groups[1].Value] = HttpUtility.HtmlDecode(m.Groups[2].Value);
+         foreach (Match m in Regex.Matches(html, "<select [^>]*name=\"([^\"]+)\"[^>]*>.*?<option value=\"([^\"]*)\" selected"))
+            f[m.Groups[1].Value] = m.Groups[2].Value;
+         return f;
+      }
    }
 }
