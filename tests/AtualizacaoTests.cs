@@ -79,5 +79,14 @@ namespace GeneXusPrograms.Tests
          string json = Site.Get("atualizacao.aspx?dyncall,Valid_Atualizacaoversaoid", out s, "POST", "ATUALIZACAOVERSAOID=" + versao, null, "application/x-www-form-urlencoded");
          Assert.Contains("Não existe 'Versão'.", json);
       }
+
+      [Fact]
+      public void ValidatingAVersionAnswersItsDateToTheMinute()
+      {
+         long versao = Db.NewVersao("vd-" + Guid.NewGuid().ToString("N").Substring(0, 8), new DateTime(2026, 1, 2, 10, 30, 45));
+         HttpStatusCode s;
+         string json = Site.Get("atualizacao.aspx?dyncall,Valid_Atualizacaoversaoid", out s, "POST", "ATUALIZACAOVERSAOID=" + versao, null, "application/x-www-form-urlencoded");
+         Assert.Contains("\"A9AtualizacaoVersaoDataHora\":\"02/01/2026 10:30\"", json);
+      }
    }
 }

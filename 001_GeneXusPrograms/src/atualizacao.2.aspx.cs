@@ -230,10 +230,10 @@ namespace GeneXus.Programs
          dynload_actions( ) ;
          /*  Sending validation outputs */
          AssignAttri("", false, "A37AtualizacaoVersaoCodigo", A37AtualizacaoVersaoCodigo);
-         // The date-time is sent as text, 10 date characters and 8 time characters with "/" and
-         // ":" separators, matching the field picture declared for this output in
-         // InitializeDynEvents.
-         AssignAttri("", false, "A9AtualizacaoVersaoDataHora", context.localUtil.TToC( A9AtualizacaoVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
+         // The date-time is sent as text, 10 date characters and 5 time characters (hours and
+         // minutes) with "/" and ":" separators, matching the field picture declared for this
+         // output in InitializeDynEvents.
+         AssignAttri("", false, "A9AtualizacaoVersaoDataHora", context.localUtil.TToC( A9AtualizacaoVersaoDataHora, 10, 5, 0, 3, "/", ":", " "));
       }
 
       public void Valid_Atualizacaoservidorid( )
