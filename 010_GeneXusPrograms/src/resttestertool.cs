@@ -115,9 +115,9 @@ namespace GeneXus.Programs {
 			// The script path of the current request points the call back at this same application
 			// on localhost.
 			AV8httpclient.BaseURL = AV11httprequest.ScriptPath;
-			AV8httpclient.Execute("POST", "rest/resttestsvc/");
 			AV8httpclient.AddHeader("Content-Type", "application/json");
 			AV8httpclient.Secure = 0;
+			AV8httpclient.Execute("POST", "rest/resttestsvc/");
 			AV9result = AV8httpclient.ToString();
 			if ( StringUtil.StringSearch( AV9result, "SUCCESS", 1) > 0 )
 			{
