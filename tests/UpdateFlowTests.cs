@@ -85,5 +85,46 @@ namespace GeneXusPrograms.Tests
          Assert.StartsWith("3,2,false,Erro ao baixar o arquivo http://127.0.0.1:" + Port + "/deploy/nao-existe.zip", estado);
          Assert.False(Directory.Exists(GxPath.Map("C:\\sistemas\\sistema-e2e\\app")));
       }
+
+      [Fact]
+      public void AFailingScriptEndsInErrorWithItsMessage()
+      {
+         string codigo = "4." + DateTime.Now.Ticks;
+         Guid servidorCodigo;
+         long servidor = Prepare(codigo, "", out servidorCodigo);
+         Db.Exec("UPDATE Versao SET VersaoUrlArquivoDeploy = '' WHERE VersaoCodigo = @p0", codigo);
+         Db.Exec("UPDATE VersaoScript SET VersaoScriptComando = 'INSERT INTO TabelaInexistente VALUES (1)' WHERE VersaoScriptId = 2");
+         string estado = WaitForEnd(servidor);
+         Assert.StartsWith("3,4,false,", estado);
+         Assert.Contains("tabelainexistente", estado);
+      }
+
+      /* The system's update asks for the scripts after the system's installed date, not the updater's. */
+      [Fact]
+      public void ScriptsOfVersionsAlreadyInstalledAreSkipped()
+      {
+         string codigo = "6." + DateTime.Now.Ticks;
+         Guid servidorCodigo;
+         long servidor = Prepare(codigo, "", out servidorCodigo);
+         Db.Exec("UPDATE Versao SET VersaoUrlArquivoDeploy = '' WHERE VersaoCodigo = @p0", codigo);
+         long antiga = Db.NewVersao("0." + DateTime.Now.Ticks, new DateTime(2020, 1, 1));
+         Db.Exec("INSERT INTO VersaoScript(VersaoId, VersaoScriptId, VersaoScriptComando) VALUES(@p0, 1, 'INSERT INTO TabelaInexistente VALUES (1)')", antiga);
+         Db.Exec("UPDATE Parametro SET ParametroSistemaVersaoDataHora = '2025-01-01'");
+         Assert.Equal("2,9,true,", WaitForEnd(servidor));
+      }
+
+      /* No version due for the server (its only schedule is tomorrow's) is an error, not another version to install. */
+      [Fact]
+      public void NoVersionDueIsAnErrorNotAnUpdate()
+      {
+         Guid servidorCodigo;
+         long servidor = Prepare("5." + DateTime.Now.Ticks, "", out servidorCodigo);
+         Db.Exec("UPDATE AtualizacaoProgramada SET AtualizacaoProgramadaAgendamento = now() + interval '1 day' WHERE AtualizacaoProgramadaServidorId = @p0", servidor);
+         Db.Exec("UPDATE Parametro SET ParametroSistemaVersaoCodigo = '1.0'");
+         short sistema, atualizador; string codigo, codigoAtualizador, mensagem; DateTime data, dataAtualizador;
+         new obtersituacaoversaosistemas().execute(out sistema, out atualizador, out codigo, out data, out codigoAtualizador, out dataAtualizador, out mensagem);
+         Assert.Equal(3, sistema);
+         Assert.Equal("Erro ao obter versão do ERP: Nenhuma versão liberada para este servidor", mensagem);
+      }
    }
 }

@@ -149,6 +149,12 @@ namespace GeneXus.Programs {
          // The reply is logged as JSON before it is checked, so even a reply that ends in status 3
          // leaves a record.
          new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - volta do WS &VersaoSistema=%2", AV32Pgmname, AV26WSServidorObterRetornoObterVersao.ToJSonString(false, true), "", "", "", "", "", "", "")) ;
+         // A reply with no version code (no update due for this server) is an error, not a
+         // different version.
+         if ( ( context.GetSoapErr() == 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( AV26WSServidorObterRetornoObterVersao.gxTpr_Versaocodigo)) )
+         {
+            AV10MensagemErro = "Nenhuma versão liberada para este servidor";
+         }
          // Status 3 is set before the checks, so it stays 3 on both error paths. Only a clean
          // reply changes it, to 1 (codes match) or 2 (codes differ).
          AV27ParametroSistemaVersaoSituacao = 3;

@@ -101,6 +101,12 @@ namespace GeneXus.Programs {
          {
             AV17MensagemErro = e.StackTrace;
             new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, StringUtil.Format( "Erro geral mensagem: %1", AV17MensagemErro, "", "", "", "", "", "", "", "")) ;
+            // The failure is saved and reported with the exception's message, at the step where
+            // it happened, so the update does not stay in progress.
+            AV16Mensagem = e.Message;
+            AV27SituacaoAtualizacao = 3;
+            /* Execute user subroutine: 'MOSTRARSTATUS' */
+            S121 ();
          }
          cleanup();
       }
