@@ -14,7 +14,7 @@ namespace GeneXusPrograms.Tests
       static string Port { get { return Environment.GetEnvironmentVariable("PORT") ?? "80"; } }
 
       /* The site is both the update server and the updated machine: a server with Parametro's code,
-         a version whose deploy file the site serves, its two scripts and a due schedule. */
+         a version whose deploy file the site serves (none when arquivo is ""), its two scripts and a due schedule. */
       static long Prepare(string codigo, string arquivo, out Guid servidorCodigo)
       {
          Db.Exec("DELETE FROM VersaoScript");
@@ -25,7 +25,7 @@ namespace GeneXusPrograms.Tests
          string pasta = GxPath.Map("C:\\sistemas\\sistema-e2e\\");
          if (Directory.Exists(pasta)) Directory.Delete(pasta, true);
          File.Delete(Sdti4iIIS.StateFile("PoolE2E"));
-         long versao = Db.NewVersao(codigo, new DateTime(2026, 5, 6, 7, 8, 9), "http://127.0.0.1:" + Port + "/deploy/" + arquivo);
+         long versao = Db.NewVersao(codigo, new DateTime(2026, 5, 6, 7, 8, 9), arquivo.Length == 0 ? "" : "http://127.0.0.1:" + Port + "/deploy/" + arquivo);
          Db.Exec("INSERT INTO VersaoScript(VersaoId, VersaoScriptId, VersaoScriptComando) VALUES(@p0, 1, 'CREATE TABLE TesteAtualizacao(valor int)'), (@p0, 2, 'INSERT INTO TesteAtualizacao VALUES (42)')", versao);
          long cliente = Convert.ToInt64(Db.Scalar("INSERT INTO Cliente(ClienteNome) VALUES('Cliente') RETURNING ClienteId"));
          Db.Exec("INSERT INTO AtualizacaoProgramada(AtualizacaoProgramadaClienteId, AtualizacaoProgramadaServidorId, AtualizacaoProgramadaVersaoId, AtualizacaoProgramadaAgendamento) VALUES(@p0, @p1, @p2, now() - interval '1 minute')", cliente, servidor, versao);
@@ -92,7 +92,6 @@ namespace GeneXusPrograms.Tests
          string codigo = "4." + DateTime.Now.Ticks;
          Guid servidorCodigo;
          long servidor = Prepare(codigo, "", out servidorCodigo);
-         Db.Exec("UPDATE Versao SET VersaoUrlArquivoDeploy = '' WHERE VersaoCodigo = @p0", codigo);
          Db.Exec("UPDATE VersaoScript SET VersaoScriptComando = 'INSERT INTO TabelaInexistente VALUES (1)' WHERE VersaoScriptId = 2");
          string estado = WaitForEnd(servidor);
          Assert.StartsWith("3,4,false,", estado);
@@ -106,7 +105,6 @@ namespace GeneXusPrograms.Tests
          string codigo = "6." + DateTime.Now.Ticks;
          Guid servidorCodigo;
          long servidor = Prepare(codigo, "", out servidorCodigo);
-         Db.Exec("UPDATE Versao SET VersaoUrlArquivoDeploy = '' WHERE VersaoCodigo = @p0", codigo);
          long antiga = Db.NewVersao("0." + DateTime.Now.Ticks, new DateTime(2020, 1, 1));
          Db.Exec("INSERT INTO VersaoScript(VersaoId, VersaoScriptId, VersaoScriptComando) VALUES(@p0, 1, 'INSERT INTO TabelaInexistente VALUES (1)')", antiga);
          Db.Exec("UPDATE Parametro SET ParametroSistemaVersaoDataHora = '2025-01-01'");
