@@ -566,6 +566,6 @@ namespace GeneXus.Programs {
 }
 
 namespace jwtauth {
-   /* atualizacaoprogramada.3.cs imports this namespace; nothing of this application is in it. */
+   /* atualizacaoprogramada.Initialize.cs imports this namespace; nothing of this application is in it. */
    internal class NamespaceMarker { }
 }
