@@ -12,81 +12,6 @@ using GeneXus.Application;
 
 namespace GeneXus.Programs
 {
-	/// <summary>
-	/// Cursor definitions for obterultimaversao.
-	/// </summary>
-	public class obterultimaversao__default : DataStoreHelperBase, IDataStoreHelper
-	{
-		private static CursorDef[] def;
-		public ICursor[] getCursors( )
-		{
-			cursorDefinitions();
-			return new Cursor[]{
-			new ForEachCursor(def[0])
-			, new ForEachCursor(def[1])};
-		}
-
-		private void cursorDefinitions( )
-		{
-			if ( def == null )
-			{
-				Object[] prmP001Y2;
-				 prmP001Y2 = new Object[] {
-				new ParDef("AV15DataHoraAtual",GXType.DateTime,8,5) ,
-				new ParDef("AV12ServidorCodigo",GXType.UniqueIdentifier,36,0)
-				} ;
-				Object[] prmP001Y3;
-				 prmP001Y3 = new Object[] {
-				new ParDef("AV13VersaoId",GXType.Int64,18,0)
-				} ;
-				// P001Y2 lists the server's scheduled updates due at or before the given time,
-				// newest first, so the first row is the latest one due. P001Y3 reads one version
-				// by id.
-				def= new CursorDef[] {
-				new CursorDef("P001Y2", "SELECT T1.AtualizacaoProgramadaServidorId AS AtualizacaoProgramadaServidorId, T2.ServidorCodigo AS AtualizacaoProgramadaServidorCodigo, T1.AtualizacaoProgramadaAgendamento, T1.AtualizacaoProgramadaVersaoId, T1.AtualizacaoProgramadaId FROM (public.AtualizacaoProgramada T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoProgramadaServidorId) WHERE (T1.AtualizacaoProgramadaAgendamento <= :AV15DataHoraAtual) AND (T2.ServidorCodigo = :AV12ServidorCodigo) ORDER BY T1.AtualizacaoProgramadaAgendamento DESC ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Y2,1, GxCacheFrequency.OFF ,false,true )
-				,new CursorDef("P001Y3", "SELECT VersaoId, VersaoCodigo, VersaoDataHora FROM public.Versao WHERE VersaoId = :AV13VersaoId ORDER BY VersaoId ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001Y3,1, GxCacheFrequency.OFF ,false,true )
-				};
-			}
-		}
-
-		/// <summary>
-		/// Buffer order per cursor follows the SELECT column order, and the calling procedure's
-		/// buffer arrays must be laid out the same way.
-		/// </summary>
-		public void getResults( int cursor ,
-                              IFieldGetter rslt ,
-                              Object[] buf )
-		{
-			switch ( cursor )
-			{
-					case 0 :
-					((long[]) buf[0])[0] = rslt.getLong(1);
-					((Guid[]) buf[1])[0] = rslt.getGuid(2);
-					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
-					((long[]) buf[3])[0] = rslt.getLong(4);
-					((long[]) buf[4])[0] = rslt.getLong(5);
-					return;
-					case 1 :
-					((long[]) buf[0])[0] = rslt.getLong(1);
-					((string[]) buf[1])[0] = rslt.getVarchar(2);
-					((DateTime[]) buf[2])[0] = rslt.getGXDateTime(3);
-					return;
-			}
-		}
-
-		void IDataStoreHelper.setParameters( int cursor ,
-                                           IFieldSetter stmt ,
-                                           object[] parms )
-		{
-			base.setParameters(cursor, stmt, parms);
-		}
-
-	}
-
-}
-
-namespace GeneXus.Programs
-{
 	public class receberstatusatualizacao : GXProcedure
 	{
 		public receberstatusatualizacao( )
@@ -301,9 +226,6 @@ namespace GeneXus.Programs
 		private SdtAtualizacao AV16Atualizacao ;
 	}
 
-}
-
-namespace GeneXus.Programs {
    /// <summary>
    /// Cursor definitions for receberstatusatualizacao.
    /// </summary>
