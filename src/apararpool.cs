@@ -33,7 +33,7 @@ public class apararpool : GXProcedure
       }
       else
       {
-         aP0_NomePool = System.Convert.ToString(args[0]);
+         aP0_NomePool = args[0];
       }
       execute( ref aP0_NomePool);
       // The exit code comes from the runtime, not from the helper's message.
