@@ -48,7 +48,7 @@ namespace GeneXus.Programs {
 			// encrypted with the server key, which is what the next line decrypts into GXKey.
 			if ( string.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
 			{
-				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( GeneXus.Encryption.Crypto.GetEncryptionKey( ), GeneXus.Encryption.Crypto.GetServerKey( )), "", DateTime.MinValue, "", (short)(context.GetHttpSecure( )));
+				gxcookieaux = context.SetCookie( "GX_SESSION_ID", Encrypt64( GeneXus.Encryption.Crypto.GetEncryptionKey( ), GeneXus.Encryption.Crypto.GetServerKey( )), "", DateTime.MinValue, "", context.GetHttpSecure( ));
 			}
 			GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), GeneXus.Encryption.Crypto.GetServerKey( )) ;
 			// Parameters are read only while nGotPars is zero.
@@ -104,7 +104,8 @@ namespace GeneXus.Programs {
 			}
 			catch (Exception e)
 			{				GXUtil.SaveToEventLog("Design", e);
-				// Rethrows after logging so the failure still reaches the caller.
+				// Rethrows after logging, to Submit's background worker; the caller of executeSubmit
+				// has already returned and does not see it.
 				throw;
 			}
 		}
