@@ -13,9 +13,6 @@ using GeneXus.WebControls;
 using GeneXus.Application;
 using System.Data.Common;
 using GeneXus.Data;
-using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Utils;
 /// <summary>
 /// RequisitarAtualizacao
 /// </summary>
