@@ -27,7 +27,7 @@ namespace GeneXus.Programs {
 			// Standalone use: owns its own context, so cleanup closes connections only in this
 			// case (IsMain).
 			context = new GxContext() ;
-			IDataStoreProvider stores=DataStoreUtil.LoadDataStores(context);
+			DataStoreUtil.LoadDataStores(context);
 			dsDefault = context.GetDataStore("Default");
 			IsMain = true ;
 			context.SetDefaultTheme("WorkWithPlusDS", true);
@@ -277,7 +277,7 @@ namespace GeneXus.Programs {
 						context.RollbackDataStores( "requisitaratualizacao",pr_default);
 						// Only the first message from the failed save is reported; messages are
 						// read from index 1.
-						AV8MensagemErro = StringUtil.Format( "Erro ao criar atualização: %1", ((SdtMessages_Message)AV17Atualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+						AV8MensagemErro = StringUtil.Format( "Erro ao criar atualização: %1", AV17Atualizacao.GetMessages().Item(1).gxTpr_Description, "", "", "", "", "", "", "", "");
 						cleanup();
 						// cleanup runs here on the failure path too, so connections close whether
 						// or not the save succeeded.
