@@ -106,9 +106,8 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// Cursor 0 (SQL named P001X2, buffers P001X5) returns a row only when the update id is
-		/// linked to a server with the given code. Only the existence of a row matters, so the loop
-		/// stops after the first one.
+		/// Cursor 0 (P001X2) returns a row only when the update id is linked to a server with the
+		/// given code. Only the existence of a row matters, so the loop stops after the first one.
 		/// </summary>
 		void executePrivate( )
 		{
@@ -117,10 +116,10 @@ namespace GeneXus.Programs
 			pr_default.execute(0, new Object[] {AV8AtualizacaoId, AV9ServidorCodigo});
 			while ( (pr_default.getStatus(0) != 101) )
 			{
-				A22AtualizacaoServidorId = P001X5_A22AtualizacaoServidorId[0];
-				A47AtualizacaoServidorCodigo = P001X5_A47AtualizacaoServidorCodigo[0];
-				A15AtualizacaoId = P001X5_A15AtualizacaoId[0];
-				A47AtualizacaoServidorCodigo = P001X5_A47AtualizacaoServidorCodigo[0];
+				A22AtualizacaoServidorId = P001X2_A22AtualizacaoServidorId[0];
+				A47AtualizacaoServidorCodigo = P001X2_A47AtualizacaoServidorCodigo[0];
+				A15AtualizacaoId = P001X2_A15AtualizacaoId[0];
+				A47AtualizacaoServidorCodigo = P001X2_A47AtualizacaoServidorCodigo[0];
 				AV17GXLvl1 = 1;
 				break;
 			}
@@ -189,9 +188,9 @@ namespace GeneXus.Programs
 			AV10MensagemErro = "" ;
 			scmdbuf = "";
 			// Each buffer has one slot because the data store writes the current row into index 0.
-			P001X5_A22AtualizacaoServidorId = new long[1] ;
-			P001X5_A47AtualizacaoServidorCodigo = new Guid[] {Guid.Empty} ;
-			P001X5_A15AtualizacaoId = new long[1] ;
+			P001X2_A22AtualizacaoServidorId = new long[1] ;
+			P001X2_A47AtualizacaoServidorCodigo = new Guid[] {Guid.Empty} ;
+			P001X2_A15AtualizacaoId = new long[1] ;
 			A47AtualizacaoServidorCodigo = Guid.Empty;
 			AV16Atualizacao = new SdtAtualizacao(context);
 			// The buffer order here must match the column order that getResults writes for cursor
@@ -199,7 +198,7 @@ namespace GeneXus.Programs
 			pr_default = new DataStoreProvider(context, new GeneXus.Programs.receberstatusatualizacao__default(),
 				new Object[][] {
 					new Object[] {
-					P001X5_A22AtualizacaoServidorId, P001X5_A47AtualizacaoServidorCodigo, P001X5_A15AtualizacaoId
+					P001X2_A22AtualizacaoServidorId, P001X2_A47AtualizacaoServidorCodigo, P001X2_A15AtualizacaoId
 					}
 				}
 			);
@@ -219,9 +218,9 @@ namespace GeneXus.Programs
 		private Guid A47AtualizacaoServidorCodigo ;
 		private IGxDataStore dsDefault ;
 		private IDataStoreProvider pr_default ;
-		private long[] P001X5_A22AtualizacaoServidorId ;
-		private Guid[] P001X5_A47AtualizacaoServidorCodigo ;
-		private long[] P001X5_A15AtualizacaoId ;
+		private long[] P001X2_A22AtualizacaoServidorId ;
+		private Guid[] P001X2_A47AtualizacaoServidorCodigo ;
+		private long[] P001X2_A15AtualizacaoId ;
 		private String aP5_MensagemErro ;
 		private SdtAtualizacao AV16Atualizacao ;
 	}
@@ -247,15 +246,15 @@ namespace GeneXus.Programs
     {
        if ( def == null )
        {
-          Object[] prmP001X5;
+          Object[] prmP001X2;
           // Parameter order must match the order of the :placeholders and the values passed to
           // pr_default.execute(0, ...).
-          prmP001X5 = new Object[] {
+          prmP001X2 = new Object[] {
           new ParDef("AV8AtualizacaoId",GXType.Int64,18,0) ,
           new ParDef("AV9ServidorCodigo",GXType.UniqueIdentifier,36,0)
           } ;
           def= new CursorDef[] {
-              new CursorDef("P001X2", "SELECT T1.AtualizacaoServidorId AS AtualizacaoServidorId, T2.ServidorCodigo AS AtualizacaoServidorCodigo, T1.AtualizacaoId FROM (public.Atualizacao T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoServidorId) WHERE (T1.AtualizacaoId = :AV8AtualizacaoId) AND (T2.ServidorCodigo = :AV9ServidorCodigo) ORDER BY T1.AtualizacaoId ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001X5,1, GxCacheFrequency.OFF ,false,true )
+              new CursorDef("P001X2", "SELECT T1.AtualizacaoServidorId AS AtualizacaoServidorId, T2.ServidorCodigo AS AtualizacaoServidorCodigo, T1.AtualizacaoId FROM (public.Atualizacao T1 INNER JOIN public.Servidor T2 ON T2.ServidorId = T1.AtualizacaoServidorId) WHERE (T1.AtualizacaoId = :AV8AtualizacaoId) AND (T2.ServidorCodigo = :AV9ServidorCodigo) ORDER BY T1.AtualizacaoId ",false, GxErrorMask.GX_NOMASK + GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001X2,1, GxCacheFrequency.OFF ,false,true )
           };
        }
     }
