@@ -128,7 +128,7 @@ namespace GeneXus.Programs
 			// loaded or saved.
 			if ( AV17GXLvl1 == 0 )
 			{
-				AV10MensagemErro = StringUtil.Format( "Esta atualização não pertence ao servidor informado: %1 - %2", StringUtil.LTrimStr( (decimal)(AV8AtualizacaoId), 18, 0), StringUtil.Trim( AV9ServidorCodigo.ToString()), "", "", "", "", "", "", "");
+				AV10MensagemErro = StringUtil.Format( "Esta atualização não pertence ao servidor informado: %1 - %2", StringUtil.LTrimStr( AV8AtualizacaoId, 18, 0), StringUtil.Trim( AV9ServidorCodigo.ToString()), "", "", "", "", "", "", "");
 				this.cleanup();
 			}
 			else
@@ -138,7 +138,7 @@ namespace GeneXus.Programs
 				{
 					// Item(1) reads the first entry of the business component's message
 					// collection.
-					AV10MensagemErro = StringUtil.Format( "Erro ao localizar atualização: %1", ((SdtMessages_Message)AV16Atualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+					AV10MensagemErro = StringUtil.Format( "Erro ao localizar atualização: %1", AV16Atualizacao.GetMessages().Item(1).gxTpr_Description, "", "", "", "", "", "", "", "");
 					this.cleanup();
 				}
 				else
@@ -155,7 +155,7 @@ namespace GeneXus.Programs
 					AV16Atualizacao.Save();
 					if ( AV16Atualizacao.Fail() )
 					{
-						AV10MensagemErro = StringUtil.Format( "Erro ao atualizar atualização: %1", ((SdtMessages_Message)AV16Atualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+						AV10MensagemErro = StringUtil.Format( "Erro ao atualizar atualização: %1", AV16Atualizacao.GetMessages().Item(1).gxTpr_Description, "", "", "", "", "", "", "", "");
 						this.cleanup();
 					}
 					else
