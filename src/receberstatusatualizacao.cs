@@ -26,8 +26,8 @@ namespace GeneXus.Programs
 		}
 
 		/// <summary>
-		/// Shares the caller's context and leaves its connections open in cleanup, so the caller
-		/// keeps control of the transaction.
+		/// Shares the caller's context and leaves its connections open in cleanup; a successful save
+		/// still commits on that shared context.
 		/// </summary>
 		public receberstatusatualizacao( IGxContext context )
 		{
