@@ -147,8 +147,8 @@ namespace GeneXus.Programs {
          P00202_A53ProgramacaoTipoSistema = new short[1] ;
          P00202_A52ProgramacaoServidorCodigo = new Guid[] {System.Guid.Empty} ;
          P00202_A24ProgramacaoId = new long[1] ;
-         A51ProgramacaoRequisicaoDataHora = (DateTime)(DateTime.MinValue);
-         A50ProgramacaoData = (DateTime)(DateTime.MinValue);
+         A51ProgramacaoRequisicaoDataHora = DateTime.MinValue;
+         A50ProgramacaoData = DateTime.MinValue;
          A52ProgramacaoServidorCodigo = System.Guid.Empty;
          pr_default = new DataStoreProvider(context, new verificarprogramacao__default(),
             new Object[][] {
