@@ -162,8 +162,6 @@ namespace GeneXus.Programs {
          // The cutoff date is taken from the context, so schedules earlier than today are skipped
          // even when they were never requested.
          Gx_date = DateTimeUtil.Today( context);
-         /* GeneXus formulas. */
-         Gx_date = DateTimeUtil.Today( context);
          context.Gx_err = 0;
       }
 
