@@ -91,8 +91,8 @@ namespace GeneXus.Programs {
             A14ServidorCodigo = P00212_A14ServidorCodigo[0];
             A34ServidorInativo = P00212_A34ServidorInativo[0];
             A17ServidorId = P00212_A17ServidorId[0];
-            // This flag tells "no row found" apart from "row found and active". Both leave the
-            // message empty inside the loop.
+            // This flag tells "no row found" apart from "row found and active": neither sets the
+            // message here, so the check after the loop needs the flag.
             AV12GXLvl1 = 1;
             if ( A34ServidorInativo )
             {
