@@ -65,7 +65,7 @@ namespace GeneXus.Programs {
                }
             }
          }
-         /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+         /* Execute user subroutine: 'SAVEGRIDSTATE' */
          S142 ();
          if (returnInSub) return;
          // The column layout saved in the session wins. Only when nothing is saved is the default
@@ -173,7 +173,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E13072( )
       {
-         /* Gridpaginationbar_Rowsperpagechanged Routine */
+         /* Gridpaginationbar_Changerowsperpage Routine */
          returnInSub = false;
          subGrid_Rows = Gridpaginationbar_Rowsperpageselectedvalue;
          // The new row count is also written to the GRID_Rows hidden field so the client sends it
@@ -341,7 +341,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E15072( )
       {
-         /* Ddo_gridcolumnsselector_Columnsselectorchanged Routine */
+         /* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
          returnInSub = false;
          AV14ColumnsSelectorXML = Ddo_gridcolumnsselector_Columnsselectorvalues;
          AV16ColumnsSelector.FromJSonString(AV14ColumnsSelectorXML, null);
@@ -373,7 +373,7 @@ namespace GeneXus.Programs {
          }
          else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
          {
-            /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
             S142 ();
             if (returnInSub) return;
             context.PopUp(formatLink("wwpbaseobjects.savefilteras.aspx", new object[] {UrlEncode(StringUtil.RTrim("AtualizacaoWWFilters")),UrlEncode(StringUtil.RTrim(AV59Pgmname+"GridState"))}, new string[] {"UserKey","GridStateKey"}) , new Object[] {});
@@ -416,7 +416,7 @@ namespace GeneXus.Programs {
                /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
                S132 ();
                if (returnInSub) return;
-               /* Execute user subroutine: 'LOADGRIDSTATE' */
+               /* Execute user subroutine: 'LOADREGFILTERSSTATE' */
                S172 ();
                if (returnInSub) return;
                // The collapsed groups stored in the filter are restored, and the child records of

@@ -66,7 +66,7 @@ namespace GeneXus.Programs
       /// </summary>
       protected void S162( )
       {
-         /* 'INITIALIZEFILTERS' Routine */
+         /* 'CLEANFILTERS' Routine */
          returnInSub = false;
          AV13FilterFullText = "";
          AssignAttri("", false, "AV13FilterFullText", AV13FilterFullText);
