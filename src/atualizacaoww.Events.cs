@@ -109,7 +109,8 @@ namespace GeneXus.Programs {
          AV45GridPageCount = subGrid_fnc_Pagecount( );
          AssignAttri("", false, "AV45GridPageCount", StringUtil.LTrimStr( (decimal)(AV45GridPageCount), 10, 0));
          GXt_char2 = AV46GridAppliedFilters;
-         // Builds the "applied filters" description from the grid state saved under AV59Pgmname.
+         // Builds the "applied filters" description from the grid state kept under AV59Pgmname
+         // + "GridState".
          new GeneXus.Programs.wwpbaseobjects.wwp_getappliedfiltersdescription(context ).execute(  AV59Pgmname, out  GXt_char2) ;
          AV46GridAppliedFilters = GXt_char2;
          AssignAttri("", false, "AV46GridAppliedFilters", AV46GridAppliedFilters);
@@ -161,7 +162,7 @@ namespace GeneXus.Programs {
          else
          {
             // Any other value is read as a number and rounded to an int, e.g. "3" goes to page 3.
-            // Text that is not a number goes through NumberUtil.Val before subgrid_gotopage.
+            // Text that is not a number reads as 0, which subgrid_gotopage takes as the first page.
             AV43PageToGo = (int)(Math.Round(NumberUtil.Val( Gridpaginationbar_Selectedpage, "."), 18, MidpointRounding.ToEven));
             subgrid_gotopage( AV43PageToGo) ;
          }

@@ -106,8 +106,8 @@ namespace GeneXus.Programs
       {
          /* 'LOADGRIDSTATE' Routine */
          returnInSub = false;
-         // An empty session entry, for example on the first visit in a session, falls back to the
-         // state stored under the same key outside the session.
+         // With nothing in the session under the key (the first visit, for example) the state is
+         // asked of loadgridstate, which reads that same session entry: the grid starts unfiltered.
          if ( StringUtil.StrCmp(AV18Session.Get(AV59Pgmname+"GridState"), "") == 0 )
          {
             AV8GridState.FromXml(new GeneXus.Programs.wwpbaseobjects.loadgridstate(context).executeUdp(  AV59Pgmname+"GridState"), null, "", "");
@@ -290,8 +290,8 @@ namespace GeneXus.Programs
       {
          /* 'SAVEGRIDSTATE' Routine */
          returnInSub = false;
-         // The state is read from the session, not from storage, so fields this method does not
-         // set keep their session values.
+         // The state is first read back from the session, so fields this routine does not set
+         // keep their saved values.
          AV8GridState.FromXml(AV18Session.Get(AV59Pgmname+"GridState"), null, "", "");
          // A deep copy made by round-tripping through XML, so later changes to AV8GridState do not
          // show up in AV53OldGridState.

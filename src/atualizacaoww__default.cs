@@ -287,7 +287,7 @@ namespace GeneXus.Programs {
       /// <summary>
       /// The grid's order: server name first (the groups), then the column of the sort key, in
       /// the order of the columns selector (1 start, 2 end, 3 situation, 4 stage, 5 message, 6
-      /// version, 7 server), then the id. Any other key orders the groups by id.
+      /// version, 7 server), then the id. Any other key orders by server name and id alone.
       /// </summary>
       private string OrderBy( short AV10OrderedBy ,
                               bool AV11OrderedDsc )
