@@ -126,13 +126,13 @@ namespace GeneXus.Programs
          if ( returnInSub )
          {
             returnInSub = true;
-            if (true) return;
+            return;
          }
          S172 ();
          if ( returnInSub )
          {
             returnInSub = true;
-            if (true) return;
+            return;
          }
          // A blank page size keeps the current subGrid_Rows; otherwise the text is parsed with "."
          // as the decimal sign, for example "20" gives 20 rows.
@@ -162,7 +162,7 @@ namespace GeneXus.Programs
                if ( returnInSub )
                {
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                AV74GXV2 = (int)(AV74GXV2+1);
             }
