@@ -88,21 +88,21 @@ namespace GeneXus.Programs {
          // Columns are read by fixed 1-based position: 1 start, 2 end, 3 status, 4 stage, 5 error
          // message, 6 version, 7 server. Reordering the selector's columns without changing these
          // indexes would show or hide the wrong grid column.
-         edtAtualizacaoDataHoraInicio_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoDataHoraInicio_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible ? 1 : 0);
          // The last argument is false while the grid is refreshing its rows, so the property is
          // not sent as a separate update during that pass.
          AssignProp("", false, edtAtualizacaoDataHoraInicio_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoDataHoraInicio_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoDataHoraFim_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoDataHoraFim_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoDataHoraFim_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoDataHoraFim_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         cmbAtualizacaoSituacao.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+         cmbAtualizacaoSituacao.Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, cmbAtualizacaoSituacao_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbAtualizacaoSituacao.Visible), 5, 0), !bGXsfl_37_Refreshing);
-         cmbAtualizacaoEtapa.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+         cmbAtualizacaoEtapa.Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, cmbAtualizacaoEtapa_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbAtualizacaoEtapa.Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoMensagemErro_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoMensagemErro_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoMensagemErro_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoMensagemErro_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoVersaoCodigo_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoVersaoCodigo_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoVersaoCodigo_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoVersaoCodigo_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoServidorNome_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoServidorNome_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoServidorNome_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoServidorNome_Visible), 5, 0), !bGXsfl_37_Refreshing);
          AV44GridCurrentPage = subGrid_fnc_Currentpage( );
          AssignAttri("", false, "AV44GridCurrentPage", StringUtil.LTrimStr( (decimal)(AV44GridCurrentPage), 10, 0));
@@ -197,7 +197,7 @@ namespace GeneXus.Programs {
             // key.
             AV10OrderedBy = (short)(Math.Round(NumberUtil.Val( Ddo_grid_Selectedvalue_get, "."), 18, MidpointRounding.ToEven));
             AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( (decimal)(AV10OrderedBy), 4, 0));
-            AV11OrderedDsc = (bool)(((StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0)));
+            AV11OrderedDsc = (StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0);
             AssignAttri("", false, "AV11OrderedDsc", AV11OrderedDsc);
             /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
             S132 ();
@@ -218,7 +218,7 @@ namespace GeneXus.Programs {
                // included. For example, "to 05/03" matches runs up to 05/03 23:59:59.
                if ( ! (DateTime.MinValue==AV23TFAtualizacaoDataHoraInicio_To) )
                {
-                  AV23TFAtualizacaoDataHoraInicio_To = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( AV23TFAtualizacaoDataHoraInicio_To)), (int)(DateTimeUtil.Month( AV23TFAtualizacaoDataHoraInicio_To)), (int)(DateTimeUtil.Day( AV23TFAtualizacaoDataHoraInicio_To)), 23, 59, 59);
+                  AV23TFAtualizacaoDataHoraInicio_To = context.localUtil.YMDHMSToT( DateTimeUtil.Year( AV23TFAtualizacaoDataHoraInicio_To), DateTimeUtil.Month( AV23TFAtualizacaoDataHoraInicio_To), DateTimeUtil.Day( AV23TFAtualizacaoDataHoraInicio_To), 23, 59, 59);
                   AssignAttri("", false, "AV23TFAtualizacaoDataHoraInicio_To", context.localUtil.TToC( AV23TFAtualizacaoDataHoraInicio_To, 10, 5, 0, 3, "/", ":", " "));
                }
             }
@@ -231,7 +231,7 @@ namespace GeneXus.Programs {
                // Same end-of-day widening for the end-time range as for the start time.
                if ( ! (DateTime.MinValue==AV28TFAtualizacaoDataHoraFim_To) )
                {
-                  AV28TFAtualizacaoDataHoraFim_To = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( AV28TFAtualizacaoDataHoraFim_To)), (int)(DateTimeUtil.Month( AV28TFAtualizacaoDataHoraFim_To)), (int)(DateTimeUtil.Day( AV28TFAtualizacaoDataHoraFim_To)), 23, 59, 59);
+                  AV28TFAtualizacaoDataHoraFim_To = context.localUtil.YMDHMSToT( DateTimeUtil.Year( AV28TFAtualizacaoDataHoraFim_To), DateTimeUtil.Month( AV28TFAtualizacaoDataHoraFim_To), DateTimeUtil.Day( AV28TFAtualizacaoDataHoraFim_To), 23, 59, 59);
                   AssignAttri("", false, "AV28TFAtualizacaoDataHoraFim_To", context.localUtil.TToC( AV28TFAtualizacaoDataHoraFim_To, 10, 5, 0, 3, "/", ":", " "));
                }
             }
@@ -327,7 +327,7 @@ namespace GeneXus.Programs {
          }
          sendrow_372( ) ;
          // The record counter goes up only after sendrow_372, so it counts the rows already sent.
-         GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+         GRID_nCurrentRecord = GRID_nCurrentRecord+1;
          // In full AJAX mode each row is pushed to the client as it is built, except during a grid
          // refresh.
          if ( isFullAjaxMode( ) && ! bGXsfl_37_Refreshing )
@@ -430,12 +430,12 @@ namespace GeneXus.Programs {
                   AV73GXV1 = 1;
                   while ( AV73GXV1 <= AV51GridCollapsedRecords.Count )
                   {
-                     AV49GroupAtualizacaoServidorNome = (string)(AV51GridCollapsedRecords.Item(AV73GXV1));
+                     AV49GroupAtualizacaoServidorNome = AV51GridCollapsedRecords.Item(AV73GXV1);
                      AssignAttri("", false, "AV49GroupAtualizacaoServidorNome", AV49GroupAtualizacaoServidorNome);
                      /* Execute user subroutine: 'LOADRECORDSUSINGGROUPSRECORDS' */
                      S182 ();
                      if (returnInSub) return;
-                     AV73GXV1 = (int)(AV73GXV1+1);
+                     AV73GXV1 = AV73GXV1+1;
                   }
                }
                subgrid_firstpage( ) ;

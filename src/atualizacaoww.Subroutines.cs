@@ -70,13 +70,13 @@ namespace GeneXus.Programs
          returnInSub = false;
          AV13FilterFullText = "";
          AssignAttri("", false, "AV13FilterFullText", AV13FilterFullText);
-         AV22TFAtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
+         AV22TFAtualizacaoDataHoraInicio = DateTime.MinValue;
          AssignAttri("", false, "AV22TFAtualizacaoDataHoraInicio", context.localUtil.TToC( AV22TFAtualizacaoDataHoraInicio, 10, 5, 0, 3, "/", ":", " "));
-         AV23TFAtualizacaoDataHoraInicio_To = (DateTime)(DateTime.MinValue);
+         AV23TFAtualizacaoDataHoraInicio_To = DateTime.MinValue;
          AssignAttri("", false, "AV23TFAtualizacaoDataHoraInicio_To", context.localUtil.TToC( AV23TFAtualizacaoDataHoraInicio_To, 10, 5, 0, 3, "/", ":", " "));
-         AV27TFAtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         AV27TFAtualizacaoDataHoraFim = DateTime.MinValue;
          AssignAttri("", false, "AV27TFAtualizacaoDataHoraFim", context.localUtil.TToC( AV27TFAtualizacaoDataHoraFim, 10, 5, 0, 3, "/", ":", " "));
-         AV28TFAtualizacaoDataHoraFim_To = (DateTime)(DateTime.MinValue);
+         AV28TFAtualizacaoDataHoraFim_To = DateTime.MinValue;
          AssignAttri("", false, "AV28TFAtualizacaoDataHoraFim_To", context.localUtil.TToC( AV28TFAtualizacaoDataHoraFim_To, 10, 5, 0, 3, "/", ":", " "));
          AV33TFAtualizacaoSituacao_Sels = new GxSimpleCollection<short>();
          AV35TFAtualizacaoEtapa_Sels = new GxSimpleCollection<short>();
@@ -154,7 +154,7 @@ namespace GeneXus.Programs
             // GeneXus collections are 1-based, so the index runs from 1 to Count inclusive.
             while ( AV74GXV2 <= AV51GridCollapsedRecords.Count )
             {
-               AV49GroupAtualizacaoServidorNome = (string)(AV51GridCollapsedRecords.Item(AV74GXV2));
+               AV49GroupAtualizacaoServidorNome = AV51GridCollapsedRecords.Item(AV74GXV2);
                AssignAttri("", false, "AV49GroupAtualizacaoServidorNome", AV49GroupAtualizacaoServidorNome);
                S182 ();
                // A subroutine that sets returnInSub ends the caller too; the flag stays true so
@@ -164,7 +164,7 @@ namespace GeneXus.Programs
                   returnInSub = true;
                   return;
                }
-               AV74GXV2 = (int)(AV74GXV2+1);
+               AV74GXV2 = AV74GXV2+1;
             }
          }
       }
@@ -180,7 +180,7 @@ namespace GeneXus.Programs
          AV75GXV3 = 1;
          while ( AV75GXV3 <= AV8GridState.gxTpr_Filtervalues.Count )
          {
-            AV9GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV8GridState.gxTpr_Filtervalues.Item(AV75GXV3));
+            AV9GridStateFilterValue = AV8GridState.gxTpr_Filtervalues.Item(AV75GXV3);
             if ( StringUtil.StrCmp(AV9GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV13FilterFullText = AV9GridStateFilterValue.gxTpr_Value;
@@ -254,7 +254,7 @@ namespace GeneXus.Programs
                AV41TFAtualizacaoServidorNome_Sel = AV9GridStateFilterValue.gxTpr_Value;
                AssignAttri("", false, "AV41TFAtualizacaoServidorNome_Sel", AV41TFAtualizacaoServidorNome_Sel);
             }
-            AV75GXV3 = (int)(AV75GXV3+1);
+            AV75GXV3 = AV75GXV3+1;
          }
          GXt_char2 = "";
          // Each call fills its own temporary variable, and those variables are reused for other

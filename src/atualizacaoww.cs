@@ -221,7 +221,7 @@ namespace GeneXus.Programs
          bGXsfl_37_Refreshing = true;
          if ( ( GRID_nFirstRecordOnPage > 0 ) && ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordcount( ) ) )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_Rows*(subGrid_fnc_Pagecount( )-1));
+            GRID_nFirstRecordOnPage = subGrid_Rows*(subGrid_fnc_Pagecount( )-1);
          }
          /* Execute user event: Refresh */
          E17072 ();
@@ -231,7 +231,7 @@ namespace GeneXus.Programs
          lV69Atualizacaowwds_10_tfatualizacaoversaocodigo = StringUtil.Concat( StringUtil.RTrim( AV69Atualizacaowwds_10_tfatualizacaoversaocodigo), "%", "");
          lV71Atualizacaowwds_12_tfatualizacaoservidornome = StringUtil.Concat( StringUtil.RTrim( AV71Atualizacaowwds_12_tfatualizacaoservidornome), "%", "");
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
-         GXPagingTo2 = ((subGrid_Rows==0) ? -1 : (int)(subGrid_Rows+1));
+         GXPagingTo2 = ((subGrid_Rows==0) ? -1 : subGrid_Rows+1);
          pr_default.dynParam(0, new Object[]{ new Object[]{
                                               A10AtualizacaoSituacao ,
                                               AV65Atualizacaowwds_6_tfatualizacaosituacao_sels ,
@@ -316,7 +316,7 @@ namespace GeneXus.Programs
          GridRow.AddColumnProperties("edit", edtAtualizacaoVersaoCodigo_Visible, edtAtualizacaoVersaoCodigo_Internalname+"_"+sGXsfl_37_idx, A37AtualizacaoVersaoCodigo, "WWColumn");
          GridRow.AddColumnProperties("edit", edtAtualizacaoServidorNome_Visible, edtAtualizacaoServidorNome_Internalname+"_"+sGXsfl_37_idx, A48AtualizacaoServidorNome, "WWColumn");
          GridContainer.AddRow(GridRow);
-         nGXsfl_37_idx = (int)(nGXsfl_37_idx+1);
+         nGXsfl_37_idx = nGXsfl_37_idx+1;
       }
 
       /// <summary>
@@ -534,13 +534,13 @@ namespace GeneXus.Programs
          }
          else
          {
-            return (int)(-1) ;
+            return -1 ;
          }
       }
 
       protected int subGrid_fnc_Currentpage( )
       {
-         return (int)(((subGrid_Rows>0) ? NumberUtil.Int( (decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1 : 1)) ;
+         return (int)(((subGrid_Rows>0) ? NumberUtil.Int( GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( )))+1 : 1)) ;
       }
 
       protected int subGrid_fnc_Pagecount( )
@@ -550,11 +550,11 @@ namespace GeneXus.Programs
          {
             return 1 ;
          }
-         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         if ( ((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))) == 0 )
          {
-            return (int)(Math.Max( 1, NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( )))))) ;
+            return (int)(Math.Max( 1, NumberUtil.Int( GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))) ;
          }
-         return (int)(NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
+         return (int)(NumberUtil.Int( GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( )))+1) ;
       }
 
       protected short subgrid_firstpage( )
@@ -569,7 +569,7 @@ namespace GeneXus.Programs
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
          if ( ( subGrid_Rows > 0 ) && ( GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ) < GRID_nRecordCount ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
          GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
@@ -579,7 +579,7 @@ namespace GeneXus.Programs
       {
          if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
          }
          else
          {
@@ -597,7 +597,7 @@ namespace GeneXus.Programs
       {
          if ( ( nPageNo > 0 ) && ( subGrid_Rows > 0 ) )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
@@ -706,12 +706,12 @@ namespace GeneXus.Programs
          AV19ManageFiltersData = new GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item>( context, "Item", "");
          GXt_objcol_SdtDVB_SDTDropDownOptionsData_Item3 = new GXBaseCollection<SdtDVB_SDTDropDownOptionsData_Item>( context, "Item", "");
          AV20ManageFiltersXml = "";
-         AV22TFAtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         AV23TFAtualizacaoDataHoraInicio_To = (DateTime)(DateTime.MinValue);
+         AV22TFAtualizacaoDataHoraInicio = DateTime.MinValue;
+         AV23TFAtualizacaoDataHoraInicio_To = DateTime.MinValue;
          AV24DDO_AtualizacaoDataHoraInicioAuxDate = DateTime.MinValue;
          AV25DDO_AtualizacaoDataHoraInicioAuxDateTo = DateTime.MinValue;
-         AV27TFAtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
-         AV28TFAtualizacaoDataHoraFim_To = (DateTime)(DateTime.MinValue);
+         AV27TFAtualizacaoDataHoraFim = DateTime.MinValue;
+         AV28TFAtualizacaoDataHoraFim_To = DateTime.MinValue;
          AV29DDO_AtualizacaoDataHoraFimAuxDate = DateTime.MinValue;
          AV30DDO_AtualizacaoDataHoraFimAuxDateTo = DateTime.MinValue;
          AV32TFAtualizacaoSituacao_SelsJson = "";
@@ -731,10 +731,10 @@ namespace GeneXus.Programs
          AV51GridCollapsedRecords = new GxSimpleCollection<string>();
          AV56Expand = "";
          AV60Atualizacaowwds_1_filterfulltext = "";
-         AV61Atualizacaowwds_2_tfatualizacaodatahorainicio = (DateTime)(DateTime.MinValue);
-         AV62Atualizacaowwds_3_tfatualizacaodatahorainicio_to = (DateTime)(DateTime.MinValue);
-         AV63Atualizacaowwds_4_tfatualizacaodatahorafim = (DateTime)(DateTime.MinValue);
-         AV64Atualizacaowwds_5_tfatualizacaodatahorafim_to = (DateTime)(DateTime.MinValue);
+         AV61Atualizacaowwds_2_tfatualizacaodatahorainicio = DateTime.MinValue;
+         AV62Atualizacaowwds_3_tfatualizacaodatahorainicio_to = DateTime.MinValue;
+         AV63Atualizacaowwds_4_tfatualizacaodatahorafim = DateTime.MinValue;
+         AV64Atualizacaowwds_5_tfatualizacaodatahorafim_to = DateTime.MinValue;
          AV65Atualizacaowwds_6_tfatualizacaosituacao_sels = new GxSimpleCollection<short>();
          AV66Atualizacaowwds_7_tfatualizacaoetapa_sels = new GxSimpleCollection<short>();
          AV67Atualizacaowwds_8_tfatualizacaomensagemerro = "";
@@ -751,8 +751,8 @@ namespace GeneXus.Programs
          GXt_char4 = "";
          GXt_char5 = "";
          A12AtualizacaoMensagemErro = "";
-         A31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         A31AtualizacaoDataHoraInicio = DateTime.MinValue;
+         A32AtualizacaoDataHoraFim = DateTime.MinValue;
          A37AtualizacaoVersaoCodigo = "";
          A48AtualizacaoServidorNome = "";
          H00072_A21AtualizacaoVersaoId = new long[1] ;
