@@ -135,7 +135,7 @@ namespace GeneXus.Programs.wwpbaseobjects
          GridRow.AddColumnProperties("edit", 1, edtSavedFilterName_Internalname+"_"+sGXsfl_9_idx, A72SavedFilterName, "WWColumn");
          GridRow.AddColumnProperties("edit", 1, edtavDelete_Internalname+"_"+sGXsfl_9_idx, "Excluir", "", "VDELETE.CLICK"+sGXsfl_9_idx);
          GridContainer.AddRow(GridRow);
-         nGXsfl_9_idx = (int)(nGXsfl_9_idx+1);
+         nGXsfl_9_idx = nGXsfl_9_idx+1;
       }
 
       protected void RenderHtml242( )

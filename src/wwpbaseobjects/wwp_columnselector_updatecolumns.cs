@@ -41,18 +41,18 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV10i = 1;
          while ( AV10i <= AV9ColumnsSelector.gxTpr_Columns.Count )
          {
-            AV12Column = ((SdtWWPColumnsSelector_Column)AV9ColumnsSelector.gxTpr_Columns.Item(AV10i));
+            AV12Column = AV9ColumnsSelector.gxTpr_Columns.Item(AV10i);
             AV11j = 1;
             while ( AV11j <= AV8SavedColumnsSelector.gxTpr_Columns.Count )
             {
-               AV13SavedColumn = ((SdtWWPColumnsSelector_Column)AV8SavedColumnsSelector.gxTpr_Columns.Item(AV11j));
+               AV13SavedColumn = AV8SavedColumnsSelector.gxTpr_Columns.Item(AV11j);
                if ( StringUtil.StrCmp(AV13SavedColumn.gxTpr_Columnname, AV12Column.gxTpr_Columnname) == 0 )
                {
                   AV12Column.gxTpr_Isvisible = AV13SavedColumn.gxTpr_Isvisible;
                }
-               AV11j = (int)(AV11j+1);
+               AV11j = AV11j+1;
             }
-            AV10i = (int)(AV10i+1);
+            AV10i = AV10i+1;
          }
          cleanup();
       }

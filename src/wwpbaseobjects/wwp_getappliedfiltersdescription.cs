@@ -41,7 +41,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
          AV12i = 1;
          while ( AV12i <= AV10GridState.gxTpr_Filtervalues.Count )
          {
-            AV11GridStateFilterValue = ((SdtWWPGridState_FilterValue)AV10GridState.gxTpr_Filtervalues.Item(AV12i));
+            AV11GridStateFilterValue = AV10GridState.gxTpr_Filtervalues.Item(AV12i);
             if ( AV11GridStateFilterValue.gxTpr_Isset )
             {
                AV13Value = StringUtil.Trim( AV11GridStateFilterValue.gxTpr_Value);
@@ -59,7 +59,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
                }
                AV9AppliedFiltersDescription = AV9AppliedFiltersDescription + StringUtil.Format( "%1: %2", AV11GridStateFilterValue.gxTpr_Title, AV13Value, "", "", "", "", "", "", "");
             }
-            AV12i = (int)(AV12i+1);
+            AV12i = AV12i+1;
          }
          cleanup();
       }

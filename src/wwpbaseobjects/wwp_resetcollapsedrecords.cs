@@ -45,7 +45,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
 
       void executePrivate( )
       {
-         AV10Reset = (bool)(( AV8OldGridState.gxTpr_Orderedby != AV9GridState.gxTpr_Orderedby ) || ( AV8OldGridState.gxTpr_Ordereddsc != AV9GridState.gxTpr_Ordereddsc ) || ( StringUtil.StrCmp(AV8OldGridState.gxTpr_Filtervalues.ToJSonString(false), AV9GridState.gxTpr_Filtervalues.ToJSonString(false)) != 0 ));
+         AV10Reset = (( AV8OldGridState.gxTpr_Orderedby != AV9GridState.gxTpr_Orderedby ) || ( AV8OldGridState.gxTpr_Ordereddsc != AV9GridState.gxTpr_Ordereddsc ) || ( StringUtil.StrCmp(AV8OldGridState.gxTpr_Filtervalues.ToJSonString(false), AV9GridState.gxTpr_Filtervalues.ToJSonString(false)) != 0 ));
          cleanup();
       }
 
