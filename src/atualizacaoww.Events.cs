@@ -65,7 +65,7 @@ namespace GeneXus.Programs {
                }
             }
          }
-         /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+         /* Execute user subroutine: 'SAVEGRIDSTATE' */
          S142 ();
          if (returnInSub) return;
          // The column layout saved in the session wins. Only when nothing is saved is the default
@@ -88,28 +88,29 @@ namespace GeneXus.Programs {
          // Columns are read by fixed 1-based position: 1 start, 2 end, 3 status, 4 stage, 5 error
          // message, 6 version, 7 server. Reordering the selector's columns without changing these
          // indexes would show or hide the wrong grid column.
-         edtAtualizacaoDataHoraInicio_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoDataHoraInicio_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible ? 1 : 0);
          // The last argument is false while the grid is refreshing its rows, so the property is
          // not sent as a separate update during that pass.
          AssignProp("", false, edtAtualizacaoDataHoraInicio_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoDataHoraInicio_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoDataHoraFim_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoDataHoraFim_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoDataHoraFim_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoDataHoraFim_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         cmbAtualizacaoSituacao.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+         cmbAtualizacaoSituacao.Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, cmbAtualizacaoSituacao_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbAtualizacaoSituacao.Visible), 5, 0), !bGXsfl_37_Refreshing);
-         cmbAtualizacaoEtapa.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+         cmbAtualizacaoEtapa.Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, cmbAtualizacaoEtapa_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbAtualizacaoEtapa.Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoMensagemErro_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(5)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoMensagemErro_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(5).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoMensagemErro_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoMensagemErro_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoVersaoCodigo_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(6)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoVersaoCodigo_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(6).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoVersaoCodigo_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoVersaoCodigo_Visible), 5, 0), !bGXsfl_37_Refreshing);
-         edtAtualizacaoServidorNome_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(7)).gxTpr_Isvisible ? 1 : 0);
+         edtAtualizacaoServidorNome_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(7).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtAtualizacaoServidorNome_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtAtualizacaoServidorNome_Visible), 5, 0), !bGXsfl_37_Refreshing);
          AV44GridCurrentPage = subGrid_fnc_Currentpage( );
          AssignAttri("", false, "AV44GridCurrentPage", StringUtil.LTrimStr( (decimal)(AV44GridCurrentPage), 10, 0));
          AV45GridPageCount = subGrid_fnc_Pagecount( );
          AssignAttri("", false, "AV45GridPageCount", StringUtil.LTrimStr( (decimal)(AV45GridPageCount), 10, 0));
          GXt_char2 = AV46GridAppliedFilters;
-         // Builds the "applied filters" description from the grid state saved under AV59Pgmname.
+         // Builds the "applied filters" description from the grid state kept under AV59Pgmname
+         // + "GridState".
          new GeneXus.Programs.wwpbaseobjects.wwp_getappliedfiltersdescription(context ).execute(  AV59Pgmname, out  GXt_char2) ;
          AV46GridAppliedFilters = GXt_char2;
          AssignAttri("", false, "AV46GridAppliedFilters", AV46GridAppliedFilters);
@@ -161,7 +162,7 @@ namespace GeneXus.Programs {
          else
          {
             // Any other value is read as a number and rounded to an int, e.g. "3" goes to page 3.
-            // Text that is not a number goes through NumberUtil.Val before subgrid_gotopage.
+            // Text that is not a number reads as 0, which subgrid_gotopage takes as the first page.
             AV43PageToGo = (int)(Math.Round(NumberUtil.Val( Gridpaginationbar_Selectedpage, "."), 18, MidpointRounding.ToEven));
             subgrid_gotopage( AV43PageToGo) ;
          }
@@ -173,7 +174,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E13072( )
       {
-         /* Gridpaginationbar_Rowsperpagechanged Routine */
+         /* Gridpaginationbar_Changerowsperpage Routine */
          returnInSub = false;
          subGrid_Rows = Gridpaginationbar_Rowsperpageselectedvalue;
          // The new row count is also written to the GRID_Rows hidden field so the client sends it
@@ -196,7 +197,7 @@ namespace GeneXus.Programs {
             // key.
             AV10OrderedBy = (short)(Math.Round(NumberUtil.Val( Ddo_grid_Selectedvalue_get, "."), 18, MidpointRounding.ToEven));
             AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( (decimal)(AV10OrderedBy), 4, 0));
-            AV11OrderedDsc = (bool)(((StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0)));
+            AV11OrderedDsc = (StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0);
             AssignAttri("", false, "AV11OrderedDsc", AV11OrderedDsc);
             /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
             S132 ();
@@ -217,7 +218,7 @@ namespace GeneXus.Programs {
                // included. For example, "to 05/03" matches runs up to 05/03 23:59:59.
                if ( ! (DateTime.MinValue==AV23TFAtualizacaoDataHoraInicio_To) )
                {
-                  AV23TFAtualizacaoDataHoraInicio_To = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( AV23TFAtualizacaoDataHoraInicio_To)), (int)(DateTimeUtil.Month( AV23TFAtualizacaoDataHoraInicio_To)), (int)(DateTimeUtil.Day( AV23TFAtualizacaoDataHoraInicio_To)), 23, 59, 59);
+                  AV23TFAtualizacaoDataHoraInicio_To = context.localUtil.YMDHMSToT( DateTimeUtil.Year( AV23TFAtualizacaoDataHoraInicio_To), DateTimeUtil.Month( AV23TFAtualizacaoDataHoraInicio_To), DateTimeUtil.Day( AV23TFAtualizacaoDataHoraInicio_To), 23, 59, 59);
                   AssignAttri("", false, "AV23TFAtualizacaoDataHoraInicio_To", context.localUtil.TToC( AV23TFAtualizacaoDataHoraInicio_To, 10, 5, 0, 3, "/", ":", " "));
                }
             }
@@ -230,7 +231,7 @@ namespace GeneXus.Programs {
                // Same end-of-day widening for the end-time range as for the start time.
                if ( ! (DateTime.MinValue==AV28TFAtualizacaoDataHoraFim_To) )
                {
-                  AV28TFAtualizacaoDataHoraFim_To = context.localUtil.YMDHMSToT( (int)(DateTimeUtil.Year( AV28TFAtualizacaoDataHoraFim_To)), (int)(DateTimeUtil.Month( AV28TFAtualizacaoDataHoraFim_To)), (int)(DateTimeUtil.Day( AV28TFAtualizacaoDataHoraFim_To)), 23, 59, 59);
+                  AV28TFAtualizacaoDataHoraFim_To = context.localUtil.YMDHMSToT( DateTimeUtil.Year( AV28TFAtualizacaoDataHoraFim_To), DateTimeUtil.Month( AV28TFAtualizacaoDataHoraFim_To), DateTimeUtil.Day( AV28TFAtualizacaoDataHoraFim_To), 23, 59, 59);
                   AssignAttri("", false, "AV28TFAtualizacaoDataHoraFim_To", context.localUtil.TToC( AV28TFAtualizacaoDataHoraFim_To, 10, 5, 0, 3, "/", ":", " "));
                }
             }
@@ -326,7 +327,7 @@ namespace GeneXus.Programs {
          }
          sendrow_372( ) ;
          // The record counter goes up only after sendrow_372, so it counts the rows already sent.
-         GRID_nCurrentRecord = (long)(GRID_nCurrentRecord+1);
+         GRID_nCurrentRecord = GRID_nCurrentRecord+1;
          // In full AJAX mode each row is pushed to the client as it is built, except during a grid
          // refresh.
          if ( isFullAjaxMode( ) && ! bGXsfl_37_Refreshing )
@@ -341,7 +342,7 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void E15072( )
       {
-         /* Ddo_gridcolumnsselector_Columnsselectorchanged Routine */
+         /* Ddo_gridcolumnsselector_Oncolumnschanged Routine */
          returnInSub = false;
          AV14ColumnsSelectorXML = Ddo_gridcolumnsselector_Columnsselectorvalues;
          AV16ColumnsSelector.FromJSonString(AV14ColumnsSelectorXML, null);
@@ -373,7 +374,7 @@ namespace GeneXus.Programs {
          }
          else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Save#>") == 0 )
          {
-            /* Execute user subroutine: 'LOADSAVEDFILTERS' */
+            /* Execute user subroutine: 'SAVEGRIDSTATE' */
             S142 ();
             if (returnInSub) return;
             context.PopUp(formatLink("wwpbaseobjects.savefilteras.aspx", new object[] {UrlEncode(StringUtil.RTrim("AtualizacaoWWFilters")),UrlEncode(StringUtil.RTrim(AV59Pgmname+"GridState"))}, new string[] {"UserKey","GridStateKey"}) , new Object[] {});
@@ -416,7 +417,7 @@ namespace GeneXus.Programs {
                /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
                S132 ();
                if (returnInSub) return;
-               /* Execute user subroutine: 'LOADGRIDSTATE' */
+               /* Execute user subroutine: 'LOADREGFILTERSSTATE' */
                S172 ();
                if (returnInSub) return;
                // The collapsed groups stored in the filter are restored, and the child records of
@@ -429,12 +430,12 @@ namespace GeneXus.Programs {
                   AV73GXV1 = 1;
                   while ( AV73GXV1 <= AV51GridCollapsedRecords.Count )
                   {
-                     AV49GroupAtualizacaoServidorNome = (string)(AV51GridCollapsedRecords.Item(AV73GXV1));
+                     AV49GroupAtualizacaoServidorNome = AV51GridCollapsedRecords.Item(AV73GXV1);
                      AssignAttri("", false, "AV49GroupAtualizacaoServidorNome", AV49GroupAtualizacaoServidorNome);
                      /* Execute user subroutine: 'LOADRECORDSUSINGGROUPSRECORDS' */
                      S182 ();
                      if (returnInSub) return;
-                     AV73GXV1 = (int)(AV73GXV1+1);
+                     AV73GXV1 = AV73GXV1+1;
                   }
                }
                subgrid_firstpage( ) ;
