@@ -24,8 +24,8 @@ namespace GeneXus.Programs {
          // This MinValue does not last. The current time replaces it at the end of this method, as
          // it does for the other two start-time fields. Only the end-time fields keep MinValue as
          // their empty value.
-         Z31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         Z32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         Z31AtualizacaoDataHoraInicio = DateTime.MinValue;
+         Z32AtualizacaoDataHoraFim = DateTime.MinValue;
          Z12AtualizacaoMensagemErro = "";
          Combo_atualizacaoservidorid_Selectedvalue_get = "";
          Combo_atualizacaoversaoid_Selectedvalue_get = "";
@@ -41,14 +41,14 @@ namespace GeneXus.Programs {
          StyleString = "";
          ucDvpanel_tableattributes = new GXUserControl();
          TempTags = "";
-         A31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         A31AtualizacaoDataHoraInicio = DateTime.MinValue;
+         A32AtualizacaoDataHoraFim = DateTime.MinValue;
          A12AtualizacaoMensagemErro = "";
          lblTextblockatualizacaoversaoid_Jsonclick = "";
          ucCombo_atualizacaoversaoid = new GXUserControl();
          AV10DDO_TitleSettingsIcons = new wwpbaseobjects.SdtDVB_SDTDropDownOptionsTitleSettingsIcons(context);
          AV9AtualizacaoVersaoId_Data = new GXBaseCollection<wwpbaseobjects.SdtDVB_SDTComboData_Item>( context, "Item", "");
-         A9AtualizacaoVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A9AtualizacaoVersaoDataHora = DateTime.MinValue;
          lblTextblockatualizacaoservidorid_Jsonclick = "";
          ucCombo_atualizacaoservidorid = new GXUserControl();
          AV16AtualizacaoServidorId_Data = new GXBaseCollection<wwpbaseobjects.SdtDVB_SDTComboData_Item>( context, "Item", "");
@@ -127,7 +127,7 @@ namespace GeneXus.Programs {
          AV12ComboSelectedText = "";
          GXt_char2 = "";
          Z37AtualizacaoVersaoCodigo = "";
-         Z9AtualizacaoVersaoDataHora = (DateTime)(DateTime.MinValue);
+         Z9AtualizacaoVersaoDataHora = DateTime.MinValue;
          Z47AtualizacaoServidorCodigo = Guid.Empty;
          Z48AtualizacaoServidorNome = "";
          // Each result buffer is a one-element array, so it holds one row's value at a time. The
@@ -181,7 +181,7 @@ namespace GeneXus.Programs {
          sDynURL = "";
          FormProcess = "";
          bodyStyle = "";
-         i31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
+         i31AtualizacaoDataHoraInicio = DateTime.MinValue;
          // All buffer arrays must be created before this call. The provider keeps the array
          // references it is given here, so assigning a new array to one of these fields afterwards
          // would leave the provider filling the old one. The outer array is positional, and its

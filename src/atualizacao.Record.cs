@@ -329,7 +329,7 @@ namespace GeneXus.Programs {
             AnyError = 1;
             GX_FocusControl = edtAtualizacaoVersaoId_Internalname;
             A37AtualizacaoVersaoCodigo = "";
-            A9AtualizacaoVersaoDataHora = (DateTime)(DateTime.MinValue);
+            A9AtualizacaoVersaoDataHora = DateTime.MinValue;
          }
          else
          {
@@ -532,13 +532,13 @@ namespace GeneXus.Programs {
          A15AtualizacaoId = 0;
          Z15AtualizacaoId = 0;
          A31AtualizacaoDataHoraInicio = i31AtualizacaoDataHoraInicio;
-         A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         A32AtualizacaoDataHoraFim = DateTime.MinValue;
          A10AtualizacaoSituacao = i10AtualizacaoSituacao;
          A11AtualizacaoEtapa = i11AtualizacaoEtapa;
          A12AtualizacaoMensagemErro = "";
          A21AtualizacaoVersaoId = 0;
          A37AtualizacaoVersaoCodigo = "";
-         A9AtualizacaoVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A9AtualizacaoVersaoDataHora = DateTime.MinValue;
          A22AtualizacaoServidorId = 0;
          A47AtualizacaoServidorCodigo = Guid.Empty;
          A48AtualizacaoServidorNome = "";

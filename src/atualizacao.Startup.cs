@@ -185,7 +185,7 @@ namespace GeneXus.Programs
                   wbErr = true;
                   // MinValue acts as the empty date, so the field is shown blank rather than
                   // keeping the rejected text.
-                  A31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
+                  A31AtualizacaoDataHoraInicio = DateTime.MinValue;
                   AssignAttri("", false, "A31AtualizacaoDataHoraInicio", context.localUtil.TToC( A31AtualizacaoDataHoraInicio, 10, 5, 0, 3, "/", ":", " "));
                }
                else
@@ -200,7 +200,7 @@ namespace GeneXus.Programs
                   GX_FocusControl = edtAtualizacaoDataHoraFim_Internalname;
                   AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                   wbErr = true;
-                  A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+                  A32AtualizacaoDataHoraFim = DateTime.MinValue;
                   AssignAttri("", false, "A32AtualizacaoDataHoraFim", context.localUtil.TToC( A32AtualizacaoDataHoraFim, 10, 5, 0, 3, "/", ":", " "));
                }
                else
@@ -298,12 +298,12 @@ namespace GeneXus.Programs
                   // The status description is set to the text "403", while the body below is a
                   // minimal HTML error page. AnyError is raised so that callers skip further
                   // processing.
-                  context.HttpContext.Response.StatusDescription = ((int)(403)).ToString();
+                  context.HttpContext.Response.StatusDescription = 403.ToString();
                   context.HttpContext.Response.StatusCode = 403;
                   context.WriteHtmlText( "<title>403 Forbidden</title>") ;
                   context.WriteHtmlText( "<h1>403 Forbidden</h1>") ;
                   context.WriteHtmlText( "<p /><hr />") ;
-                  GXUtil.WriteLog("send_http_error_code " + ((int)(403)).ToString());
+                  GXUtil.WriteLog("send_http_error_code " + 403.ToString());
                   AnyError = 1;
                   return  ;
                }
