@@ -307,8 +307,8 @@ namespace GeneXus.Programs
       }
 
       /// <summary>
-      /// These are the cursor numbers this page opens: 14 for the version lookup, 15 for the server
-      /// lookup, and 1.
+      /// Closes again, on cleanup, the cursors of the record read by key (1) and of the version (14)
+      /// and server (15) lookups.
       /// </summary>
       protected void CloseOpenCursors( )
       {

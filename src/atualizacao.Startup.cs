@@ -234,8 +234,8 @@ namespace GeneXus.Programs
                }
                else
                {
-                  // Rounding before the cast drops any fraction, so "12.5" stores 12 under
-                  // half-to-even.
+                  // The rounding keeps 18 decimal places; the cast then drops any fraction, so
+                  // "12.5" and "12.7" both store 12.
                   A21AtualizacaoVersaoId = (long)(Math.Round(context.localUtil.CToN( cgiGet( edtAtualizacaoVersaoId_Internalname), ",", "."), 18, MidpointRounding.ToEven));
                   AssignAttri("", false, "A21AtualizacaoVersaoId", StringUtil.LTrimStr( (decimal)(A21AtualizacaoVersaoId), 18, 0));
                }
@@ -279,8 +279,8 @@ namespace GeneXus.Programs
                A15AtualizacaoId = (long)(Math.Round(context.localUtil.CToN( cgiGet( edtAtualizacaoId_Internalname), ",", "."), 18, MidpointRounding.ToEven));
                AssignAttri("", false, "A15AtualizacaoId", StringUtil.LTrimStr( (decimal)(A15AtualizacaoId), 18, 0));
                // The key is formatted with the same 18-digit picture it had when the hash was
-               // made. For example, 42 becomes "42" after zero suppression, so a different picture
-               // would change the hashed text.
+               // made. For example, 42 becomes "42" after zero suppression, right-aligned in 18
+               // places, so a different picture would change the hashed text.
                forbiddenHiddens.Add("AtualizacaoId", context.localUtil.Format( (decimal)(A15AtualizacaoId), "ZZZZZZZZZZZZZZZZZ9"));
                // The mode is uppercased and right-trimmed before hashing, so "upd " and "UPD" hash
                // alike.
