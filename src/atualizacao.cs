@@ -11,7 +11,7 @@ using GeneXus.WebControls;
 namespace GeneXus.Programs {
    public partial class atualizacao : GXDataArea, System.Web.SessionState.IRequiresSessionState
    {
-      private static readonly string sPreviousTheme = "WorkWithPlusDS";
+      private static readonly string sDefaultTheme = "WorkWithPlusDS";
 
       protected void INITENV( )
       {
@@ -121,7 +121,7 @@ namespace GeneXus.Programs {
          DataStoreUtil.LoadDataStores( context);
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme(sPreviousTheme, true);
+         context.SetDefaultTheme(sDefaultTheme, true);
       }
 
       public atualizacao( IGxContext context )
