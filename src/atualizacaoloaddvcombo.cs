@@ -70,7 +70,7 @@ namespace GeneXus.Programs {
             pr_default.execute(1);
             while ( (pr_default.getStatus(1) != 101) )
             {
-               AddItem(P00B03_A8VersaoId[0], P00B03_A37VersaoCodigo[0]);
+               AddItem(P00B03_A19VersaoId[0], P00B03_A8VersaoCodigo[0]);
                pr_default.readNext(1);
             }
             pr_default.close(1);
@@ -81,7 +81,7 @@ namespace GeneXus.Programs {
             pr_default.execute(2);
             while ( (pr_default.getStatus(2) != 101) )
             {
-               AddItem(P00B04_A1ServidorId[0], P00B04_A48ServidorNome[0]);
+               AddItem(P00B04_A17ServidorId[0], P00B04_A48ServidorNome[0]);
                pr_default.readNext(2);
             }
             pr_default.close(2);
@@ -118,9 +118,9 @@ namespace GeneXus.Programs {
          AV16Combo_Data = new GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTComboData_Item>( context, "Item", "");
          P00B02_A21AtualizacaoVersaoId = new long[1] ;
          P00B02_A22AtualizacaoServidorId = new long[1] ;
-         P00B03_A8VersaoId = new long[1] ;
-         P00B03_A37VersaoCodigo = new string[] {""} ;
-         P00B04_A1ServidorId = new long[1] ;
+         P00B03_A19VersaoId = new long[1] ;
+         P00B03_A8VersaoCodigo = new string[] {""} ;
+         P00B04_A17ServidorId = new long[1] ;
          P00B04_A48ServidorNome = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new atualizacaoloaddvcombo__default(),
             new Object[][] {
@@ -128,10 +128,10 @@ namespace GeneXus.Programs {
                P00B02_A21AtualizacaoVersaoId, P00B02_A22AtualizacaoServidorId
                }
                , new Object[] {
-               P00B03_A8VersaoId, P00B03_A37VersaoCodigo
+               P00B03_A19VersaoId, P00B03_A8VersaoCodigo
                }
                , new Object[] {
-               P00B04_A1ServidorId, P00B04_A48ServidorNome
+               P00B04_A17ServidorId, P00B04_A48ServidorNome
                }
             }
          );
@@ -152,9 +152,9 @@ namespace GeneXus.Programs {
       private IDataStoreProvider pr_default ;
       private long[] P00B02_A21AtualizacaoVersaoId ;
       private long[] P00B02_A22AtualizacaoServidorId ;
-      private long[] P00B03_A8VersaoId ;
-      private string[] P00B03_A37VersaoCodigo ;
-      private long[] P00B04_A1ServidorId ;
+      private long[] P00B03_A19VersaoId ;
+      private string[] P00B03_A8VersaoCodigo ;
+      private long[] P00B04_A17ServidorId ;
       private string[] P00B04_A48ServidorNome ;
    }
 
