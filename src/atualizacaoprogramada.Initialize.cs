@@ -10,7 +10,6 @@ using System.Reflection.Emit;
 using System.Data.SqlClient;
 using System.Web.Services;
 using GeneXus.Programs;
-using jwtauth;
 using GeneXus.Http;
 using System.ServiceModel;
 using GeneXus.Utils;

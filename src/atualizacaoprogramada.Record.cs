@@ -564,8 +564,3 @@ namespace GeneXus.Programs {
    }
 
 }
-
-namespace jwtauth {
-   /* atualizacaoprogramada.Initialize.cs imports this namespace; nothing of this application is in it. */
-   internal class NamespaceMarker { }
-}
