@@ -67,7 +67,7 @@ namespace GeneXus.Programs {
 			Form.Headerrawhtml = "";
 			Form.Background = "";
 			Form.Textcolor = 0;
-			Form.Backcolor = (int)(0xFFFFFF) ;
+			Form.Backcolor = 0xFFFFFF ;
 			Form.Caption = "Atualizacao Programada";
 			edtAtualizacaoProgramadaId_Jsonclick = "";
 			// The id field is not editable, and delete starts disabled; the combo variable fields

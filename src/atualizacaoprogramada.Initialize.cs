@@ -29,7 +29,7 @@ namespace GeneXus.Programs {
          wcpOGx_mode = "";
          // DateTime cannot be null, so DateTime.MinValue is the starting value. The same value
          // seeds A65 and the date slots of the T00082, T00083 and T00087 buffers.
-         Z65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+         Z65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
          Combo_atualizacaoprogramadaversaoid_Selectedvalue_get = "";
          Combo_atualizacaoprogramadaservidorid_Selectedvalue_get = "";
          Combo_atualizacaoprogramadaclienteid_Selectedvalue_get = "";
@@ -61,7 +61,7 @@ namespace GeneXus.Programs {
          AV19AtualizacaoProgramadaVersaoId_Data = new GXBaseCollection<GeneXus.Programs.wwpbaseobjects.SdtDVB_SDTComboData_Item>( context, "Item", "");
          // Starts at the same value as Z65, so both hold the same date before anything is loaded
          // or typed.
-         A65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+         A65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
          bttBtntrn_enter_Jsonclick = "";
          bttBtntrn_cancel_Jsonclick = "";
          bttBtntrn_delete_Jsonclick = "";

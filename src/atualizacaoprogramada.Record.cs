@@ -372,7 +372,7 @@ namespace GeneXus.Programs {
       protected void InitAll089( )
       {
          A60AtualizacaoProgramadaId = 0;
-         A65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+         A65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
          A62AtualizacaoProgramadaServidorId = 0;
          A63AtualizacaoProgramadaVersaoId = 0;
          A66AtualizacaoProgramadaClienteId = 0;
@@ -381,7 +381,7 @@ namespace GeneXus.Programs {
          A70AtualizacaoProgramadaServidorCodigo = Guid.Empty;
          A69AtualizacaoProgramadaVersaoCodigo = "";
          Z60AtualizacaoProgramadaId = 0;
-         Z65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+         Z65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
          Z62AtualizacaoProgramadaServidorId = 0;
          Z63AtualizacaoProgramadaVersaoId = 0;
          Z66AtualizacaoProgramadaClienteId = 0;

@@ -275,7 +275,7 @@ namespace GeneXus.Programs {
                   GX_FocusControl = edtAtualizacaoProgramadaAgendamento_Internalname;
                   AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                   wbErr = true;
-                  A65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+                  A65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
                   // The date is echoed back as text with "/" between date parts, ":" between time
                   // parts and a space between date and time, so the value the user sees matches
                   // the format that is parsed again on the next post.
