@@ -140,8 +140,7 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Called after every key check; it does nothing now, so dependent loads added here run on
-		/// each validation.
+		/// Called by every validation handler; this page has nothing to load there.
 		/// </summary>
 		protected void dynload_actions( )
 		{
@@ -290,9 +289,8 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Closes every cursor this part of the class opens: 16, 17 and 18 for the three key
-		/// checks, plus cursor 1. A new lookup cursor should be added here too, or it stays open
-		/// until the connection ends.
+		/// Closes again, on cleanup, the cursors of the record read by key (1) and of the client,
+		/// server and version lookups (16, 17 and 18).
 		/// </summary>
 		protected void CloseOpenCursors( )
 		{

@@ -60,9 +60,9 @@ namespace GeneXus.Programs {
          }
          else if ( StringUtil.StrCmp(gxfirstwebparm, "gxajaxExecAct_gxLoad_9") == 0 )
          {
-            // The id arrives as text. NumberUtil.Val parses it with "." as the decimal point, and
-            // Math.Round with ToEven drops any fraction before the cast to long. For example,
-            // "12.5" becomes 12 and "13.5" becomes 14. Text that does not parse as a number gives
+            // The id arrives as text. NumberUtil.Val parses it with "." as the decimal point,
+            // Math.Round keeps 18 decimal places, and the cast to long then drops any fraction. For
+            // example, "12.5" and "12.7" both become 12. Text that does not parse as a number gives
             // whatever Val returns for it.
             A66AtualizacaoProgramadaClienteId = (long)(Math.Round(NumberUtil.Val( GetPar( "AtualizacaoProgramadaClienteId"), "."), 18, MidpointRounding.ToEven));
             // The parsed client id is echoed back as an 18-digit, left-trimmed string so the
@@ -83,8 +83,8 @@ namespace GeneXus.Programs {
          }
          else if ( StringUtil.StrCmp(gxfirstwebparm, "gxajaxExecAct_gxLoad_7") == 0 )
          {
-            // Same parsing and rounding as for the client id: the server id text is read with "."
-            // as the decimal point and rounded half to even.
+            // Same parsing as for the client id: the server id text is read with "." as the
+            // decimal point and any fraction is dropped by the cast.
             A62AtualizacaoProgramadaServidorId = (long)(Math.Round(NumberUtil.Val( GetPar( "AtualizacaoProgramadaServidorId"), "."), 18, MidpointRounding.ToEven));
             AssignAttri("", false, "A62AtualizacaoProgramadaServidorId", StringUtil.LTrimStr( (decimal)(A62AtualizacaoProgramadaServidorId), 18, 0));
             setAjaxCallMode();
@@ -156,7 +156,7 @@ namespace GeneXus.Programs {
             // current value.
             if ( StringUtil.StrCmp(gxfirstwebparm, "viewer") != 0 )
             {
-               // Any fraction in the id parameter is rounded half to even before the cast to long.
+               // Any fraction in the id parameter is dropped by the cast to long.
                AV7AtualizacaoProgramadaId = (long)(Math.Round(NumberUtil.Val( GetPar( "AtualizacaoProgramadaId"), "."), 18, MidpointRounding.ToEven));
                AssignAttri("", false, "AV7AtualizacaoProgramadaId", StringUtil.LTrimStr( (decimal)(AV7AtualizacaoProgramadaId), 18, 0));
                // The id is signed into a hidden field, using the same 18-character picture as the
@@ -255,8 +255,8 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// The mode and record id passed here replace any values that would otherwise be read from
-      /// the URL. For example, execute("UPD", 5) edits record 5.
+      /// Sets the mode and record id and runs the page. INITTRN still takes both from the URL
+      /// unless the request is an Ajax call, because entryPointCalled stays false.
       /// </summary>
       public void execute( string aP0_Gx_mode ,
                            long aP1_AtualizacaoProgramadaId )
@@ -322,8 +322,8 @@ namespace GeneXus.Programs {
       private int Dvpanel_tableattributes_Gxcontroltype ;
       private int idxLst ;
       /// <summary>
-      /// The id as it was at the previous call. It can be compared with AV7AtualizacaoProgramadaId
-      /// to tell whether the caller changed the record.
+      /// The id of a previous call, to compare with AV7AtualizacaoProgramadaId; this page neither
+      /// sets nor reads it.
       /// </summary>
       private long wcpOAV7AtualizacaoProgramadaId ;
       private long Z60AtualizacaoProgramadaId ;
@@ -506,8 +506,8 @@ namespace GeneXus.Programs {
       private DateTime Z65AtualizacaoProgramadaAgendamento ;
       private DateTime A65AtualizacaoProgramadaAgendamento ;
       /// <summary>
-      /// Set when the page has already been entered through execute. In that case the mode and id
-      /// are not taken from the URL.
+      /// Cleared by INITTRN and set nowhere in this page, so the mode and id are taken from the URL
+      /// on every request that is not an Ajax call.
       /// </summary>
       private bool entryPointCalled ;
       /// <summary>
