@@ -20,7 +20,7 @@ using GeneXus.DataAccess;
 namespace GeneXus.Programs {
    public partial class atualizacaoprogramada : GXDataArea , System.Web.SessionState.IRequiresSessionState
    {
-      private static readonly string sPreviousTheme = "WorkWithPlusDS";
+      private static readonly string sDefaultTheme = "WorkWithPlusDS";
 
       protected void INITENV( )
       {
@@ -240,7 +240,7 @@ namespace GeneXus.Programs {
          DataStoreUtil.LoadDataStores( context);
          dsDefault = context.GetDataStore("Default");
          IsMain = true;
-         context.SetDefaultTheme(sPreviousTheme, true);
+         context.SetDefaultTheme(sDefaultTheme, true);
       }
 
       /// <summary>
