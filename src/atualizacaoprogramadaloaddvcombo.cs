@@ -82,7 +82,7 @@ namespace GeneXus.Programs {
             pr_default.execute(2);
             while ( (pr_default.getStatus(2) != 101) )
             {
-               AddItem(P00C04_A1ServidorId[0], P00C04_A68ServidorNome[0]);
+               AddItem(P00C04_A17ServidorId[0], P00C04_A68ServidorNome[0]);
                pr_default.readNext(2);
             }
             pr_default.close(2);
@@ -93,7 +93,7 @@ namespace GeneXus.Programs {
             pr_default.execute(3);
             while ( (pr_default.getStatus(3) != 101) )
             {
-               AddItem(P00C05_A8VersaoId[0], P00C05_A69VersaoCodigo[0]);
+               AddItem(P00C05_A19VersaoId[0], P00C05_A8VersaoCodigo[0]);
                pr_default.readNext(3);
             }
             pr_default.close(3);
@@ -133,10 +133,10 @@ namespace GeneXus.Programs {
          P00C02_A63AtualizacaoProgramadaVersaoId = new long[1] ;
          P00C03_A64ClienteId = new long[1] ;
          P00C03_A67ClienteNome = new string[] {""} ;
-         P00C04_A1ServidorId = new long[1] ;
+         P00C04_A17ServidorId = new long[1] ;
          P00C04_A68ServidorNome = new string[] {""} ;
-         P00C05_A8VersaoId = new long[1] ;
-         P00C05_A69VersaoCodigo = new string[] {""} ;
+         P00C05_A19VersaoId = new long[1] ;
+         P00C05_A8VersaoCodigo = new string[] {""} ;
          pr_default = new DataStoreProvider(context, new atualizacaoprogramadaloaddvcombo__default(),
             new Object[][] {
                 new Object[] {
@@ -146,10 +146,10 @@ namespace GeneXus.Programs {
                P00C03_A64ClienteId, P00C03_A67ClienteNome
                }
                , new Object[] {
-               P00C04_A1ServidorId, P00C04_A68ServidorNome
+               P00C04_A17ServidorId, P00C04_A68ServidorNome
                }
                , new Object[] {
-               P00C05_A8VersaoId, P00C05_A69VersaoCodigo
+               P00C05_A19VersaoId, P00C05_A8VersaoCodigo
                }
             }
          );
@@ -173,10 +173,10 @@ namespace GeneXus.Programs {
       private long[] P00C02_A63AtualizacaoProgramadaVersaoId ;
       private long[] P00C03_A64ClienteId ;
       private string[] P00C03_A67ClienteNome ;
-      private long[] P00C04_A1ServidorId ;
+      private long[] P00C04_A17ServidorId ;
       private string[] P00C04_A68ServidorNome ;
-      private long[] P00C05_A8VersaoId ;
-      private string[] P00C05_A69VersaoCodigo ;
+      private long[] P00C05_A19VersaoId ;
+      private string[] P00C05_A8VersaoCodigo ;
    }
 
    public class atualizacaoprogramadaloaddvcombo__default : DataStoreHelperBase, IDataStoreHelper
