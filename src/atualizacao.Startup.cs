@@ -185,7 +185,7 @@ namespace GeneXus.Programs
                   wbErr = true;
                   // MinValue acts as the empty date, so the field is shown blank rather than
                   // keeping the rejected text.
-                  A31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
+                  A31AtualizacaoDataHoraInicio = DateTime.MinValue;
                   AssignAttri("", false, "A31AtualizacaoDataHoraInicio", context.localUtil.TToC( A31AtualizacaoDataHoraInicio, 10, 5, 0, 3, "/", ":", " "));
                }
                else
@@ -200,7 +200,7 @@ namespace GeneXus.Programs
                   GX_FocusControl = edtAtualizacaoDataHoraFim_Internalname;
                   AssignAttri("", false, "GX_FocusControl", GX_FocusControl);
                   wbErr = true;
-                  A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+                  A32AtualizacaoDataHoraFim = DateTime.MinValue;
                   AssignAttri("", false, "A32AtualizacaoDataHoraFim", context.localUtil.TToC( A32AtualizacaoDataHoraFim, 10, 5, 0, 3, "/", ":", " "));
                }
                else
@@ -234,8 +234,8 @@ namespace GeneXus.Programs
                }
                else
                {
-                  // Rounding before the cast drops any fraction, so "12.5" stores 12 under
-                  // half-to-even.
+                  // The rounding keeps 18 decimal places; the cast then drops any fraction, so
+                  // "12.5" and "12.7" both store 12.
                   A21AtualizacaoVersaoId = (long)(Math.Round(context.localUtil.CToN( cgiGet( edtAtualizacaoVersaoId_Internalname), ",", "."), 18, MidpointRounding.ToEven));
                   AssignAttri("", false, "A21AtualizacaoVersaoId", StringUtil.LTrimStr( (decimal)(A21AtualizacaoVersaoId), 18, 0));
                }
@@ -279,8 +279,8 @@ namespace GeneXus.Programs
                A15AtualizacaoId = (long)(Math.Round(context.localUtil.CToN( cgiGet( edtAtualizacaoId_Internalname), ",", "."), 18, MidpointRounding.ToEven));
                AssignAttri("", false, "A15AtualizacaoId", StringUtil.LTrimStr( (decimal)(A15AtualizacaoId), 18, 0));
                // The key is formatted with the same 18-digit picture it had when the hash was
-               // made. For example, 42 becomes "42" after zero suppression, so a different picture
-               // would change the hashed text.
+               // made. For example, 42 becomes "42" after zero suppression, right-aligned in 18
+               // places, so a different picture would change the hashed text.
                forbiddenHiddens.Add("AtualizacaoId", context.localUtil.Format( (decimal)(A15AtualizacaoId), "ZZZZZZZZZZZZZZZZZ9"));
                // The mode is uppercased and right-trimmed before hashing, so "upd " and "UPD" hash
                // alike.
@@ -298,12 +298,12 @@ namespace GeneXus.Programs
                   // The status description is set to the text "403", while the body below is a
                   // minimal HTML error page. AnyError is raised so that callers skip further
                   // processing.
-                  context.HttpContext.Response.StatusDescription = ((int)(403)).ToString();
+                  context.HttpContext.Response.StatusDescription = 403.ToString();
                   context.HttpContext.Response.StatusCode = 403;
                   context.WriteHtmlText( "<title>403 Forbidden</title>") ;
                   context.WriteHtmlText( "<h1>403 Forbidden</h1>") ;
                   context.WriteHtmlText( "<p /><hr />") ;
-                  GXUtil.WriteLog("send_http_error_code " + ((int)(403)).ToString());
+                  GXUtil.WriteLog("send_http_error_code " + 403.ToString());
                   AnyError = 1;
                   return  ;
                }
