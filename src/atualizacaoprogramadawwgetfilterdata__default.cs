@@ -10,10 +10,7 @@ using GeneXus.Http;
 using GeneXus.Http.Server;
 using System.Xml.Serialization;
 using GeneXus.Programs;
-using GeneXus.Programs.wwpbaseobjects.SDDataAreaV2;
-using GeneXus.Programs.wwpbaseobjects.GridState;
 using System.CodeDom;
-using GeneXus.Programs.genexus.security;
 namespace GeneXus.Programs {
 	/// <summary>
 	/// Supplies three filtered queries over scheduled updates that differ only in join order and

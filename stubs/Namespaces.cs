@@ -47,6 +47,3 @@ namespace GeneXus.DataAccess { internal class NamespaceMarker { } }
 namespace GeneXus.Data.Utils { internal class NamespaceMarker { } }
 namespace GeneXus.Cryptography { internal class NamespaceMarker { } }
 namespace GeneXus.Controls { internal class NamespaceMarker { } }
-namespace GeneXus.Programs.wwpbaseobjects.SDDataAreaV2 { internal class NamespaceMarker { } }
-namespace GeneXus.Programs.wwpbaseobjects.GridState { internal class NamespaceMarker { } }
-namespace GeneXus.Programs.genexus.security { internal class NamespaceMarker { } }
