@@ -219,7 +219,7 @@ namespace GeneXus.Programs {
          AV41GXV1 = 1;
          while ( AV41GXV1 <= AV29GridState.gxTpr_Filtervalues.Count )
          {
-            AV30GridStateFilterValue = ((wwpbaseobjects.SdtWWPGridState_FilterValue)AV29GridState.gxTpr_Filtervalues.Item(AV41GXV1));
+            AV30GridStateFilterValue = AV29GridState.gxTpr_Filtervalues.Item(AV41GXV1);
             if ( StringUtil.StrCmp(AV30GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV38FilterFullText = AV30GridStateFilterValue.gxTpr_Value;
@@ -262,7 +262,7 @@ namespace GeneXus.Programs {
                AV18TFAtualizacaoProgramadaAgendamento = context.localUtil.CToT( AV30GridStateFilterValue.gxTpr_Value, 2);
                AV19TFAtualizacaoProgramadaAgendamento_To = context.localUtil.CToT( AV30GridStateFilterValue.gxTpr_Valueto, 2);
             }
-            AV41GXV1 = (int)(AV41GXV1+1);
+            AV41GXV1 = AV41GXV1+1;
          }
       }
 
@@ -345,7 +345,7 @@ namespace GeneXus.Programs {
             {
                BRK2Z2 = false;
                A60AtualizacaoProgramadaId = P002Z2_A60AtualizacaoProgramadaId[0];
-               AV26count = (long)(AV26count+1);
+               AV26count = AV26count+1;
                // Setting the flag here records that the cursor has already moved past the group.
                // The outer loop must not call readNext again, or it would skip the first row of
                // the next group.
@@ -362,9 +362,9 @@ namespace GeneXus.Programs {
                // sorted even though rows are grouped by id rather than by name. Example: with
                // ["Beta","Delta"] already held, "Charlie" stops at index 2 and the result is
                // ["Beta","Charlie","Delta"].
-               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(((string)AV22Options.Item(AV20InsertIndex)), AV21Option) < 0 ) )
+               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(AV22Options.Item(AV20InsertIndex), AV21Option) < 0 ) )
                {
-                  AV20InsertIndex = (int)(AV20InsertIndex+1);
+                  AV20InsertIndex = AV20InsertIndex+1;
                }
                // Options and counts are inserted at the same 1-based index, so position n of the
                // counts always belongs to position n of the options. Any change to one insert must
@@ -464,7 +464,7 @@ namespace GeneXus.Programs {
             {
                BRK2Z4 = false;
                A60AtualizacaoProgramadaId = P002Z3_A60AtualizacaoProgramadaId[0];
-               AV26count = (long)(AV26count+1);
+               AV26count = AV26count+1;
                BRK2Z4 = true;
                pr_default.readNext(1);
             }
@@ -472,9 +472,9 @@ namespace GeneXus.Programs {
             {
                AV21Option = A68AtualizacaoProgramadaServidorNome;
                AV20InsertIndex = 1;
-               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(((string)AV22Options.Item(AV20InsertIndex)), AV21Option) < 0 ) )
+               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(AV22Options.Item(AV20InsertIndex), AV21Option) < 0 ) )
                {
-                  AV20InsertIndex = (int)(AV20InsertIndex+1);
+                  AV20InsertIndex = AV20InsertIndex+1;
                }
                AV22Options.Add(AV21Option, AV20InsertIndex);
                AV25OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), AV20InsertIndex);
@@ -563,7 +563,7 @@ namespace GeneXus.Programs {
             {
                BRK2Z6 = false;
                A60AtualizacaoProgramadaId = P002Z4_A60AtualizacaoProgramadaId[0];
-               AV26count = (long)(AV26count+1);
+               AV26count = AV26count+1;
                BRK2Z6 = true;
                pr_default.readNext(2);
             }
@@ -571,9 +571,9 @@ namespace GeneXus.Programs {
             {
                AV21Option = A69AtualizacaoProgramadaVersaoCodigo;
                AV20InsertIndex = 1;
-               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(((string)AV22Options.Item(AV20InsertIndex)), AV21Option) < 0 ) )
+               while ( ( AV20InsertIndex <= AV22Options.Count ) && ( StringUtil.StrCmp(AV22Options.Item(AV20InsertIndex), AV21Option) < 0 ) )
                {
-                  AV20InsertIndex = (int)(AV20InsertIndex+1);
+                  AV20InsertIndex = AV20InsertIndex+1;
                }
                AV22Options.Add(AV21Option, AV20InsertIndex);
                AV25OptionIndexes.Add(StringUtil.Trim( context.localUtil.Format( (decimal)(AV26count), "Z,ZZZ,ZZZ,ZZ9")), AV20InsertIndex);
@@ -628,8 +628,8 @@ namespace GeneXus.Programs {
          AV15TFAtualizacaoProgramadaServidorNome_Sel = "";
          AV16TFAtualizacaoProgramadaVersaoCodigo = "";
          AV17TFAtualizacaoProgramadaVersaoCodigo_Sel = "";
-         AV18TFAtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
-         AV19TFAtualizacaoProgramadaAgendamento_To = (DateTime)(DateTime.MinValue);
+         AV18TFAtualizacaoProgramadaAgendamento = DateTime.MinValue;
+         AV19TFAtualizacaoProgramadaAgendamento_To = DateTime.MinValue;
          AV43Atualizacaoprogramadawwds_1_filterfulltext = "";
          AV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = "";
          AV47Atualizacaoprogramadawwds_5_tfatualizacaoprogramadaclientenome_sel = "";
@@ -637,8 +637,8 @@ namespace GeneXus.Programs {
          AV49Atualizacaoprogramadawwds_7_tfatualizacaoprogramadaservidornome_sel = "";
          AV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo = "";
          AV51Atualizacaoprogramadawwds_9_tfatualizacaoprogramadaversaocodigo_sel = "";
-         AV52Atualizacaoprogramadawwds_10_tfatualizacaoprogramadaagendamento = (DateTime)(DateTime.MinValue);
-         AV53Atualizacaoprogramadawwds_11_tfatualizacaoprogramadaagendamento_to = (DateTime)(DateTime.MinValue);
+         AV52Atualizacaoprogramadawwds_10_tfatualizacaoprogramadaagendamento = DateTime.MinValue;
+         AV53Atualizacaoprogramadawwds_11_tfatualizacaoprogramadaagendamento_to = DateTime.MinValue;
          scmdbuf = "";
          lV43Atualizacaoprogramadawwds_1_filterfulltext = "";
          lV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = "";
@@ -647,7 +647,7 @@ namespace GeneXus.Programs {
          A67AtualizacaoProgramadaClienteNome = "";
          A68AtualizacaoProgramadaServidorNome = "";
          A69AtualizacaoProgramadaVersaoCodigo = "";
-         A65AtualizacaoProgramadaAgendamento = (DateTime)(DateTime.MinValue);
+         A65AtualizacaoProgramadaAgendamento = DateTime.MinValue;
          P002Z2_A62AtualizacaoProgramadaServidorId = new long[1] ;
          P002Z2_A63AtualizacaoProgramadaVersaoId = new long[1] ;
          P002Z2_A66AtualizacaoProgramadaClienteId = new long[1] ;
