@@ -194,7 +194,7 @@ namespace GeneXus.Programs {
          AV45GXV1 = 1;
          while ( AV45GXV1 <= AV31GridState.gxTpr_Filtervalues.Count )
          {
-            AV32GridStateFilterValue = ((wwpbaseobjects.SdtWWPGridState_FilterValue)AV31GridState.gxTpr_Filtervalues.Item(AV45GXV1));
+            AV32GridStateFilterValue = AV31GridState.gxTpr_Filtervalues.Item(AV45GXV1);
             if ( StringUtil.StrCmp(AV32GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV39FilterFullText = AV32GridStateFilterValue.gxTpr_Value;
@@ -243,7 +243,7 @@ namespace GeneXus.Programs {
             {
                AV23TFAtualizacaoServidorNome_Sel = AV32GridStateFilterValue.gxTpr_Value;
             }
-            AV45GXV1 = (int)(AV45GXV1+1);
+            AV45GXV1 = AV45GXV1+1;
          }
       }
 
@@ -320,7 +320,7 @@ namespace GeneXus.Programs {
             {
                BRK0N2 = false;
                A15AtualizacaoId = P000N2_A15AtualizacaoId[0];
-               AV29count = (long)(AV29count+1);
+               AV29count = AV29count+1;
                BRK0N2 = true;
                pr_default.readNext(0);
             }
@@ -328,16 +328,16 @@ namespace GeneXus.Programs {
             {
                AV25Option = A12AtualizacaoMensagemErro;
                AV24InsertIndex = 1;
-               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) < 0 ) )
+               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) < 0 ) )
                {
-                  AV24InsertIndex = (int)(AV24InsertIndex+1);
+                  AV24InsertIndex = AV24InsertIndex+1;
                }
                // The rows come ordered by server name first, so one text can come in several runs
                // (and two keys can share one text): a run whose text is already held adds its count
                // to that option, and the options stay distinct.
-               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) == 0 ) )
+               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) == 0 ) )
                {
-                  AV29count = (long)(AV29count+AV40OptionCounts.Item(AV24InsertIndex));
+                  AV29count = AV29count+AV40OptionCounts.Item(AV24InsertIndex);
                   AV26Options.RemoveItem(AV24InsertIndex);
                   AV28OptionIndexes.RemoveItem(AV24InsertIndex);
                   AV40OptionCounts.RemoveItem(AV24InsertIndex);
@@ -430,7 +430,7 @@ namespace GeneXus.Programs {
             {
                BRK0N4 = false;
                A15AtualizacaoId = P000N3_A15AtualizacaoId[0];
-               AV29count = (long)(AV29count+1);
+               AV29count = AV29count+1;
                BRK0N4 = true;
                pr_default.readNext(1);
             }
@@ -438,13 +438,13 @@ namespace GeneXus.Programs {
             {
                AV25Option = A37AtualizacaoVersaoCodigo;
                AV24InsertIndex = 1;
-               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) < 0 ) )
+               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) < 0 ) )
                {
-                  AV24InsertIndex = (int)(AV24InsertIndex+1);
+                  AV24InsertIndex = AV24InsertIndex+1;
                }
-               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) == 0 ) )
+               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) == 0 ) )
                {
-                  AV29count = (long)(AV29count+AV40OptionCounts.Item(AV24InsertIndex));
+                  AV29count = AV29count+AV40OptionCounts.Item(AV24InsertIndex);
                   AV26Options.RemoveItem(AV24InsertIndex);
                   AV28OptionIndexes.RemoveItem(AV24InsertIndex);
                   AV40OptionCounts.RemoveItem(AV24InsertIndex);
@@ -537,7 +537,7 @@ namespace GeneXus.Programs {
             {
                BRK0N6 = false;
                A15AtualizacaoId = P000N4_A15AtualizacaoId[0];
-               AV29count = (long)(AV29count+1);
+               AV29count = AV29count+1;
                BRK0N6 = true;
                pr_default.readNext(2);
             }
@@ -545,13 +545,13 @@ namespace GeneXus.Programs {
             {
                AV25Option = A48AtualizacaoServidorNome;
                AV24InsertIndex = 1;
-               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) < 0 ) )
+               while ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) < 0 ) )
                {
-                  AV24InsertIndex = (int)(AV24InsertIndex+1);
+                  AV24InsertIndex = AV24InsertIndex+1;
                }
-               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(((string)AV26Options.Item(AV24InsertIndex)), AV25Option) == 0 ) )
+               if ( ( AV24InsertIndex <= AV26Options.Count ) && ( StringUtil.StrCmp(AV26Options.Item(AV24InsertIndex), AV25Option) == 0 ) )
                {
-                  AV29count = (long)(AV29count+AV40OptionCounts.Item(AV24InsertIndex));
+                  AV29count = AV29count+AV40OptionCounts.Item(AV24InsertIndex);
                   AV26Options.RemoveItem(AV24InsertIndex);
                   AV28OptionIndexes.RemoveItem(AV24InsertIndex);
                   AV40OptionCounts.RemoveItem(AV24InsertIndex);
@@ -602,10 +602,10 @@ namespace GeneXus.Programs {
          AV31GridState = new wwpbaseobjects.SdtWWPGridState(context);
          AV32GridStateFilterValue = new wwpbaseobjects.SdtWWPGridState_FilterValue(context);
          AV39FilterFullText = "";
-         AV10TFAtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         AV11TFAtualizacaoDataHoraInicio_To = (DateTime)(DateTime.MinValue);
-         AV12TFAtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
-         AV13TFAtualizacaoDataHoraFim_To = (DateTime)(DateTime.MinValue);
+         AV10TFAtualizacaoDataHoraInicio = DateTime.MinValue;
+         AV11TFAtualizacaoDataHoraInicio_To = DateTime.MinValue;
+         AV12TFAtualizacaoDataHoraFim = DateTime.MinValue;
+         AV13TFAtualizacaoDataHoraFim_To = DateTime.MinValue;
          AV14TFAtualizacaoSituacao_SelsJson = "";
          AV15TFAtualizacaoSituacao_Sels = new GxSimpleCollection<short>();
          AV16TFAtualizacaoEtapa_SelsJson = "";
@@ -617,10 +617,10 @@ namespace GeneXus.Programs {
          AV22TFAtualizacaoServidorNome = "";
          AV23TFAtualizacaoServidorNome_Sel = "";
          AV47Atualizacaowwds_1_filterfulltext = "";
-         AV48Atualizacaowwds_2_tfatualizacaodatahorainicio = (DateTime)(DateTime.MinValue);
-         AV49Atualizacaowwds_3_tfatualizacaodatahorainicio_to = (DateTime)(DateTime.MinValue);
-         AV50Atualizacaowwds_4_tfatualizacaodatahorafim = (DateTime)(DateTime.MinValue);
-         AV51Atualizacaowwds_5_tfatualizacaodatahorafim_to = (DateTime)(DateTime.MinValue);
+         AV48Atualizacaowwds_2_tfatualizacaodatahorainicio = DateTime.MinValue;
+         AV49Atualizacaowwds_3_tfatualizacaodatahorainicio_to = DateTime.MinValue;
+         AV50Atualizacaowwds_4_tfatualizacaodatahorafim = DateTime.MinValue;
+         AV51Atualizacaowwds_5_tfatualizacaodatahorafim_to = DateTime.MinValue;
          AV52Atualizacaowwds_6_tfatualizacaosituacao_sels = new GxSimpleCollection<short>();
          AV53Atualizacaowwds_7_tfatualizacaoetapa_sels = new GxSimpleCollection<short>();
          AV54Atualizacaowwds_8_tfatualizacaomensagemerro = "";
@@ -636,8 +636,8 @@ namespace GeneXus.Programs {
          A12AtualizacaoMensagemErro = "";
          A37AtualizacaoVersaoCodigo = "";
          A48AtualizacaoServidorNome = "";
-         A31AtualizacaoDataHoraInicio = (DateTime)(DateTime.MinValue);
-         A32AtualizacaoDataHoraFim = (DateTime)(DateTime.MinValue);
+         A31AtualizacaoDataHoraInicio = DateTime.MinValue;
+         A32AtualizacaoDataHoraFim = DateTime.MinValue;
          AV25Option = "";
          P000N2_A21AtualizacaoVersaoId = new long[1] ;
          P000N2_A22AtualizacaoServidorId = new long[1] ;
