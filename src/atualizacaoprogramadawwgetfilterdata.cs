@@ -314,9 +314,6 @@ namespace GeneXus.Programs {
          // query. Example: "Acme  " becomes "Acme%". The full-text value is bound four times
          // because the query compares it against four columns.
          lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
          lV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = StringUtil.Concat( StringUtil.RTrim( AV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome), "%", "");
          lV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome = StringUtil.Concat( StringUtil.RTrim( AV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome), "%", "");
          lV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo = StringUtil.Concat( StringUtil.RTrim( AV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo), "%", "");
@@ -332,9 +329,6 @@ namespace GeneXus.Programs {
             A60AtualizacaoProgramadaId = P002Z2_A60AtualizacaoProgramadaId[0];
             A69AtualizacaoProgramadaVersaoCodigo = P002Z2_A69AtualizacaoProgramadaVersaoCodigo[0];
             A68AtualizacaoProgramadaServidorNome = P002Z2_A68AtualizacaoProgramadaServidorNome[0];
-            A67AtualizacaoProgramadaClienteNome = P002Z2_A67AtualizacaoProgramadaClienteNome[0];
-            A68AtualizacaoProgramadaServidorNome = P002Z2_A68AtualizacaoProgramadaServidorNome[0];
-            A69AtualizacaoProgramadaVersaoCodigo = P002Z2_A69AtualizacaoProgramadaVersaoCodigo[0];
             A67AtualizacaoProgramadaClienteNome = P002Z2_A67AtualizacaoProgramadaClienteNome[0];
             AV26count = 0;
             // Rows come grouped by client id, so this inner loop consumes the whole run of one
@@ -434,9 +428,6 @@ namespace GeneXus.Programs {
                                               }
          });
          lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
          lV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = StringUtil.Concat( StringUtil.RTrim( AV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome), "%", "");
          lV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome = StringUtil.Concat( StringUtil.RTrim( AV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome), "%", "");
          lV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo = StringUtil.Concat( StringUtil.RTrim( AV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo), "%", "");
@@ -453,9 +444,6 @@ namespace GeneXus.Programs {
             A69AtualizacaoProgramadaVersaoCodigo = P002Z3_A69AtualizacaoProgramadaVersaoCodigo[0];
             A68AtualizacaoProgramadaServidorNome = P002Z3_A68AtualizacaoProgramadaServidorNome[0];
             A67AtualizacaoProgramadaClienteNome = P002Z3_A67AtualizacaoProgramadaClienteNome[0];
-            A69AtualizacaoProgramadaVersaoCodigo = P002Z3_A69AtualizacaoProgramadaVersaoCodigo[0];
-            A67AtualizacaoProgramadaClienteNome = P002Z3_A67AtualizacaoProgramadaClienteNome[0];
-            A68AtualizacaoProgramadaServidorNome = P002Z3_A68AtualizacaoProgramadaServidorNome[0];
             AV26count = 0;
             // This is the same group-and-count scheme as the client loop, keyed on server id. The
             // cursor is expected to return rows ordered by that id, and otherwise one server would
@@ -534,9 +522,6 @@ namespace GeneXus.Programs {
                                               }
          });
          lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
-         lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
          lV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = StringUtil.Concat( StringUtil.RTrim( AV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome), "%", "");
          lV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome = StringUtil.Concat( StringUtil.RTrim( AV48Atualizacaoprogramadawwds_6_tfatualizacaoprogramadaservidornome), "%", "");
          lV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo = StringUtil.Concat( StringUtil.RTrim( AV50Atualizacaoprogramadawwds_8_tfatualizacaoprogramadaversaocodigo), "%", "");
@@ -553,9 +538,6 @@ namespace GeneXus.Programs {
             A69AtualizacaoProgramadaVersaoCodigo = P002Z4_A69AtualizacaoProgramadaVersaoCodigo[0];
             A68AtualizacaoProgramadaServidorNome = P002Z4_A68AtualizacaoProgramadaServidorNome[0];
             A67AtualizacaoProgramadaClienteNome = P002Z4_A67AtualizacaoProgramadaClienteNome[0];
-            A68AtualizacaoProgramadaServidorNome = P002Z4_A68AtualizacaoProgramadaServidorNome[0];
-            A67AtualizacaoProgramadaClienteNome = P002Z4_A67AtualizacaoProgramadaClienteNome[0];
-            A69AtualizacaoProgramadaVersaoCodigo = P002Z4_A69AtualizacaoProgramadaVersaoCodigo[0];
             AV26count = 0;
             // This is the same group-and-count scheme, keyed on version id. Two version ids that
             // share one code string both appear as separate options.
