@@ -226,8 +226,9 @@ namespace GeneXus.Programs {
             }
             else if ( StringUtil.StrCmp(AV30GridStateFilterValue.gxTpr_Name, "TFATUALIZACAOPROGRAMADAID") == 0 )
             {
-               // The id range is parsed with "." as the decimal separator and rounded half-to-even
-               // to a long. Example: "12.5" becomes 12, and a blank value becomes 0.
+               // The id range is parsed with "." as the decimal separator; the rounding keeps 18
+               // decimals, so the cast to long drops any fraction. Example: "12.7" becomes 12, and a
+               // blank value becomes 0.
                AV10TFAtualizacaoProgramadaId = (long)(Math.Round(NumberUtil.Val( AV30GridStateFilterValue.gxTpr_Value, "."), 18, MidpointRounding.ToEven));
                AV11TFAtualizacaoProgramadaId_To = (long)(Math.Round(NumberUtil.Val( AV30GridStateFilterValue.gxTpr_Valueto, "."), 18, MidpointRounding.ToEven));
             }
@@ -310,8 +311,9 @@ namespace GeneXus.Programs {
                                               4, 4, 8, 8, 4, 8
                                               }
          });
-         // Each text filter gets a trailing "%" after RTrim, so it acts as a prefix match in the
-         // query. Example: "Acme  " becomes "Acme%". The full-text value is bound four times
+         // Each text filter gets a trailing "%" after RTrim, so a column filter acts as a prefix
+         // match in the query. Example: "Acme  " becomes "Acme%". The query puts a leading '%'
+         // before the full-text value, which makes it a contains match; it is bound four times
          // because the query compares it against four columns.
          lV43Atualizacaoprogramadawwds_1_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV43Atualizacaoprogramadawwds_1_filterfulltext), "%", "");
          lV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome = StringUtil.Concat( StringUtil.RTrim( AV46Atualizacaoprogramadawwds_4_tfatualizacaoprogramadaclientenome), "%", "");

@@ -34,8 +34,8 @@ namespace GeneXus.Programs {
 
 	/// <summary>
 	/// Routes each cursor index to its SQL builder. dynConstraints must hold the 16 values in
-	/// exactly the order cast here, because the casts are positional. Note that the client and
-	/// server pairs pass the "_sel" value first and the "like" value second.
+	/// exactly the order cast here, because the casts are positional. Note that the client,
+	/// server and version pairs pass the "_sel" value first and the "like" value second.
 	/// </summary>
 	public override object [] getDynamicStatement(int cursor, IGxContext context, Object[] dynConstraints )
 	{
@@ -211,8 +211,8 @@ namespace GeneXus.Programs {
 		   {
 			  // The id is rendered with an 18-digit mask and the first character, reserved for the
 			  // sign, is dropped so the free text is matched against the digits only. The pattern
-			  // has a leading '%' but no trailing one, so this is a suffix match unless the bound
-			  // value itself ends in a wildcard.
+			  // has a leading '%' and the bound value ends in the '%' the procedure appends, so
+			  // this is a contains match.
 			  AddWhere(sWhereString, "(( SUBSTR(TO_CHAR(T1.AtualizacaoProgramadaId,'999999999999999999'), 2) like '%' || :lV" +
 		      "43Atualizacaoprogramadawwds_1_filterfulltext) or ( T4.ClienteNome like '%' || :lV4" +
 		      "3Atualizacaoprogramadawwds_1_filterfulltext) or ( T2.ServidorNome like '%' || :lV" +
