@@ -197,8 +197,7 @@ namespace GeneXus.Programs {
 		   Object[] GXv_Object25 = new Object[2];
 		   // The SELECT list order must match the reads in getResults: three foreign ids as longs,
 		   // then the schedule date, the id, and three varchars. The three builders list the ids
-		   // in different orders, but each column still sits in the same position and has the same
-		   // type.
+		   // in different orders, but each position holds a value of the same type in all three.
 		   scmdbuf = "SELECT T1.AtualizacaoProgramadaServidorId AS AtualizacaoProgramadaServidorId, T1" +
 		   ".AtualizacaoProgramadaVersaoId AS AtualizacaoProgramadaVersaoId, T1.AtualizacaoProgramadaClienteId" +
 		   " AS AtualizacaoProgramadaClienteId, T1.AtualizacaoProgramadaAgendamento, T1.AtualizacaoProgramadaI" +
