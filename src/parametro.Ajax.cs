@@ -26,7 +26,7 @@ namespace GeneXus.Programs {
          // Parses the combo's current text with "." as the decimal separator and writes it back as
          // one digit, so the combo and the field agree before the key is reloaded.
          A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.CurrentValue, "."));
-         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0);
+         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0);
          context.wbHandled = 1;
          // The key reload must come before Draw and the footer hashes, so the screen and its
          // integrity hashes reflect the loaded record rather than the stale one.
@@ -38,14 +38,14 @@ namespace GeneXus.Programs {
          {
             // Run only when the combo has items: the loaded value is passed through getValidValue
             // so the combo shows an allowed entry, then the field is parsed back from that entry.
-            A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0))), "."));
-            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0);
+            A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.getValidValue(StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0))), "."));
+            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0);
          }
          if ( context.isAjaxRequest( ) )
          {
             // On an Ajax call the combo value is trimmed, because Str pads to the given width of 1
             // and a padded value would not match an item.
-            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
+            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
          }
          // Round-trips the flag through its string form so the value sent back matches what
          // BoolToStr gives for the hidden original.
@@ -57,8 +57,8 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( A2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          AssignAttri("", false, "A1ParametroAtualizadorVersaoCodigo", A1ParametroAtualizadorVersaoCodigo);
          AssignAttri("", false, "A6ParametroServidorCodigo", A6ParametroServidorCodigo.ToString());
-         AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( (decimal)(A35ParametroTipoAtualizacao), 1, 0, ".", "")));
-         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
+         AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( A35ParametroTipoAtualizacao, 1, 0, ".", "")));
+         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
          // The combo's full item list is resent along with its value, so the client can rebuild
          // the options after the reload.
          AssignProp("", false, cmbParametroTipoAtualizacao_Internalname, "Values", cmbParametroTipoAtualizacao.ToJavascriptSource(), true);
@@ -75,13 +75,13 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "Gx_mode", StringUtil.RTrim( Gx_mode));
          // The Z fields hold the values as last read, sent as hidden fields so a later save can
          // check whether the stored record changed in between.
-         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z23ParametroId), 18, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( Z23ParametroId, 18, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z4ParametroSistemaVersaoDataHora", context.localUtil.TToC( Z4ParametroSistemaVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z3ParametroSistemaVersaoCodigo", Z3ParametroSistemaVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( Z2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z1ParametroAtualizadorVersaoCodigo", Z1ParametroAtualizadorVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z6ParametroServidorCodigo", Z6ParametroServidorCodigo.ToString());
-         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z35ParametroTipoAtualizacao), 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( Z35ParametroTipoAtualizacao, 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z5ParametroServidor", StringUtil.BoolToStr( Z5ParametroServidor));
          GxWebStd.gx_hidden_field( context, "Z55ParametroPathSistema", Z55ParametroPathSistema);
          GxWebStd.gx_hidden_field( context, "Z57ParametroNomePoolSistema", Z57ParametroNomePoolSistema);
@@ -89,7 +89,7 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "Z56ParametroPathAtualizador", Z56ParametroPathAtualizador);
          GxWebStd.gx_hidden_field( context, "Z58ParametroUrlAtualizador", Z58ParametroUrlAtualizador);
          // Resends the enabled state of the confirm button, which the key reload may have changed.
-         AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtntrn_enter_Enabled), 5, 0), true);
+         AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_enter_Enabled, 5, 0), true);
          // Closes the hidden fields of the form; it stays after all the gx_hidden_field calls so
          // none of them is left outside.
          SendCloseFormHiddens( ) ;
@@ -175,9 +175,9 @@ namespace GeneXus.Programs {
          StyleString = "";
          ucDvpanel_tableattributes = new GXUserControl();
          TempTags = "";
-         A4ParametroSistemaVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A4ParametroSistemaVersaoDataHora = DateTime.MinValue;
          A3ParametroSistemaVersaoCodigo = "";
-         A2ParametroAtualizadorVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A2ParametroAtualizadorVersaoDataHora = DateTime.MinValue;
          A1ParametroAtualizadorVersaoCodigo = "";
          A6ParametroServidorCodigo = Guid.Empty;
          lblTextblockparametrotipoatualizacao_Jsonclick = "";
