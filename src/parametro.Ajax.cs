@@ -28,8 +28,8 @@ namespace GeneXus.Programs {
          A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.CurrentValue, "."));
          cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0);
          context.wbHandled = 1;
-         // The key reload must come before Draw and the footer hashes, so the screen and its
-         // integrity hashes reflect the loaded record rather than the stale one.
+         // Loads the record of the entered key; Draw then sets what the mode allows and the
+         // footer hashes go out for the record id and mode of the page.
          AfterKeyLoadScreen( ) ;
          Draw( ) ;
          send_integrity_footer_hashes( ) ;
@@ -43,15 +43,15 @@ namespace GeneXus.Programs {
          }
          if ( context.isAjaxRequest( ) )
          {
-            // On an Ajax call the combo value is trimmed, because Str pads to the given width of 1
-            // and a padded value would not match an item.
+            // On an Ajax call the combo value is set trimmed (Str right-aligns the number in its
+            // width).
             cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
          }
-         // Round-trips the flag through its string form so the value sent back matches what
-         // BoolToStr gives for the hidden original.
+         // Round-trips the flag through its string form (BoolToStr, then StrToBool), which leaves
+         // it as it was.
          A5ParametroServidor = StringUtil.StrToBool( StringUtil.BoolToStr( A5ParametroServidor));
          // Dates go out with width 10, time 8 and the "/" and ":" separators, the same format the
-         // Z hidden fields use, so the concurrency comparison works on equal text.
+         // Z hidden fields use.
          AssignAttri("", false, "A4ParametroSistemaVersaoDataHora", context.localUtil.TToC( A4ParametroSistemaVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          AssignAttri("", false, "A3ParametroSistemaVersaoCodigo", A3ParametroSistemaVersaoCodigo);
          AssignAttri("", false, "A2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( A2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
@@ -88,10 +88,10 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "Z59ParametroNomePoolAtualizador", Z59ParametroNomePoolAtualizador);
          GxWebStd.gx_hidden_field( context, "Z56ParametroPathAtualizador", Z56ParametroPathAtualizador);
          GxWebStd.gx_hidden_field( context, "Z58ParametroUrlAtualizador", Z58ParametroUrlAtualizador);
-         // Resends the enabled state of the confirm button, which the key reload may have changed.
+         // Resends the enabled state of the confirm button, which Draw sets from the mode.
          AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_enter_Enabled, 5, 0), true);
-         // Closes the hidden fields of the form; it stays after all the gx_hidden_field calls so
-         // none of them is left outside.
+         // Closes the form with its hidden fields; in a handler's answer, as here, it writes
+         // nothing and the hidden fields go out with the answer.
          SendCloseFormHiddens( ) ;
       }
 
@@ -115,8 +115,8 @@ namespace GeneXus.Programs {
          setEventMetadata("VALID_PARAMETROTIPOATUALIZACAO",",oparms:[{av:'A5ParametroServidor',fld:'PARAMETROSERVIDOR',pic:''}]}");
          setEventMetadata("VALID_PARAMETROSERVIDOR","{handler:'Valid_Parametroservidor',iparms:[{av:'A5ParametroServidor',fld:'PARAMETROSERVIDOR',pic:''}]");
          setEventMetadata("VALID_PARAMETROSERVIDOR",",oparms:[{av:'A5ParametroServidor',fld:'PARAMETROSERVIDOR',pic:''}]}");
-         // The key validation takes the mode, the screen flag and the panel classes as inputs,
-         // since the reload depends on them.
+         // Of the key validation's inputs, the reload depends on the key, the mode and the record
+         // id of the URL.
          setEventMetadata("VALID_PARAMETROID","{handler:'Valid_Parametroid',iparms:[{av:'A23ParametroId',fld:'PARAMETROID',pic:'ZZZZZZZZZZZZZZZZZ9'},{av:'Gx_BScreen',fld:'vGXBSCREEN',pic:'9'},{av:'Gx_mode',fld:'vMODE',pic:'@!'},{av:'AV7ParametroId',fld:'vPARAMETROID',pic:'ZZZZZZZZZZZZZZZZZ9',hsh:true},{av:'cmbParametroTipoAtualizacao'},{av:'A35ParametroTipoAtualizacao',fld:'PARAMETROTIPOATUALIZACAO',pic:'9'},{av:'A6ParametroServidorCodigo',fld:'PARAMETROSERVIDORCODIGO',pic:''},{av:'divDvpanel_tableambiente_cell_Class',ctrl:'DVPANEL_TABLEAMBIENTE_CELL',prop:'Class'},{av:'divDvpanel_tblconfigservidor_cell_Class',ctrl:'DVPANEL_TBLCONFIGSERVIDOR_CELL',prop:'Class'},{av:'A5ParametroServidor',fld:'PARAMETROSERVIDOR',pic:''}]");
          // The outputs list every field and every Z original, so one call refreshes the whole
          // form.
@@ -139,7 +139,7 @@ namespace GeneXus.Programs {
       }
 
       /// <summary>
-      /// Closes only cursor 1; the other statements are not held open past their call.
+      /// Closes cursor 1 (T00053, the read by key).
       /// </summary>
       protected void CloseOpenCursors( )
       {
@@ -313,13 +313,12 @@ namespace GeneXus.Programs {
                }
             }
          );
-         // Defaults the update mode to 1 in the current, original and initial copies alike, so a
-         // new record starts with matching values and no field looks changed.
+         // Defaults the update type to 1 in the current, original and initial copies alike, so a
+         // new record starts with matching values.
          Z35ParametroTipoAtualizacao = 1;
          A35ParametroTipoAtualizacao = 1;
          i35ParametroTipoAtualizacao = 1;
-         // Each of the three copies gets its own new Guid, so the original and initial server
-         // codes never equal the current one on a fresh form.
+         // Each of the three copies of the server code gets a new Guid of its own.
          Z6ParametroServidorCodigo = System.Guid.NewGuid( );
          A6ParametroServidorCodigo = System.Guid.NewGuid( );
          i6ParametroServidorCodigo = System.Guid.NewGuid( );

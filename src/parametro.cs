@@ -539,7 +539,7 @@ namespace GeneXus.Programs {
       {
          cmbParametroTipoAtualizacao.Name = "PARAMETROTIPOATUALIZACAO";
          cmbParametroTipoAtualizacao.WebTags = "";
-         // Only the value 1 (the default) is known for this attribute; its description is not.
+         // The combo has one item, the value 1 (the default), shown as "1".
          cmbParametroTipoAtualizacao.addItem("1", "1", 0);
          if ( cmbParametroTipoAtualizacao.ItemCount > 0 )
          {
