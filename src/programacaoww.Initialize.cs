@@ -42,8 +42,8 @@ namespace GeneXus.Programs
          // holds MinValue.
          AV22TFProgramacaoData = DateTime.MinValue;
          AV23TFProgramacaoData_To = DateTime.MinValue;
-         AV27TFProgramacaoRequisicaoDataHora = (DateTime)(DateTime.MinValue);
-         AV28TFProgramacaoRequisicaoDataHora_To = (DateTime)(DateTime.MinValue);
+         AV27TFProgramacaoRequisicaoDataHora = DateTime.MinValue;
+         AV28TFProgramacaoRequisicaoDataHora_To = DateTime.MinValue;
          // An empty selection leaves the type filter out of the query.
          AV33TFProgramacaoTipoSistema_Sels = new GxSimpleCollection<short>();
          sDynURL = "";
@@ -89,7 +89,7 @@ namespace GeneXus.Programs
          EvtRowId = "";
          sEvtType = "";
          A50ProgramacaoData = DateTime.MinValue;
-         A51ProgramacaoRequisicaoDataHora = (DateTime)(DateTime.MinValue);
+         A51ProgramacaoRequisicaoDataHora = DateTime.MinValue;
          // Stays empty until filled, giving a count of zero and no IN clause.
          AV52Programacaowwds_7_tfprogramacaotiposistema_sels = new GxSimpleCollection<short>();
          scmdbuf = "";
@@ -98,8 +98,8 @@ namespace GeneXus.Programs
          // These MinValue defaults mean the date and request-time bounds start out unapplied.
          AV48Programacaowwds_3_tfprogramacaodata = DateTime.MinValue;
          AV49Programacaowwds_4_tfprogramacaodata_to = DateTime.MinValue;
-         AV50Programacaowwds_5_tfprogramacaorequisicaodatahora = (DateTime)(DateTime.MinValue);
-         AV51Programacaowwds_6_tfprogramacaorequisicaodatahora_to = (DateTime)(DateTime.MinValue);
+         AV50Programacaowwds_5_tfprogramacaorequisicaodatahora = DateTime.MinValue;
+         AV51Programacaowwds_6_tfprogramacaorequisicaodatahora_to = DateTime.MinValue;
          // Each single-element array holds the current row's value as filled by getResults.
          H000B2_A25ProgramacaoServidorId = new long[1] ;
          H000B2_A53ProgramacaoTipoSistema = new short[1] ;

@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
          if ( ! entryPointCalled )
          {
             AV44ProgramacaoServidorId = (long)(Math.Round(NumberUtil.Val( gxfirstwebparm, "."), 18, MidpointRounding.ToEven));
-            AssignAttri("", false, "AV44ProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV44ProgramacaoServidorId), 18, 0));
+            AssignAttri("", false, "AV44ProgramacaoServidorId", StringUtil.LTrimStr( AV44ProgramacaoServidorId, 18, 0));
          }
          init_web_controls( ) ;
          START0B2( ) ;
@@ -166,14 +166,14 @@ namespace GeneXus.Programs {
          bGXsfl_36_Refreshing = true;
          if ( ( GRID_nFirstRecordOnPage > 0 ) && ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordcount( ) ) )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_Rows*(subGrid_fnc_Pagecount( )-1));
+            GRID_nFirstRecordOnPage = subGrid_Rows*(subGrid_fnc_Pagecount( )-1);
          }
          /* Execute user event: Refresh */
          E160B2 ();
          GRID_nCurrentRecord = 0;
          lV47Programacaowwds_2_filterfulltext = StringUtil.Concat( StringUtil.RTrim( AV47Programacaowwds_2_filterfulltext), "%", "");
          GXPagingFrom2 = (int)(GRID_nFirstRecordOnPage);
-         GXPagingTo2 = ((subGrid_Rows==0) ? -1 : (int)(subGrid_Rows+1));
+         GXPagingTo2 = ((subGrid_Rows==0) ? -1 : subGrid_Rows+1);
          pr_default.dynParam(0, new Object[]{ new Object[]{
                                               A53ProgramacaoTipoSistema ,
                                               AV52Programacaowwds_7_tfprogramacaotiposistema_sels ,
@@ -222,7 +222,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            return (int)(-1) ;
+            return -1 ;
          }
       }
 
@@ -267,12 +267,12 @@ namespace GeneXus.Programs {
          pr_default.execute(1, new Object[] {AV46Programacaowwds_1_programacaoservidorid, lV47Programacaowwds_2_filterfulltext, lV47Programacaowwds_2_filterfulltext, lV47Programacaowwds_2_filterfulltext, AV48Programacaowwds_3_tfprogramacaodata, AV49Programacaowwds_4_tfprogramacaodata_to, AV50Programacaowwds_5_tfprogramacaorequisicaodatahora, AV51Programacaowwds_6_tfprogramacaorequisicaodatahora_to, AV53Programacaowwds_8_tfprogramacaoservidorid, AV54Programacaowwds_9_tfprogramacaoservidorid_to});
          GRID_nRecordCount = H000B3_AGRID_nRecordCount[0];
          pr_default.close(1);
-         return (long)(GRID_nRecordCount) ;
+         return GRID_nRecordCount ;
       }
 
       protected int subGrid_fnc_Currentpage( )
       {
-         return (int)(((subGrid_Rows>0) ? NumberUtil.Int( (decimal)(GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1 : 1)) ;
+         return (int)(((subGrid_Rows>0) ? NumberUtil.Int( GRID_nFirstRecordOnPage/ (decimal)(subGrid_fnc_Recordsperpage( )))+1 : 1)) ;
       }
 
       protected int subGrid_fnc_Pagecount( )
@@ -282,17 +282,17 @@ namespace GeneXus.Programs {
          {
             return 1 ;
          }
-         if ( ((int)((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( )))) == 0 )
+         if ( ((GRID_nRecordCount) % (subGrid_fnc_Recordsperpage( ))) == 0 )
          {
-            return (int)(Math.Max( 1, NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( )))))) ;
+            return (int)(Math.Max( 1, NumberUtil.Int( GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))) ;
          }
-         return (int)(NumberUtil.Int( (decimal)(GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( ))))+1) ;
+         return (int)(NumberUtil.Int( GRID_nRecordCount/ (decimal)(subGrid_fnc_Recordsperpage( )))+1) ;
       }
 
       protected short subgrid_firstpage( )
       {
          GRID_nFirstRecordOnPage = 0;
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -301,9 +301,9 @@ namespace GeneXus.Programs {
          GRID_nRecordCount = subGrid_fnc_Recordcount( );
          if ( ( subGrid_Rows > 0 ) && ( GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ) < GRID_nRecordCount ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -311,13 +311,13 @@ namespace GeneXus.Programs {
       {
          if ( GRID_nFirstRecordOnPage >= subGrid_fnc_Recordsperpage( ) )
          {
-            GRID_nFirstRecordOnPage = (long)(GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( ));
+            GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage-subGrid_fnc_Recordsperpage( );
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -329,13 +329,13 @@ namespace GeneXus.Programs {
       {
          if ( ( nPageNo > 0 ) && ( subGrid_Rows > 0 ) )
          {
-            GRID_nFirstRecordOnPage = (long)(subGrid_fnc_Recordsperpage( )*(nPageNo-1));
+            GRID_nFirstRecordOnPage = subGrid_fnc_Recordsperpage( )*(nPageNo-1);
          }
          else
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -345,15 +345,15 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void sendrow_362( )
       {
-         sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_36_idx), 4, 0), 4, "0");
+         sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_36_idx, 4, 0), 4, "0");
          GridRow = new GXWebRow();
          GridRow.Class = subGrid_Linesclass;
          GridRow.AddColumnProperties("edit", edtProgramacaoData_Visible, edtProgramacaoData_Internalname+"_"+sGXsfl_36_idx, context.localUtil.Format(A50ProgramacaoData, "99/99/9999"), "WWColumn");
          GridRow.AddColumnProperties("edit", edtProgramacaoRequisicaoDataHora_Visible, edtProgramacaoRequisicaoDataHora_Internalname+"_"+sGXsfl_36_idx, context.localUtil.TToC( A51ProgramacaoRequisicaoDataHora, 10, 5, 0, 3, "/", ":", " "), "WWColumn");
          GridRow.AddColumnProperties("edit", cmbProgramacaoTipoSistema.Visible, cmbProgramacaoTipoSistema_Internalname+"_"+sGXsfl_36_idx, gxdomaintiposistema.getDescription(context,A53ProgramacaoTipoSistema), "WWColumn");
-         GridRow.AddColumnProperties("edit", edtProgramacaoServidorId_Visible, edtProgramacaoServidorId_Internalname+"_"+sGXsfl_36_idx, StringUtil.LTrimStr( (decimal)(A25ProgramacaoServidorId), 18, 0), "WWColumn");
+         GridRow.AddColumnProperties("edit", edtProgramacaoServidorId_Visible, edtProgramacaoServidorId_Internalname+"_"+sGXsfl_36_idx, StringUtil.LTrimStr( A25ProgramacaoServidorId, 18, 0), "WWColumn");
          GridContainer.AddRow(GridRow);
-         nGXsfl_36_idx = (int)(nGXsfl_36_idx+1);
+         nGXsfl_36_idx = nGXsfl_36_idx+1;
       }
 
       /// <summary>
