@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using GeneXus.Application;
 namespace GeneXus.Programs {
    /// <summary>
-   /// Descriptions of the system types: the labels the full-text search of programacaoww matches.
+   /// Descriptions of the system types, as programacaoww shows them in its grid, combo and type
+   /// filter (its full-text search matches the same labels, written into its SQL).
    /// </summary>
    public class gxdomaintiposistema
    {

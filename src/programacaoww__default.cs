@@ -60,8 +60,9 @@ namespace GeneXus.Programs
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV47Programacaowwds_2_filterfulltext)) )
          {
             // The fixed label is on the left of LIKE. A row matches when its type code's label
-            // fits the pattern built from the lowered search text. Type 1 uses the label 'sistema'
-            // and type 2 uses 'atualizador de versão'.
+            // fits the pattern built from the lowered search text, or when its server id as text
+            // holds the search text. Type 1 uses the label 'sistema' and type 2 uses
+            // 'atualizador de versão'.
             AddWhere(whereClause, "(( 'sistema' like '%' || LOWER(:lV47Programacaowwds_2_filterfulltext) and ProgramacaoTipoSistema = 1) or ( 'atualizador de versão' like '%' || LOWER(:lV47Programacaowwds_2_filterfulltext) and ProgramacaoTipoSistema = 2) or ( SUBSTR(TO_CHAR(ProgramacaoServidorId,'999999999999999999'), 2) like '%' || :lV47Programacaowwds_2_filterfulltext))");
          }
          else
@@ -132,10 +133,10 @@ namespace GeneXus.Programs
          {
             parameterFlags[9] = 1;
          }
-         // Each order starts with ProgramacaoServidorId, which the equality filter fixes to one
-         // value. The second key therefore decides the visible order. ProgramacaoId comes last as
-         // a tie-break so pages do not overlap or skip rows, and it stays ascending even in the
-         // DESC variants.
+         // Each column's order starts with ProgramacaoServidorId, which the equality filter fixes
+         // to one value. The second key therefore decides the visible order. ProgramacaoId comes
+         // last as a tie-break so pages do not overlap or skip rows, and it stays ascending even in
+         // the DESC variants.
          if ( ( AV10OrderedBy == 1 ) && ! AV11OrderedDsc )
          {
             orderClause += " ORDER BY ProgramacaoServidorId, ProgramacaoData, ProgramacaoId";
@@ -349,8 +350,8 @@ namespace GeneXus.Programs
             new ParDef("AV53Programacaowwds_8_tfprogramacaoservidorid",GXType.Int64,18,0) ,
             new ParDef("AV54Programacaowwds_9_tfprogramacaoservidorid_to",GXType.Int64,18,0)
             };
-            // The parameter arrays must list entries in the same order as the placeholders appear
-            // in the generated SQL. Flags refer to them by position.
+            // Each parameter array lists its entries in the order of the values execute gets, which
+            // the flags also refer to by position; a value is bound to the SQL by its name.
             def= new CursorDef[] {
                 new CursorDef("H000B2", "scmdbuf",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH000B2,11, GxCacheFrequency.OFF ,true,false )
                ,new CursorDef("H000B3", "scmdbuf",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmH000B3,1, GxCacheFrequency.OFF ,true,false )
@@ -365,7 +366,7 @@ namespace GeneXus.Programs
          switch ( cursor )
          {
                // Columns are read by position in the order of selectColumns. The page query
-               // returns the data column as a date and the request column as a date-time.
+               // returns ProgramacaoData as a date and ProgramacaoRequisicaoDataHora as a date-time.
                case 0 :
                   ((long[]) buf[0])[0] = rslt.getLong(1);
                   ((short[]) buf[1])[0] = rslt.getShort(2);
