@@ -145,13 +145,13 @@ namespace GeneXus.Programs {
          // The identifier is logged before the call, so a failed request can be matched to the
          // server code that was sent.
          new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - antes do WS &ParametroServidorCodigo=%2", AV32Pgmname, AV19ParametroServidorCodigo.ToString(), "", "", "", "", "", "", "")) ;
-         AV26WSServidorObterRetornoObterVersao = AV20WebServiceServidor.obterultimaversao( 1,  AV19ParametroServidorCodigo);
+         AV26VersaoSistema = AV20WebServiceServidor.obterultimaversao( 1,  AV19ParametroServidorCodigo);
          // The reply is logged as JSON before it is checked, so even a reply that ends in status 3
          // leaves a record.
-         new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - volta do WS &VersaoSistema=%2", AV32Pgmname, AV26WSServidorObterRetornoObterVersao.ToJSonString(false, true), "", "", "", "", "", "", "")) ;
+         new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - volta do WS &VersaoSistema=%2", AV32Pgmname, AV26VersaoSistema.ToJSonString(false, true), "", "", "", "", "", "", "")) ;
          // A reply with no version code (no update due for this server) is an error, not a
          // different version.
-         if ( ( context.GetSoapErr() == 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( AV26WSServidorObterRetornoObterVersao.gxTpr_Versaocodigo)) )
+         if ( ( context.GetSoapErr() == 0 ) && String.IsNullOrEmpty(StringUtil.RTrim( AV26VersaoSistema.gxTpr_Versaocodigo)) )
          {
             AV10MensagemErro = "Nenhuma versão liberada para este servidor";
          }
@@ -172,12 +172,12 @@ namespace GeneXus.Programs {
          {
             // The server's code and date go into the outputs only on success. Otherwise the date
             // keeps the value read from the table, and the code stays "".
-            AV28ParametroSistemaServidorVersaoCodigo = AV26WSServidorObterRetornoObterVersao.gxTpr_Versaocodigo;
-            AV24ParametroSistemaVersaoServidorDataHora = AV26WSServidorObterRetornoObterVersao.gxTpr_Versaodatahora;
-            new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - &ParametroSistemaVersaoCodigo=%2 == &VersaoSistema=%3", AV32Pgmname, AV22ParametroSistemaVersaoCodigo, AV26WSServidorObterRetornoObterVersao.gxTpr_Versaocodigo, "", "", "", "", "", "")) ;
+            AV28ParametroSistemaServidorVersaoCodigo = AV26VersaoSistema.gxTpr_Versaocodigo;
+            AV24ParametroSistemaVersaoServidorDataHora = AV26VersaoSistema.gxTpr_Versaodatahora;
+            new logatualizacao(context ).execute(  9999,  StringUtil.Format( "%1 - &ParametroSistemaVersaoCodigo=%2 == &VersaoSistema=%3", AV32Pgmname, AV22ParametroSistemaVersaoCodigo, AV26VersaoSistema.gxTpr_Versaocodigo, "", "", "", "", "", "")) ;
             // This is an equality test, not an ordering. Any difference yields 2, including a
             // stored code that is ahead of the server's.
-            if ( StringUtil.StrCmp(AV22ParametroSistemaVersaoCodigo, AV26WSServidorObterRetornoObterVersao.gxTpr_Versaocodigo) == 0 )
+            if ( StringUtil.StrCmp(AV22ParametroSistemaVersaoCodigo, AV26VersaoSistema.gxTpr_Versaocodigo) == 0 )
             {
                AV27ParametroSistemaVersaoSituacao = 1;
             }
@@ -230,7 +230,7 @@ namespace GeneXus.Programs {
          AV9Location = new GeneXus.Utils.GxLocation();
          GXt_location1 = new GeneXus.Utils.GxLocation();
          AV32Pgmname = "";
-         AV26WSServidorObterRetornoObterVersao = new SdtWSServidorRetornoObterVersao(context);
+         AV26VersaoSistema = new SdtWSServidorRetornoObterVersao(context);
          AV20WebServiceServidor = new SdtWebServiceServidor(context);
          pr_default = new DataStoreProvider(context, new obtersituacaoversaosistemas__default(),
             new Object[][] {
@@ -281,7 +281,7 @@ namespace GeneXus.Programs {
       private string aP6_MensagemErro ;
       private GeneXus.Utils.GxLocation AV9Location ;
       private GeneXus.Utils.GxLocation GXt_location1 ;
-      private SdtWSServidorRetornoObterVersao AV26WSServidorObterRetornoObterVersao ;
+      private SdtWSServidorRetornoObterVersao AV26VersaoSistema ;
    }
 
    public class obtersituacaoversaosistemas__default : DataStoreHelperBase, IDataStoreHelper
