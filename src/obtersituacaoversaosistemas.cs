@@ -305,7 +305,7 @@ namespace GeneXus.Programs {
             prmP002R2 = new Object[] {
             };
             def = new CursorDef[] {
-                new CursorDef("P002R2", "SELECT ParametroAtualizadorVersaoCodigo, ParametroSistemaVersaoCodigo, ParametroServidorCodigo, ParametroSistemaVersaoDataHora, ParametroId FROM public.Parametro ORDER BY ParametroId ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002R2,100,0,false,false)
+                new CursorDef("P002R2", "SELECT ParametroAtualizadorVersaoCodigo, ParametroSistemaVersaoCodigo, ParametroServidorCodigo, ParametroSistemaVersaoDataHora, ParametroId FROM public.Parametro ORDER BY ParametroId ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP002R2,100, GxCacheFrequency.OFF ,false,false)
              };
          }
       }
