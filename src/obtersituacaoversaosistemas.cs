@@ -240,7 +240,6 @@ namespace GeneXus.Programs {
             }
          );
          // AV32Pgmname is the prefix of every log line written by executePrivate.
-         AV32Pgmname = "ObterSituacaoVersaoSistemas";
          /* GeneXus formulas. */
          AV32Pgmname = "ObterSituacaoVersaoSistemas";
          // Gx_err is cleared here so each run starts with no leftover error from the context.
