@@ -128,15 +128,15 @@ namespace GeneXus.Programs {
          P00262_A2ParametroAtualizadorVersaoDataHora = new DateTime[] {DateTime.MinValue} ;
          P00262_A23ParametroId = new long[1] ;
          A6ParametroServidorCodigo = Guid.Empty;
-         A4ParametroSistemaVersaoDataHora = (DateTime)(DateTime.MinValue);
-         A2ParametroAtualizadorVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A4ParametroSistemaVersaoDataHora = DateTime.MinValue;
+         A2ParametroAtualizadorVersaoDataHora = DateTime.MinValue;
          AV8ParametroServidorCodigo = Guid.Empty;
-         AV13ParametroERPVersaoDataHora = (DateTime)(DateTime.MinValue);
-         AV14ParametroAtualizadorVersaoDataHora = (DateTime)(DateTime.MinValue);
+         AV13ParametroERPVersaoDataHora = DateTime.MinValue;
+         AV14ParametroAtualizadorVersaoDataHora = DateTime.MinValue;
          AV17ParametroERPVersaoServidorCodigo = "";
-         AV18ParametroERPVersaoServidorDataHora = (DateTime)(DateTime.MinValue);
+         AV18ParametroERPVersaoServidorDataHora = DateTime.MinValue;
          AV16ParametroAtualizadorVersaoServidorCodigo = "";
-         AV15ParametroAtualizadorVersaoServidorDataHora = (DateTime)(DateTime.MinValue);
+         AV15ParametroAtualizadorVersaoServidorDataHora = DateTime.MinValue;
          AV9MensagemErro = "";
          pr_default = new DataStoreProvider(context, new atualizarnovaversaointerno__default(),
             new Object[][] {

@@ -124,7 +124,7 @@ namespace GeneXus.Programs {
          AV24ServidorAtualizacao.Save();
          if ( AV24ServidorAtualizacao.Fail() )
          {
-            AV16Mensagem = StringUtil.Format( "Erro ao criar atualização no servidor: %1", ((SdtMessages_Message)AV24ServidorAtualizacao.GetMessages().Item(1)).gxTpr_Description, "", "", "", "", "", "", "", "");
+            AV16Mensagem = StringUtil.Format( "Erro ao criar atualização no servidor: %1", AV24ServidorAtualizacao.GetMessages().Item(1).gxTpr_Description, "", "", "", "", "", "", "", "");
             AV11EtapaAtualizacao = 1;
             AV27SituacaoAtualizacao = 3;
             /* Execute user subroutine: 'MOSTRARSTATUS' */
@@ -190,7 +190,7 @@ namespace GeneXus.Programs {
             AV39GXV1 = 1;
             while ( AV39GXV1 <= AV23SDTVersoesScripts.Count )
             {
-               AV22SDTVersoesScript = ((SdtSDTVersoesScripts_VersaoScript)AV23SDTVersoesScripts.Item(AV39GXV1));
+               AV22SDTVersoesScript = AV23SDTVersoesScripts.Item(AV39GXV1);
                AV29SQL = AV22SDTVersoesScript.gxTpr_Versaoscriptcomando;
                new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, StringUtil.Format( "Executando query: %1", AV29SQL, "", "", "", "", "", "", "", "")) ;
                new logatualizacao(context ).execute(  9999, StringUtil.Format( "%1 - Executando query: %2", AV38Pgmname, AV29SQL, "", "", "", "", "", "", "")) ;
@@ -199,7 +199,7 @@ namespace GeneXus.Programs {
                RGZ.ErrorMask = GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK;
                RGZ.ExecuteStmt() ;
                RGZ.Drop();
-               AV39GXV1 = (int)(AV39GXV1+1);
+               AV39GXV1 = AV39GXV1+1;
             }
             context.CommitDataStores("atualizarsistema",pr_default);
             new logatualizacao(context ).execute(  9999, StringUtil.Format( "%1 - depois executar SQL ", AV38Pgmname, "", "", "", "", "", "", "", "")) ;
@@ -283,8 +283,8 @@ namespace GeneXus.Programs {
       {
          /* 'MOSTRARSTATUS' Routine */
          returnInSub = false;
-         new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, StringUtil.Format( "%1 | %2 | %3", gxdomainsituacaoatualizacao.getDescription(context,(short)(AV27SituacaoAtualizacao)), gxdomainetapaatualizacao.getDescription(context,(short)(AV11EtapaAtualizacao)), AV16Mensagem, "", "", "", "", "", "")) ;
-         new logatualizacao(context ).execute(  9999, StringUtil.Format( "%4 - %1 | %2 | %3", gxdomainsituacaoatualizacao.getDescription(context,(short)(AV27SituacaoAtualizacao)), gxdomainetapaatualizacao.getDescription(context,(short)(AV11EtapaAtualizacao)), AV16Mensagem, AV38Pgmname, "", "", "", "", "")) ;
+         new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, StringUtil.Format( "%1 | %2 | %3", gxdomainsituacaoatualizacao.getDescription(context,AV27SituacaoAtualizacao), gxdomainetapaatualizacao.getDescription(context,AV11EtapaAtualizacao), AV16Mensagem, "", "", "", "", "", "")) ;
+         new logatualizacao(context ).execute(  9999, StringUtil.Format( "%4 - %1 | %2 | %3", gxdomainsituacaoatualizacao.getDescription(context,AV27SituacaoAtualizacao), gxdomainetapaatualizacao.getDescription(context,AV11EtapaAtualizacao), AV16Mensagem, AV38Pgmname, "", "", "", "", "")) ;
          AV8SDTSituacaoAtualizacao = new SdtSDTSituacaoAtualizacao(context);
          AV8SDTSituacaoAtualizacao.gxTpr_Atualizacaosituacao = AV27SituacaoAtualizacao;
          AV8SDTSituacaoAtualizacao.gxTpr_Atualizacaoetapa = AV11EtapaAtualizacao;
@@ -298,7 +298,7 @@ namespace GeneXus.Programs {
          AV24ServidorAtualizacao.Save();
          context.CommitDataStores("atualizarsistema",pr_default);
          AV17MensagemErro = AV35WebServiceServidor.receberstatusatualizacao(AV26ServidorCodigo.ToString(), AV9AtualizacaoId, AV27SituacaoAtualizacao, AV11EtapaAtualizacao, AV16Mensagem);
-         new logatualizacao(context ).execute(  9999, StringUtil.Format( "%4 - depois RECEBERSTATUSATUALIZACAO ", gxdomainsituacaoatualizacao.getDescription(context,(short)(AV27SituacaoAtualizacao)), gxdomainetapaatualizacao.getDescription(context,(short)(AV11EtapaAtualizacao)), AV16Mensagem, AV38Pgmname, "", "", "", "", "")) ;
+         new logatualizacao(context ).execute(  9999, StringUtil.Format( "%4 - depois RECEBERSTATUSATUALIZACAO ", gxdomainsituacaoatualizacao.getDescription(context,AV27SituacaoAtualizacao), gxdomainetapaatualizacao.getDescription(context,AV11EtapaAtualizacao), AV16Mensagem, AV38Pgmname, "", "", "", "", "")) ;
          if ( context.GetSoapErr() != 0 )
          {
             AV16Mensagem = StringUtil.Format( "Erro ao chamar WS de atualização da situação: %1", context.GetSoapErrMsg(), "", "", "", "", "", "", "", "");
@@ -438,7 +438,7 @@ namespace GeneXus.Programs {
          AV29SQL = "";
          cmdBuffer = "";
          A3ParametroSistemaVersaoCodigo = "";
-         A4ParametroSistemaVersaoDataHora = (DateTime)(DateTime.MinValue);
+         A4ParametroSistemaVersaoDataHora = DateTime.MinValue;
          AV13HttpClient = new GxHttpClient( context);
          AV18NomeArquivo = "";
          GXt_char2 = "";

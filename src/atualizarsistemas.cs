@@ -156,8 +156,8 @@ namespace GeneXus.Programs {
 			GXt_location1 = new GxLocation();
 			AV8WebServiceServidor = new SdtWebServiceServidor(context);
 			AV11VersaoCodigo = "" ;
-			AV12VersaoDataHora = (DateTime)(DateTime.MinValue);
-			GXt_dtime2 = (DateTime)(DateTime.MinValue);
+			AV12VersaoDataHora = DateTime.MinValue;
+			GXt_dtime2 = DateTime.MinValue;
 			AV15VersaoArquivoDeploy = "" ;
 			AV13SDTVersoesScripts = new GXBaseCollection<SdtSDTVersoesScripts_VersaoScript>( context, "SDTVersoesScripts.VersaoScript", "AtualizadorVersao");
 			AV23Pgmname = "" ;

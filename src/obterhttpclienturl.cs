@@ -87,7 +87,7 @@ namespace GeneXus.Programs {
          AV8HttpClient.Secure = (short)(AV12Seguro ? 1 : 0) ;
          AV8HttpClient.Host = AV11Host;
          // The port comes back as a short and is widened to int, so no value is lost.
-         AV8HttpClient.Port = (int)(AV13Porta);
+         AV8HttpClient.Port = AV13Porta;
          AV8HttpClient.BaseURL = AV10BaseUrl;
          cleanup();
       }

@@ -57,7 +57,7 @@ namespace GeneXus.Programs {
          new logatualizacao(context ).execute(  9999,  StringUtil.Format( "Atualizador Host:%1, BaseUrl:%2, Port:%3, TimeOut:%4", AV22Host, AV15BaseUrl, StringUtil.LTrimStr( (decimal)(AV16Port), 4, 0), StringUtil.LTrimStr( (decimal)(AV14Timeout), 4, 0), "", "", "", "", "")) ;
          AV8Location.Host = AV22Host;
          AV8Location.BaseUrl = AV15BaseUrl;
-         AV8Location.Port = (int)AV16Port;
+         AV8Location.Port = AV16Port;
          AV8Location.Timeout = AV14Timeout;
          AV8Location.CancelOnError = 2;
          cleanup();
