@@ -211,8 +211,6 @@ namespace GeneXus.Programs {
                   return;
          }
       }
-
-      void IDataStoreHelper.setParameters (int cursor, IFieldSetter stmt, Object[] parms) => base.setParameters(cursor, stmt, parms);
    }
 
 }
