@@ -143,7 +143,7 @@ namespace GeneXus.Programs {
 		private string AV9ParametroPathAtualizador ;
 		private long A23ParametroId ;
 		private string A56ParametroPathAtualizador ;
-		private global::GxDirectory AV10Directory ;
+		private GxDirectory AV10Directory ;
 		private IGxDataStore dsDefault ;
 		private IDataStoreProvider pr_default ;
 		private long[] P002K2_A23ParametroId ;

@@ -149,7 +149,7 @@ namespace GeneXus.Programs {
 		private string AV11ParametroPathSistema ;
 		private long A23ParametroId ;
 		private string A55ParametroPathSistema ;
-		private global::GxDirectory AV9Directory ;
+		private GxDirectory AV9Directory ;
 		private IGxDataStore dsDefault ;
 		private IDataStoreProvider pr_default ;
 		private long[] P002J2_A23ParametroId ;
