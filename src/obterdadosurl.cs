@@ -32,8 +32,8 @@ namespace GeneXus.Programs {
          }
          else
          {
-            // BaseUrl keeps both the leading and the trailing slash. In the example above it runs
-            // from 9 to 16, giving "/app/ws/", and the file part is "arq.zip".
+            // BaseUrl keeps both the leading and the trailing slash. For "srv:8080/app/ws/arq.zip"
+            // it runs from 9 to 16, giving "/app/ws/", and the file part is "arq.zip".
             AV8BaseUrl = StringUtil.Substring( AV14UrlServico, AV16Separador, AV15SeparadorFinal-AV16Separador+1);
             AV9CaminhoArquivo = StringUtil.Substring( AV14UrlServico, AV15SeparadorFinal+1, 999);
          }
