@@ -6,7 +6,8 @@ using GeneXus.Data.NTier;
 using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs {
    /// <summary>
-   /// Writes one timestamped line to the log file of a single update server id.
+   /// Writes one timestamped line to the log file of one update on this machine, named by its
+   /// ServidorAtualizacao id (the callers' general lines go to ids 9999 and 999).
    /// </summary>
    public class logatualizacao : GXProcedure
    {
