@@ -8,8 +8,8 @@ using GeneXus.Data.NTier.ADO;
 namespace GeneXus.Programs {
    /// <summary>
    /// Reads the stored version dates and server code, asks for the current version state, and
-   /// starts an update for each part whose state is 2. The updater is checked before the main
-   /// system, and both can run in the same pass.
+   /// starts an update of the updater and of the main system, each when its state is 2. The
+   /// updater is checked before the main system, and both can run in the same pass.
    /// </summary>
    public class atualizarnovaversaointerno : GXProcedure
    {
@@ -88,14 +88,14 @@ namespace GeneXus.Programs {
          // Only the two state codes are acted on below. The server codes and dates returned here
          // are not used in this procedure.
          new GeneXus.Programs.obtersituacaoversaosistemas(context ).execute( out  AV11ParametroERPVersaoSituacao, out  AV10ParametroAtualizadorVersaoSituacao, out  AV17ParametroERPVersaoServidorCodigo, out  AV18ParametroERPVersaoServidorDataHora, out  AV16ParametroAtualizadorVersaoServidorCodigo, out  AV15ParametroAtualizadorVersaoServidorDataHora, out  AV9MensagemErro) ;
-         // A state of 2 for the updater starts atualizarsistemas with mode 2 and the updater's
-         // installed date, from which the server chooses the scripts.
+         // A state of 2 for the updater starts atualizarsistemas with system type 2 and the
+         // updater's installed date, from which the server chooses the scripts.
          if ( AV10ParametroAtualizadorVersaoSituacao == 2 )
          {
             new GeneXus.Programs.atualizarsistemas(context ).execute(  2,  AV8ParametroServidorCodigo,  AV14ParametroAtualizadorVersaoDataHora, out  AV9MensagemErro) ;
          }
-         // A state of 2 for the main system starts atualizarsistemas with mode 1 and the system's
-         // installed date.
+         // A state of 2 for the main system starts atualizarsistemas with system type 1 and the
+         // system's installed date.
          if ( AV11ParametroERPVersaoSituacao == 2 )
          {
             new GeneXus.Programs.atualizarsistemas(context ).execute(  1,  AV8ParametroServidorCodigo,  AV13ParametroERPVersaoDataHora, out  AV9MensagemErro) ;
