@@ -42,8 +42,8 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// The output is reset before initialize, so a failed lookup returns the default name and
-		/// never a previous value.
+		/// The output is reset before initialize. A missing or blank stored name gives the default
+		/// name, never a previous value.
 		/// </summary>
 		public void execute( out string aP0_NomePool )
 		{
