@@ -87,8 +87,8 @@ namespace GeneXus.Programs {
 			pr_default.close(0);
 			if ( StringUtil.StrCmp(StringUtil.RTrim( AV11ParametroPathSistema), "")==0 )
 			{
-				// The default already ends with a backslash, so it bypasses the trailing-separator
-				// check below.
+				// The default already ends with a backslash; only a stored path gets the
+				// trailing-separator check below.
 				AV8Diretorio = "C:\\sistemas\\mivinoPos\\" ;
 			}
 			else
