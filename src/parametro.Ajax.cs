@@ -26,7 +26,7 @@ namespace GeneXus.Programs {
          // Parses the combo's current text with "." as the decimal separator and writes it back as
          // one digit, so the combo and the field agree before the key is reloaded.
          A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.CurrentValue, "."));
-         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0);
+         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0);
          context.wbHandled = 1;
          // Loads the record of the entered key; Draw then sets what the mode allows and the
          // footer hashes go out for the record id and mode of the page.
@@ -38,14 +38,14 @@ namespace GeneXus.Programs {
          {
             // Run only when the combo has items: the loaded value is passed through getValidValue
             // so the combo shows an allowed entry, then the field is parsed back from that entry.
-            A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.getValidValue(StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0))), "."));
-            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0);
+            A35ParametroTipoAtualizacao = (short)(NumberUtil.Val( cmbParametroTipoAtualizacao.getValidValue(StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0))), "."));
+            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0);
          }
          if ( context.isAjaxRequest( ) )
          {
             // On an Ajax call the combo value is set trimmed (Str right-aligns the number in its
             // width).
-            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
+            cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
          }
          // Round-trips the flag through its string form (BoolToStr, then StrToBool), which leaves
          // it as it was.
@@ -57,8 +57,8 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "A2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( A2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          AssignAttri("", false, "A1ParametroAtualizadorVersaoCodigo", A1ParametroAtualizadorVersaoCodigo);
          AssignAttri("", false, "A6ParametroServidorCodigo", A6ParametroServidorCodigo.ToString());
-         AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( A35ParametroTipoAtualizacao, 1, 0, ".", "")));
-         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
+         AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( (decimal)(A35ParametroTipoAtualizacao), 1, 0, ".", "")));
+         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
          // The combo's full item list is resent along with its value, so the client can rebuild
          // the options after the reload.
          AssignProp("", false, cmbParametroTipoAtualizacao_Internalname, "Values", cmbParametroTipoAtualizacao.ToJavascriptSource(), true);
@@ -75,13 +75,13 @@ namespace GeneXus.Programs {
          AssignAttri("", false, "Gx_mode", StringUtil.RTrim( Gx_mode));
          // The Z fields hold the values as last read, sent as hidden fields so a later save can
          // check whether the stored record changed in between.
-         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( Z23ParametroId, 18, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z23ParametroId), 18, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z4ParametroSistemaVersaoDataHora", context.localUtil.TToC( Z4ParametroSistemaVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z3ParametroSistemaVersaoCodigo", Z3ParametroSistemaVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( Z2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z1ParametroAtualizadorVersaoCodigo", Z1ParametroAtualizadorVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z6ParametroServidorCodigo", Z6ParametroServidorCodigo.ToString());
-         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( Z35ParametroTipoAtualizacao, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z35ParametroTipoAtualizacao), 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z5ParametroServidor", StringUtil.BoolToStr( Z5ParametroServidor));
          GxWebStd.gx_hidden_field( context, "Z55ParametroPathSistema", Z55ParametroPathSistema);
          GxWebStd.gx_hidden_field( context, "Z57ParametroNomePoolSistema", Z57ParametroNomePoolSistema);
@@ -89,7 +89,7 @@ namespace GeneXus.Programs {
          GxWebStd.gx_hidden_field( context, "Z56ParametroPathAtualizador", Z56ParametroPathAtualizador);
          GxWebStd.gx_hidden_field( context, "Z58ParametroUrlAtualizador", Z58ParametroUrlAtualizador);
          // Resends the enabled state of the confirm button, which Draw sets from the mode.
-         AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( bttBtntrn_enter_Enabled, 5, 0), true);
+         AssignProp("", false, bttBtntrn_enter_Internalname, "Enabled", StringUtil.LTrimStr( (decimal)(bttBtntrn_enter_Enabled), 5, 0), true);
          // Closes the form with its hidden fields; in a handler's answer, as here, it writes
          // nothing and the hidden fields go out with the answer.
          SendCloseFormHiddens( ) ;

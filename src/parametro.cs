@@ -55,7 +55,7 @@ namespace GeneXus.Programs {
             Gx_mode = gxfirstwebparm;
             AssignAttri("", false, "Gx_mode", Gx_mode);
             AV7ParametroId = (long)(Math.Round(NumberUtil.Val( GetPar( "ParametroId"), "."), 18, MidpointRounding.ToEven));
-            AssignAttri("", false, "AV7ParametroId", StringUtil.LTrimStr( AV7ParametroId, 18, 0));
+            AssignAttri("", false, "AV7ParametroId", StringUtil.LTrimStr( (decimal)(AV7ParametroId), 18, 0));
          }
          if ( String.IsNullOrEmpty(StringUtil.RTrim( context.GetCookie( "GX_SESSION_ID"))) )
          {
@@ -214,7 +214,7 @@ namespace GeneXus.Programs {
             GXKey = Decrypt64( context.GetCookie("GX_SESSION_ID"), Crypto.GetServerKey( ));
             forbiddenHiddens = new GXProperties();
             forbiddenHiddens.Add("hshsalt", "hsh"+"Parametro");
-            forbiddenHiddens.Add("ParametroId", context.localUtil.Format( AV7ParametroId, "ZZZZZZZZZZZZZZZZZ9"));
+            forbiddenHiddens.Add("ParametroId", context.localUtil.Format( (decimal)(AV7ParametroId), "ZZZZZZZZZZZZZZZZZ9"));
             forbiddenHiddens.Add("Gx_mode", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
             hsh = cgiGet( "hsh");
             if ( ! GXUtil.CheckEncryptedHash( forbiddenHiddens.ToString(), hsh, GXKey) )
@@ -258,7 +258,7 @@ namespace GeneXus.Programs {
          if ( ! (0==AV7ParametroId) )
          {
             A23ParametroId = AV7ParametroId;
-            AssignAttri("", false, "A23ParametroId", StringUtil.LTrimStr( A23ParametroId, 18, 0));
+            AssignAttri("", false, "A23ParametroId", StringUtil.LTrimStr( (decimal)(A23ParametroId), 18, 0));
          }
       }
 
@@ -546,7 +546,7 @@ namespace GeneXus.Programs {
             if ( IsIns( )  && (0==A35ParametroTipoAtualizacao) )
             {
                A35ParametroTipoAtualizacao = 1;
-               AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
+               AssignAttri("", false, "A35ParametroTipoAtualizacao", StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
             }
          }
       }
@@ -579,13 +579,13 @@ namespace GeneXus.Programs {
          ucDvpanel_tableattributes.SetProperty("Title", Dvpanel_tableattributes_Title);
          ucDvpanel_tableattributes.SetProperty("Cls", Dvpanel_tableattributes_Cls);
          ucDvpanel_tableattributes.Render(context, "dvpanel", Dvpanel_tableattributes_Internalname, "DVPANEL_TABLEATTRIBUTESContainer");
-         GxWebStd.gx_single_line_edit( context, edtParametroId_Internalname, "Id", StringUtil.LTrim( StringUtil.NToC( A23ParametroId, 18, 0, ".", "")), 18, edtParametroId_Enabled);
+         GxWebStd.gx_single_line_edit( context, edtParametroId_Internalname, "Id", StringUtil.LTrim( StringUtil.NToC( (decimal)(A23ParametroId), 18, 0, ".", "")), 18, edtParametroId_Enabled);
          GxWebStd.gx_single_line_edit( context, edtParametroSistemaVersaoDataHora_Internalname, "Data e hora da versão do sistema", context.localUtil.TToC( A4ParametroSistemaVersaoDataHora, 10, 8, 0, 3, "/", ":", " "), 19, edtParametroSistemaVersaoDataHora_Enabled);
          GxWebStd.gx_single_line_edit( context, edtParametroSistemaVersaoCodigo_Internalname, "Versão do sistema", A3ParametroSistemaVersaoCodigo, 20, edtParametroSistemaVersaoCodigo_Enabled);
          GxWebStd.gx_single_line_edit( context, edtParametroAtualizadorVersaoDataHora_Internalname, "Data e hora da versão do atualizador", context.localUtil.TToC( A2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "), 19, edtParametroAtualizadorVersaoDataHora_Enabled);
          GxWebStd.gx_single_line_edit( context, edtParametroAtualizadorVersaoCodigo_Internalname, "Versão do atualizador", A1ParametroAtualizadorVersaoCodigo, 20, edtParametroAtualizadorVersaoCodigo_Enabled);
          GxWebStd.gx_single_line_edit( context, edtParametroServidorCodigo_Internalname, "Código do servidor", A6ParametroServidorCodigo.ToString(), 36, edtParametroServidorCodigo_Enabled);
-         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( A35ParametroTipoAtualizacao, 1, 0));
+         cmbParametroTipoAtualizacao.CurrentValue = StringUtil.Trim( StringUtil.Str( (decimal)(A35ParametroTipoAtualizacao), 1, 0));
          GxWebStd.gx_combobox_ctrl( context, cmbParametroTipoAtualizacao, "Tipo de atualização", cmbParametroTipoAtualizacao.Enabled);
          GxWebStd.gx_checkbox_ctrl( context, chkParametroServidor_Internalname, "Servidor", A5ParametroServidor, chkParametroServidor_Enabled);
          GxWebStd.gx_div_start( context, divDvpanel_tableambiente_cell_Internalname, divDvpanel_tableambiente_cell_Class);
@@ -609,13 +609,13 @@ namespace GeneXus.Programs {
          GxWebStd.gx_button_ctrl( context, bttBtntrn_enter_Internalname, "Confirmar", "ENTER", bttBtntrn_enter_Enabled);
          GxWebStd.gx_button_ctrl( context, bttBtntrn_cancel_Internalname, "Cancelar", "CANCEL", 1);
          /* Send hidden variables. */
-         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( Z23ParametroId, 18, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z23ParametroId", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z23ParametroId), 18, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z4ParametroSistemaVersaoDataHora", context.localUtil.TToC( Z4ParametroSistemaVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z3ParametroSistemaVersaoCodigo", Z3ParametroSistemaVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z2ParametroAtualizadorVersaoDataHora", context.localUtil.TToC( Z2ParametroAtualizadorVersaoDataHora, 10, 8, 0, 3, "/", ":", " "));
          GxWebStd.gx_hidden_field( context, "Z1ParametroAtualizadorVersaoCodigo", Z1ParametroAtualizadorVersaoCodigo);
          GxWebStd.gx_hidden_field( context, "Z6ParametroServidorCodigo", Z6ParametroServidorCodigo.ToString());
-         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( Z35ParametroTipoAtualizacao, 1, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "Z35ParametroTipoAtualizacao", StringUtil.LTrim( StringUtil.NToC( (decimal)(Z35ParametroTipoAtualizacao), 1, 0, ".", "")));
          GxWebStd.gx_hidden_field( context, "Z5ParametroServidor", StringUtil.BoolToStr( Z5ParametroServidor));
          GxWebStd.gx_hidden_field( context, "Z55ParametroPathSistema", Z55ParametroPathSistema);
          GxWebStd.gx_hidden_field( context, "Z57ParametroNomePoolSistema", Z57ParametroNomePoolSistema);
@@ -633,12 +633,12 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void send_integrity_footer_hashes( )
       {
-         GxWebStd.gx_hidden_field( context, "vPARAMETROID", StringUtil.LTrim( StringUtil.NToC( AV7ParametroId, 18, 0, ".", "")));
-         GxWebStd.gx_hidden_field( context, "gxhash_vPARAMETROID", GetSecureSignedToken( "", context.localUtil.Format( AV7ParametroId, "ZZZZZZZZZZZZZZZZZ9"), context));
+         GxWebStd.gx_hidden_field( context, "vPARAMETROID", StringUtil.LTrim( StringUtil.NToC( (decimal)(AV7ParametroId), 18, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "gxhash_vPARAMETROID", GetSecureSignedToken( "", context.localUtil.Format( (decimal)(AV7ParametroId), "ZZZZZZZZZZZZZZZZZ9"), context));
          GXKey = Decrypt64( context.GetCookie( "GX_SESSION_ID"), Crypto.GetServerKey( ));
          forbiddenHiddens = new GXProperties();
          forbiddenHiddens.Add("hshsalt", "hsh"+"Parametro");
-         forbiddenHiddens.Add("ParametroId", context.localUtil.Format( AV7ParametroId, "ZZZZZZZZZZZZZZZZZ9"));
+         forbiddenHiddens.Add("ParametroId", context.localUtil.Format( (decimal)(AV7ParametroId), "ZZZZZZZZZZZZZZZZZ9"));
          forbiddenHiddens.Add("Gx_mode", StringUtil.RTrim( context.localUtil.Format( Gx_mode, "@!")));
          GxWebStd.gx_hidden_field( context, "hsh", GXUtil.GetEncryptedHash( forbiddenHiddens.ToString(), GXKey));
       }

@@ -37,14 +37,14 @@ namespace GeneXus.Programs {
          if ( AV21ManageFiltersExecutionStep == 1 )
          {
             AV21ManageFiltersExecutionStep = 2;
-            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( AV21ManageFiltersExecutionStep, 1, 0));
+            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( (decimal)(AV21ManageFiltersExecutionStep), 1, 0));
          }
          else
          {
             if ( AV21ManageFiltersExecutionStep == 2 )
             {
                AV21ManageFiltersExecutionStep = 0;
-               AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( AV21ManageFiltersExecutionStep, 1, 0));
+               AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( (decimal)(AV21ManageFiltersExecutionStep), 1, 0));
                /* Execute user subroutine: 'LOADSAVEDFILTERS' */
                S112 ();
                if ( returnInSub )
@@ -73,17 +73,17 @@ namespace GeneXus.Programs {
             }
          }
          edtProgramacaoData_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
-         AssignProp("", false, edtProgramacaoData_Internalname, "Visible", StringUtil.LTrimStr( edtProgramacaoData_Visible, 5, 0), !bGXsfl_36_Refreshing);
+         AssignProp("", false, edtProgramacaoData_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoData_Visible), 5, 0), !bGXsfl_36_Refreshing);
          edtProgramacaoRequisicaoDataHora_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
-         AssignProp("", false, edtProgramacaoRequisicaoDataHora_Internalname, "Visible", StringUtil.LTrimStr( edtProgramacaoRequisicaoDataHora_Visible, 5, 0), !bGXsfl_36_Refreshing);
+         AssignProp("", false, edtProgramacaoRequisicaoDataHora_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoRequisicaoDataHora_Visible), 5, 0), !bGXsfl_36_Refreshing);
          cmbProgramacaoTipoSistema.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
-         AssignProp("", false, cmbProgramacaoTipoSistema_Internalname, "Visible", StringUtil.LTrimStr( cmbProgramacaoTipoSistema.Visible, 5, 0), !bGXsfl_36_Refreshing);
+         AssignProp("", false, cmbProgramacaoTipoSistema_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbProgramacaoTipoSistema.Visible), 5, 0), !bGXsfl_36_Refreshing);
          edtProgramacaoServidorId_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
-         AssignProp("", false, edtProgramacaoServidorId_Internalname, "Visible", StringUtil.LTrimStr( edtProgramacaoServidorId_Visible, 5, 0), !bGXsfl_36_Refreshing);
+         AssignProp("", false, edtProgramacaoServidorId_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoServidorId_Visible), 5, 0), !bGXsfl_36_Refreshing);
          AV38GridCurrentPage = subGrid_fnc_Currentpage( );
-         AssignAttri("", false, "AV38GridCurrentPage", StringUtil.LTrimStr( AV38GridCurrentPage, 10, 0));
+         AssignAttri("", false, "AV38GridCurrentPage", StringUtil.LTrimStr( (decimal)(AV38GridCurrentPage), 10, 0));
          AV39GridPageCount = subGrid_fnc_Pagecount( );
-         AssignAttri("", false, "AV39GridPageCount", StringUtil.LTrimStr( AV39GridPageCount, 10, 0));
+         AssignAttri("", false, "AV39GridPageCount", StringUtil.LTrimStr( (decimal)(AV39GridPageCount), 10, 0));
          GXt_char2 = AV40GridAppliedFilters;
          new GeneXus.Programs.wwpbaseobjects.wwp_getappliedfiltersdescription(context ).execute(  AV45Pgmname, out  GXt_char2) ;
          AV40GridAppliedFilters = GXt_char2;
@@ -126,7 +126,7 @@ namespace GeneXus.Programs {
          /* Gridpaginationbar_Changerowsperpage Routine */
          returnInSub = false;
          subGrid_Rows = Gridpaginationbar_Rowsperpageselectedvalue;
-         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
          subgrid_firstpage( ) ;
       }
 
@@ -137,7 +137,7 @@ namespace GeneXus.Programs {
          if ( ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderASC#>") == 0 ) || ( StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>") == 0 ) )
          {
             AV10OrderedBy = (short)(Math.Round(NumberUtil.Val( Ddo_grid_Selectedvalue_get, "."), 18, MidpointRounding.ToEven));
-            AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( AV10OrderedBy, 4, 0));
+            AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( (decimal)(AV10OrderedBy), 4, 0));
             AV11OrderedDsc = (StringUtil.StrCmp(Ddo_grid_Activeeventkey, "<#OrderDSC#>")==0);
             AssignAttri("", false, "AV11OrderedDsc", AV11OrderedDsc);
             /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
@@ -175,9 +175,9 @@ namespace GeneXus.Programs {
             else if ( StringUtil.StrCmp(Ddo_grid_Selectedcolumn, "ProgramacaoServidorId") == 0 )
             {
                AV34TFProgramacaoServidorId = (long)(Math.Round(NumberUtil.Val( Ddo_grid_Filteredtext_get, "."), 18, MidpointRounding.ToEven));
-               AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( AV34TFProgramacaoServidorId, 18, 0));
+               AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV34TFProgramacaoServidorId), 18, 0));
                AV35TFProgramacaoServidorId_To = (long)(Math.Round(NumberUtil.Val( Ddo_grid_Filteredtextto_get, "."), 18, MidpointRounding.ToEven));
-               AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( AV35TFProgramacaoServidorId_To, 18, 0));
+               AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( (decimal)(AV35TFProgramacaoServidorId_To), 18, 0));
             }
             subgrid_firstpage( ) ;
          }
@@ -232,14 +232,14 @@ namespace GeneXus.Programs {
             if (returnInSub) return;
             context.PopUp(formatLink("wwpbaseobjects.savefilteras.aspx", new object[] {UrlEncode(StringUtil.RTrim("ProgramacaoWWFilters")),UrlEncode(StringUtil.RTrim(AV45Pgmname+"GridState"))}, new string[] {"UserKey","GridStateKey"}) , new Object[] {});
             AV21ManageFiltersExecutionStep = 2;
-            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( AV21ManageFiltersExecutionStep, 1, 0));
+            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( (decimal)(AV21ManageFiltersExecutionStep), 1, 0));
             context.DoAjaxRefresh();
          }
          else if ( StringUtil.StrCmp(Ddo_managefilters_Activeeventkey, "<#Manage#>") == 0 )
          {
             context.PopUp(formatLink("wwpbaseobjects.managefilters.aspx", new object[] {UrlEncode(StringUtil.RTrim("ProgramacaoWWFilters"))}, new string[] {"UserKey"}) , new Object[] {});
             AV21ManageFiltersExecutionStep = 2;
-            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( AV21ManageFiltersExecutionStep, 1, 0));
+            AssignAttri("", false, "AV21ManageFiltersExecutionStep", StringUtil.Str( (decimal)(AV21ManageFiltersExecutionStep), 1, 0));
             context.DoAjaxRefresh();
          }
          else
@@ -259,7 +259,7 @@ namespace GeneXus.Programs {
                new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute(  AV45Pgmname+"GridState",  AV20ManageFiltersXml) ;
                AV8GridState.FromXml(AV20ManageFiltersXml, null, "", "");
                AV10OrderedBy = AV8GridState.gxTpr_Orderedby;
-               AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( AV10OrderedBy, 4, 0));
+               AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( (decimal)(AV10OrderedBy), 4, 0));
                AV11OrderedDsc = AV8GridState.gxTpr_Ordereddsc;
                AssignAttri("", false, "AV11OrderedDsc", AV11OrderedDsc);
                /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
@@ -282,7 +282,7 @@ namespace GeneXus.Programs {
       {
          /* 'SETDDOSORTEDSTATUS' Routine */
          returnInSub = false;
-         Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( AV10OrderedBy, 4, 0)) + ":" + (AV11OrderedDsc ? "DSC" : "ASC");
+         Ddo_grid_Sortedstatus = StringUtil.Trim( StringUtil.Str( (decimal)(AV10OrderedBy), 4, 0)) + ":" + (AV11OrderedDsc ? "DSC" : "ASC");
          ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "SortedStatus", Ddo_grid_Sortedstatus);
       }
 
@@ -332,9 +332,9 @@ namespace GeneXus.Programs {
          AV32TFProgramacaoTipoSistema_SelsJson = "";
          AssignAttri("", false, "AV32TFProgramacaoTipoSistema_SelsJson", AV32TFProgramacaoTipoSistema_SelsJson);
          AV34TFProgramacaoServidorId = 0;
-         AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( AV34TFProgramacaoServidorId, 18, 0));
+         AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV34TFProgramacaoServidorId), 18, 0));
          AV35TFProgramacaoServidorId_To = 0;
-         AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( AV35TFProgramacaoServidorId_To, 18, 0));
+         AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( (decimal)(AV35TFProgramacaoServidorId_To), 18, 0));
          Ddo_grid_Selectedvalue_set = "";
          ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "SelectedValue_set", Ddo_grid_Selectedvalue_set);
          Ddo_grid_Filteredtext_set = "";
@@ -356,7 +356,7 @@ namespace GeneXus.Programs {
             AV8GridState.FromXml(AV18Session.Get(AV45Pgmname+"GridState"), null, "", "");
          }
          AV10OrderedBy = AV8GridState.gxTpr_Orderedby;
-         AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( AV10OrderedBy, 4, 0));
+         AssignAttri("", false, "AV10OrderedBy", StringUtil.LTrimStr( (decimal)(AV10OrderedBy), 4, 0));
          AV11OrderedDsc = AV8GridState.gxTpr_Ordereddsc;
          AssignAttri("", false, "AV11OrderedDsc", AV11OrderedDsc);
          /* Execute user subroutine: 'SETDDOSORTEDSTATUS' */
@@ -376,7 +376,7 @@ namespace GeneXus.Programs {
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( StringUtil.Trim( AV8GridState.gxTpr_Pagesize))) )
          {
             subGrid_Rows = (int)(NumberUtil.Val( AV8GridState.gxTpr_Pagesize, "."));
-            GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( subGrid_Rows, 6, 0, ".", "")));
+            GxWebStd.gx_hidden_field( context, "GRID_Rows", StringUtil.LTrim( StringUtil.NToC( (decimal)(subGrid_Rows), 6, 0, ".", "")));
          }
          subgrid_gotopage( AV8GridState.gxTpr_Currentpage) ;
       }
@@ -425,17 +425,17 @@ namespace GeneXus.Programs {
             else if ( StringUtil.StrCmp(AV9GridStateFilterValue.gxTpr_Name, "TFPROGRAMACAOSERVIDORID") == 0 )
             {
                AV34TFProgramacaoServidorId = (long)(Math.Round(NumberUtil.Val( AV9GridStateFilterValue.gxTpr_Value, "."), 18, MidpointRounding.ToEven));
-               AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( AV34TFProgramacaoServidorId, 18, 0));
+               AssignAttri("", false, "AV34TFProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV34TFProgramacaoServidorId), 18, 0));
                AV35TFProgramacaoServidorId_To = (long)(Math.Round(NumberUtil.Val( AV9GridStateFilterValue.gxTpr_Valueto, "."), 18, MidpointRounding.ToEven));
-               AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( AV35TFProgramacaoServidorId_To, 18, 0));
+               AssignAttri("", false, "AV35TFProgramacaoServidorId_To", StringUtil.LTrimStr( (decimal)(AV35TFProgramacaoServidorId_To), 18, 0));
             }
             AV55GXV1 = AV55GXV1+1;
          }
          Ddo_grid_Selectedvalue_set = "||" + ((AV33TFProgramacaoTipoSistema_Sels.Count==0) ? "" : AV32TFProgramacaoTipoSistema_SelsJson) + "|";
          ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "SelectedValue_set", Ddo_grid_Selectedvalue_set);
-         Ddo_grid_Filteredtext_set = ((DateTime.MinValue==AV22TFProgramacaoData) ? "" : context.localUtil.DToC( AV24DDO_ProgramacaoDataAuxDate, 2, "/")) + "|" + ((DateTime.MinValue==AV27TFProgramacaoRequisicaoDataHora) ? "" : context.localUtil.DToC( AV29DDO_ProgramacaoRequisicaoDataHoraAuxDate, 2, "/")) + "||" + ((0==AV34TFProgramacaoServidorId) ? "" : StringUtil.Str( AV34TFProgramacaoServidorId, 18, 0));
+         Ddo_grid_Filteredtext_set = ((DateTime.MinValue==AV22TFProgramacaoData) ? "" : context.localUtil.DToC( AV24DDO_ProgramacaoDataAuxDate, 2, "/")) + "|" + ((DateTime.MinValue==AV27TFProgramacaoRequisicaoDataHora) ? "" : context.localUtil.DToC( AV29DDO_ProgramacaoRequisicaoDataHoraAuxDate, 2, "/")) + "||" + ((0==AV34TFProgramacaoServidorId) ? "" : StringUtil.Str( (decimal)(AV34TFProgramacaoServidorId), 18, 0));
          ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "FilteredText_set", Ddo_grid_Filteredtext_set);
-         Ddo_grid_Filteredtextto_set = ((DateTime.MinValue==AV23TFProgramacaoData_To) ? "" : context.localUtil.DToC( AV25DDO_ProgramacaoDataAuxDateTo, 2, "/")) + "|" + ((DateTime.MinValue==AV28TFProgramacaoRequisicaoDataHora_To) ? "" : context.localUtil.DToC( AV30DDO_ProgramacaoRequisicaoDataHoraAuxDateTo, 2, "/")) + "||" + ((0==AV35TFProgramacaoServidorId_To) ? "" : StringUtil.Str( AV35TFProgramacaoServidorId_To, 18, 0));
+         Ddo_grid_Filteredtextto_set = ((DateTime.MinValue==AV23TFProgramacaoData_To) ? "" : context.localUtil.DToC( AV25DDO_ProgramacaoDataAuxDateTo, 2, "/")) + "|" + ((DateTime.MinValue==AV28TFProgramacaoRequisicaoDataHora_To) ? "" : context.localUtil.DToC( AV30DDO_ProgramacaoRequisicaoDataHoraAuxDateTo, 2, "/")) + "||" + ((0==AV35TFProgramacaoServidorId_To) ? "" : StringUtil.Str( (decimal)(AV35TFProgramacaoServidorId_To), 18, 0));
          ucDdo_grid.SendProperty(context, "", false, Ddo_grid_Internalname, "FilteredTextTo_set", Ddo_grid_Filteredtextto_set);
       }
 
@@ -451,8 +451,8 @@ namespace GeneXus.Programs {
          new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV8GridState,  "TFPROGRAMACAODATA",  "Data",  !((DateTime.MinValue==AV22TFProgramacaoData)&&(DateTime.MinValue==AV23TFProgramacaoData_To)),  0,  StringUtil.Trim( context.localUtil.DToC( AV22TFProgramacaoData, 2, "/")),  StringUtil.Trim( context.localUtil.DToC( AV23TFProgramacaoData_To, 2, "/"))) ;
          new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV8GridState,  "TFPROGRAMACAOREQUISICAODATAHORA",  "Data e hora da requisição",  !((DateTime.MinValue==AV27TFProgramacaoRequisicaoDataHora)&&(DateTime.MinValue==AV28TFProgramacaoRequisicaoDataHora_To)),  0,  StringUtil.Trim( context.localUtil.TToC( AV27TFProgramacaoRequisicaoDataHora, 10, 5, 0, 3, "/", ":", " ")),  StringUtil.Trim( context.localUtil.TToC( AV28TFProgramacaoRequisicaoDataHora_To, 10, 5, 0, 3, "/", ":", " "))) ;
          new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV8GridState,  "TFPROGRAMACAOTIPOSISTEMA_SEL",  "Tipo do sistema",  !(AV33TFProgramacaoTipoSistema_Sels.Count==0),  0,  AV33TFProgramacaoTipoSistema_Sels.ToJSonString(false),  "") ;
-         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV8GridState,  "TFPROGRAMACAOSERVIDORID",  "Servidor",  !((0==AV34TFProgramacaoServidorId)&&(0==AV35TFProgramacaoServidorId_To)),  0,  ((0==AV34TFProgramacaoServidorId) ? "" : StringUtil.Trim( StringUtil.Str( AV34TFProgramacaoServidorId, 18, 0))),  ((0==AV35TFProgramacaoServidorId_To) ? "" : StringUtil.Trim( StringUtil.Str( AV35TFProgramacaoServidorId_To, 18, 0)))) ;
-         AV8GridState.gxTpr_Pagesize = StringUtil.Str( subGrid_Rows, 10, 0);
+         new GeneXus.Programs.wwpbaseobjects.wwp_gridstateaddfiltervalue(context ).execute( ref  AV8GridState,  "TFPROGRAMACAOSERVIDORID",  "Servidor",  !((0==AV34TFProgramacaoServidorId)&&(0==AV35TFProgramacaoServidorId_To)),  0,  ((0==AV34TFProgramacaoServidorId) ? "" : StringUtil.Trim( StringUtil.Str( (decimal)(AV34TFProgramacaoServidorId), 18, 0))),  ((0==AV35TFProgramacaoServidorId_To) ? "" : StringUtil.Trim( StringUtil.Str( (decimal)(AV35TFProgramacaoServidorId_To), 18, 0)))) ;
+         AV8GridState.gxTpr_Pagesize = StringUtil.Str( (decimal)(subGrid_Rows), 10, 0);
          AV8GridState.gxTpr_Currentpage = (short)(subGrid_fnc_Currentpage( ));
          new GeneXus.Programs.wwpbaseobjects.savegridstate(context ).execute(  AV45Pgmname+"GridState",  AV8GridState.ToXml(false, true, "", "")) ;
       }

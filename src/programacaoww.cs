@@ -59,7 +59,7 @@ namespace GeneXus.Programs {
          if ( ! entryPointCalled )
          {
             AV44ProgramacaoServidorId = (long)(Math.Round(NumberUtil.Val( gxfirstwebparm, "."), 18, MidpointRounding.ToEven));
-            AssignAttri("", false, "AV44ProgramacaoServidorId", StringUtil.LTrimStr( AV44ProgramacaoServidorId, 18, 0));
+            AssignAttri("", false, "AV44ProgramacaoServidorId", StringUtil.LTrimStr( (decimal)(AV44ProgramacaoServidorId), 18, 0));
          }
          init_web_controls( ) ;
          START0B2( ) ;
@@ -292,7 +292,7 @@ namespace GeneXus.Programs {
       protected short subgrid_firstpage( )
       {
          GRID_nFirstRecordOnPage = 0;
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -303,7 +303,7 @@ namespace GeneXus.Programs {
          {
             GRID_nFirstRecordOnPage = GRID_nFirstRecordOnPage+subGrid_fnc_Recordsperpage( );
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -317,7 +317,7 @@ namespace GeneXus.Programs {
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -335,7 +335,7 @@ namespace GeneXus.Programs {
          {
             GRID_nFirstRecordOnPage = 0;
          }
-         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( GRID_nFirstRecordOnPage, 15, 0, ".", "")));
+         GxWebStd.gx_hidden_field( context, "GRID_nFirstRecordOnPage", StringUtil.LTrim( StringUtil.NToC( (decimal)(GRID_nFirstRecordOnPage), 15, 0, ".", "")));
          return 0 ;
       }
 
@@ -345,13 +345,13 @@ namespace GeneXus.Programs {
       /// </summary>
       protected void sendrow_362( )
       {
-         sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( nGXsfl_36_idx, 4, 0), 4, "0");
+         sGXsfl_36_idx = StringUtil.PadL( StringUtil.LTrimStr( (decimal)(nGXsfl_36_idx), 4, 0), 4, "0");
          GridRow = new GXWebRow();
          GridRow.Class = subGrid_Linesclass;
          GridRow.AddColumnProperties("edit", edtProgramacaoData_Visible, edtProgramacaoData_Internalname+"_"+sGXsfl_36_idx, context.localUtil.Format(A50ProgramacaoData, "99/99/9999"), "WWColumn");
          GridRow.AddColumnProperties("edit", edtProgramacaoRequisicaoDataHora_Visible, edtProgramacaoRequisicaoDataHora_Internalname+"_"+sGXsfl_36_idx, context.localUtil.TToC( A51ProgramacaoRequisicaoDataHora, 10, 5, 0, 3, "/", ":", " "), "WWColumn");
          GridRow.AddColumnProperties("edit", cmbProgramacaoTipoSistema.Visible, cmbProgramacaoTipoSistema_Internalname+"_"+sGXsfl_36_idx, gxdomaintiposistema.getDescription(context,A53ProgramacaoTipoSistema), "WWColumn");
-         GridRow.AddColumnProperties("edit", edtProgramacaoServidorId_Visible, edtProgramacaoServidorId_Internalname+"_"+sGXsfl_36_idx, StringUtil.LTrimStr( A25ProgramacaoServidorId, 18, 0), "WWColumn");
+         GridRow.AddColumnProperties("edit", edtProgramacaoServidorId_Visible, edtProgramacaoServidorId_Internalname+"_"+sGXsfl_36_idx, StringUtil.LTrimStr( (decimal)(A25ProgramacaoServidorId), 18, 0), "WWColumn");
          GridContainer.AddRow(GridRow);
          nGXsfl_36_idx = nGXsfl_36_idx+1;
       }

@@ -128,7 +128,7 @@ namespace GeneXus.Programs
 			// loaded or saved.
 			if ( AV17GXLvl1 == 0 )
 			{
-				AV10MensagemErro = StringUtil.Format( "Esta atualização não pertence ao servidor informado: %1 - %2", StringUtil.LTrimStr( AV8AtualizacaoId, 18, 0), StringUtil.Trim( AV9ServidorCodigo.ToString()), "", "", "", "", "", "", "");
+				AV10MensagemErro = StringUtil.Format( "Esta atualização não pertence ao servidor informado: %1 - %2", StringUtil.LTrimStr( (decimal)(AV8AtualizacaoId), 18, 0), StringUtil.Trim( AV9ServidorCodigo.ToString()), "", "", "", "", "", "", "");
 				this.cleanup();
 			}
 			else
