@@ -155,7 +155,7 @@ namespace GeneXus.Programs {
          if ( returnInSub )
          {
             cleanup();
-            if (true) return;
+            return;
          }
          // The DDO name is matched without regard to case. An unrecognized name runs no query, and
          // the three outputs then serialize empty collections.
@@ -166,7 +166,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          else if ( StringUtil.StrCmp(StringUtil.Upper( AV32DDOName), "DDO_ATUALIZACAOPROGRAMADASERVIDORNOME") == 0 )
@@ -176,7 +176,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          else if ( StringUtil.StrCmp(StringUtil.Upper( AV32DDOName), "DDO_ATUALIZACAOPROGRAMADAVERSAOCODIGO") == 0 )
@@ -186,7 +186,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          // Only options and counts are filled. The descriptions collection stays empty, but it is
@@ -376,7 +376,7 @@ namespace GeneXus.Programs {
             if ( AV22Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             // The flag stays false only when the inner loop never ran. In that case the cursor has
             // not advanced, and this readNext keeps the outer loop from spinning on the same row.
@@ -472,7 +472,7 @@ namespace GeneXus.Programs {
             if ( AV22Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             if ( ! BRK2Z4 )
             {
@@ -565,7 +565,7 @@ namespace GeneXus.Programs {
             if ( AV22Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             if ( ! BRK2Z6 )
             {

@@ -137,7 +137,7 @@ namespace GeneXus.Programs {
          if ( returnInSub )
          {
             cleanup();
-            if (true) return;
+            return;
          }
          // An unknown DDO name runs no query and answers three empty lists.
          if ( StringUtil.StrCmp(StringUtil.Upper( AV33DDOName), "DDO_ATUALIZACAOMENSAGEMERRO") == 0 )
@@ -147,7 +147,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          else if ( StringUtil.StrCmp(StringUtil.Upper( AV33DDOName), "DDO_ATUALIZACAOVERSAOCODIGO") == 0 )
@@ -157,7 +157,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          else if ( StringUtil.StrCmp(StringUtil.Upper( AV33DDOName), "DDO_ATUALIZACAOSERVIDORNOME") == 0 )
@@ -167,7 +167,7 @@ namespace GeneXus.Programs {
             if ( returnInSub )
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          AV36OptionsJson = AV26Options.ToJSonString(false);
@@ -349,7 +349,7 @@ namespace GeneXus.Programs {
             if ( AV26Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             if ( ! BRK0N2 )
             {
@@ -456,7 +456,7 @@ namespace GeneXus.Programs {
             if ( AV26Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             if ( ! BRK0N4 )
             {
@@ -563,7 +563,7 @@ namespace GeneXus.Programs {
             if ( AV26Options.Count == 50 )
             {
                /* Exit For each command. Update data (if necessary), close cursors & exit. */
-               if (true) break;
+               break;
             }
             if ( ! BRK0N6 )
             {

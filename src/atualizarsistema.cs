@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
             if (returnInSub)
             {
                cleanup();
-               if (true) return;
+               return;
             }
          }
          catch ( Exception e )
@@ -131,7 +131,7 @@ namespace GeneXus.Programs {
             S121 ();
             if (returnInSub) return;
             returnInSub = true;
-            if (true) return;
+            return;
          }
          else
          {
@@ -249,7 +249,7 @@ namespace GeneXus.Programs {
             S121 ();
             if (returnInSub) return;
             returnInSub = true;
-            if (true) return;
+            return;
          }
          else
          {
@@ -274,7 +274,7 @@ namespace GeneXus.Programs {
                S121 ();
                if (returnInSub) return;
                returnInSub = true;
-               if (true) return;
+               return;
             }
          }
       }
@@ -305,7 +305,7 @@ namespace GeneXus.Programs {
             new logatualizacao(context ).execute(  9999, StringUtil.Format( "%1 - erro %2", AV38Pgmname, AV16Mensagem, "", "", "", "", "", "", "")) ;
             new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, AV16Mensagem) ;
             returnInSub = true;
-            if (true) return;
+            return;
          }
          else
          {
@@ -314,7 +314,7 @@ namespace GeneXus.Programs {
                new logatualizacao(context ).execute(  9999, StringUtil.Format( "%1 - erro %2", AV38Pgmname, AV17MensagemErro, "", "", "", "", "", "", "")) ;
                new logatualizacao(context ).execute(  AV25ServidorAtualizacaoId, StringUtil.Format( "WS Erro na execução do envio da situação ao servidor: %1", AV17MensagemErro, "", "", "", "", "", "", "", "")) ;
                returnInSub = true;
-               if (true) return;
+               return;
             }
          }
       }
@@ -342,7 +342,7 @@ namespace GeneXus.Programs {
             S121 ();
             if (returnInSub) return;
             returnInSub = true;
-            if (true) return;
+            return;
          }
          else
          {
@@ -376,7 +376,7 @@ namespace GeneXus.Programs {
                S121 ();
                if (returnInSub) return;
                returnInSub = true;
-               if (true) return;
+               return;
             }
             else
             {
@@ -398,7 +398,7 @@ namespace GeneXus.Programs {
                   S121 ();
                   if (returnInSub) return;
                   returnInSub = true;
-                  if (true) return;
+                  return;
                }
                else
                {

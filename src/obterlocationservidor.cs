@@ -24,7 +24,7 @@ namespace GeneXus.Programs {
             A58ParametroUrlAtualizador = P002C2_A58ParametroUrlAtualizador[0];
             AV9ParametroUrlAtualizador = A58ParametroUrlAtualizador;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          // The raw setting is logged before parsing, so the stored value shows in the log even
@@ -45,7 +45,7 @@ namespace GeneXus.Programs {
             AV16Port = (short)(Math.Round(NumberUtil.Val( AV13RegExMatch.Groups.Item(2), "."), 18, MidpointRounding.ToEven));
             AV15BaseUrl = AV13RegExMatch.Groups.Item(3);
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          // This handles both an absent port and an explicit 0.
          if ( AV16Port <= 0 )

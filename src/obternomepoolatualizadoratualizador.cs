@@ -84,7 +84,7 @@ namespace GeneXus.Programs {
             A59ParametroNomePoolAtualizador = P002E2_A59ParametroNomePoolAtualizador[0];
             AV10ParametroNomePoolAtualizador = A59ParametroNomePoolAtualizador;
             /* Exiting from a For First loop. */
-            if (true) break;
+            break;
          }
          pr_default.close(0);
          // RTrim makes a value of only spaces count as empty. A missing row leaves the variable

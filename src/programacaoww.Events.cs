@@ -364,14 +364,14 @@ namespace GeneXus.Programs {
          if ( returnInSub )
          {
             returnInSub = true;
-            if (true) return;
+            return;
          }
          /* Execute user subroutine: 'LOADREGFILTERSSTATE' */
          S172 ();
          if ( returnInSub )
          {
             returnInSub = true;
-            if (true) return;
+            return;
          }
          if ( ! String.IsNullOrEmpty(StringUtil.RTrim( StringUtil.Trim( AV8GridState.gxTpr_Pagesize))) )
          {
