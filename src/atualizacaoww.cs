@@ -780,7 +780,6 @@ namespace GeneXus.Programs
                }
             }
          );
-         AV59Pgmname = "AtualizacaoWW";
          /* GeneXus formulas. */
          AV59Pgmname = "AtualizacaoWW";
          context.Gx_err = 0;

@@ -139,7 +139,6 @@ namespace GeneXus.Programs
                 }
              }
          );
-         AV45Pgmname = "ProgramacaoWW";
          /* GeneXus formulas. */
          AV45Pgmname = "ProgramacaoWW";
          // Clears any error code left in the context before the page runs.

@@ -161,6 +161,7 @@ namespace GeneXus.Programs {
          );
          // The cutoff date is taken from the context, so schedules earlier than today are skipped
          // even when they were never requested.
+         /* GeneXus formulas. */
          Gx_date = DateTimeUtil.Today( context);
          context.Gx_err = 0;
       }
