@@ -177,12 +177,5 @@ namespace GeneXus.Programs {
 			}
 		}
 
-		void IDataStoreHelper.setParameters( int cursor ,
-                                           IFieldSetter stmt ,
-                                           object[] parms )
-		{
-			base.setParameters(cursor, stmt, parms);
-		}
-
 	}
 }

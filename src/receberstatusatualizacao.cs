@@ -277,13 +277,6 @@ namespace GeneXus.Programs
      }
   }
 
-    void IDataStoreHelper.setParameters( int cursor ,
-                                         IFieldSetter stmt ,
-                                         object[] parms )
-    {
-       base.setParameters(cursor, stmt, parms);
-    }
-
 }
 
 }

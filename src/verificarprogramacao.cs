@@ -243,13 +243,6 @@ namespace GeneXus.Programs {
          }
       }
 
-      public void setParameters( int cursor ,
-                                 IFieldSetter stmt ,
-                                 Object[] buf )
-      {
-         base.setParameters(cursor, stmt, buf);
-      }
-
    }
 
 }
