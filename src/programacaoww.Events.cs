@@ -72,13 +72,13 @@ namespace GeneXus.Programs {
                return;
             }
          }
-         edtProgramacaoData_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(1)).gxTpr_Isvisible ? 1 : 0);
+         edtProgramacaoData_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(1).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtProgramacaoData_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoData_Visible), 5, 0), !bGXsfl_36_Refreshing);
-         edtProgramacaoRequisicaoDataHora_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(2)).gxTpr_Isvisible ? 1 : 0);
+         edtProgramacaoRequisicaoDataHora_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(2).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtProgramacaoRequisicaoDataHora_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoRequisicaoDataHora_Visible), 5, 0), !bGXsfl_36_Refreshing);
-         cmbProgramacaoTipoSistema.Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(3)).gxTpr_Isvisible ? 1 : 0);
+         cmbProgramacaoTipoSistema.Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(3).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, cmbProgramacaoTipoSistema_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(cmbProgramacaoTipoSistema.Visible), 5, 0), !bGXsfl_36_Refreshing);
-         edtProgramacaoServidorId_Visible = (((GeneXus.Programs.wwpbaseobjects.SdtWWPColumnsSelector_Column)AV16ColumnsSelector.gxTpr_Columns.Item(4)).gxTpr_Isvisible ? 1 : 0);
+         edtProgramacaoServidorId_Visible = (AV16ColumnsSelector.gxTpr_Columns.Item(4).gxTpr_Isvisible ? 1 : 0);
          AssignProp("", false, edtProgramacaoServidorId_Internalname, "Visible", StringUtil.LTrimStr( (decimal)(edtProgramacaoServidorId_Visible), 5, 0), !bGXsfl_36_Refreshing);
          AV38GridCurrentPage = subGrid_fnc_Currentpage( );
          AssignAttri("", false, "AV38GridCurrentPage", StringUtil.LTrimStr( (decimal)(AV38GridCurrentPage), 10, 0));
@@ -388,7 +388,7 @@ namespace GeneXus.Programs {
          AV55GXV1 = 1;
          while ( AV55GXV1 <= AV8GridState.gxTpr_Filtervalues.Count )
          {
-            AV9GridStateFilterValue = ((GeneXus.Programs.wwpbaseobjects.SdtWWPGridState_FilterValue)AV8GridState.gxTpr_Filtervalues.Item(AV55GXV1));
+            AV9GridStateFilterValue = AV8GridState.gxTpr_Filtervalues.Item(AV55GXV1);
             if ( StringUtil.StrCmp(AV9GridStateFilterValue.gxTpr_Name, "FILTERFULLTEXT") == 0 )
             {
                AV13FilterFullText = AV9GridStateFilterValue.gxTpr_Value;
